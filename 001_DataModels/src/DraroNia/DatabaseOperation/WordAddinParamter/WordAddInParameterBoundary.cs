@@ -1,0 +1,63 @@
+using FendaRix.ProjectData;
+using System;
+using System.Linq;
+
+using LinqToDB;
+
+using DraroNia.DataModels;
+using FendaRix;
+
+namespace DraroNia.DatabaseOperation.WordAddinParamter
+{
+    public class WordAddInParameterBoundary
+    {
+        /// <summary>
+        /// Returns an empty string when no row has this ParaID.
+        /// </summary>
+        public String GetParameter(int ParaID)
+        {
+            String strWert = "";
+            WordAddinParameter dataDb;
+            try
+            {
+                using (GutachterDBV60DB db = new GutachterDBV60DB(ConnectionData.m_DataProvider, ConnectionData.m_ConnectionString))
+                {
+                    dataDb = (from c in db.WordAddinParameters where c.ParameterID == ParaID select c).FirstOrDefault();
+                    if (dataDb != null) strWert = dataDb.ParameterWert;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return strWert;
+        }
+
+        /// <summary>
+        /// Returns the number of rows Update reports as changed.
+        /// </summary>
+        public int WriteParameter(int ParaID, String Wert)
+        {
+            WordAddinParameter dataDb;
+            int intret;
+            try
+            {
+                using (GutachterDBV60DB db = new GutachterDBV60DB(ConnectionData.m_DataProvider, ConnectionData.m_ConnectionString))
+                {
+                    dataDb = (from c in db.WordAddinParameters where c.ParameterID == ParaID select c).FirstOrDefault();
+                    // When no row matches, dataDb stays null and is still passed to Update.
+                    if (dataDb != null)
+                    {
+                        dataDb.ParameterWert = Wert;
+                    }
+                    intret = db.Update(dataDb);
+                    return intret;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+    }
+}

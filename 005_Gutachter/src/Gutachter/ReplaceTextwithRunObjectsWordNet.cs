@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.Xpo;
+using System.Windows;
+using DevExpress.Xpo.DB;
+using System.Windows.Forms;
+
+using Independentsoft.Office;
+using Independentsoft.Office.Word;
+using Independentsoft.Office.Word.Tables;
+using Independentsoft.Office.Word.Sections;
+using Independentsoft.Office.Word.Fields;
+using Independentsoft.Office.Word.SpecialCharacters;
+using Independentsoft.Office.Word.Drawing;
+
+
+namespace Gutachter
+{
+    public class ReplaceTextwithRunObjectsWordNet
+    {
+        /// <summary>
+        /// Replaces the placeholder in the body and in all six header and footer variants of every
+        /// section, because each variant keeps its own content.
+        /// </summary>
+        public static void ReplaceText(WordDocument doc, string strReplaceText, Run runNew)
+        {
+            foreach (IBlockElement element in doc.Body.Content)
+            {
+                AlleElementeDurchlaufen(element, strReplaceText, runNew);
+            }
+            foreach (Section sec in doc.GetSections())
+            {
+                if (sec.FirstPageHeader != null) // Definition der ersten Kopfzeile
+                {
+                    foreach (IBlockElement element in sec.FirstPageHeader.Content)
+                    {
+                        AlleElementeDurchlaufen(element, strReplaceText, runNew);
+                    }
+                }
+                if (sec.FirstPageFooter != null) // Definition des ersten Seitenfusses
+                {
+                    foreach (IBlockElement element in sec.FirstPageFooter.Content)
+                    {
+                        AlleElementeDurchlaufen(element, strReplaceText, runNew);
+                    }
+                }
+                if (sec.Header != null) //Definies the paragraph used as a header for the default
+                {
+                    foreach (IBlockElement element in sec.Header.Content)
+                    {
+                        AlleElementeDurchlaufen(element, strReplaceText, runNew);
+                    }
+                }
+                if (sec.Footer != null) // Definition des Seitenfusses
+                {
+                    foreach (IBlockElement element in sec.Footer.Content)
+                    {
+                        AlleElementeDurchlaufen(element, strReplaceText, runNew);
+                    }
+                }
+                if (sec.EvenPageHeader != null)// Definition der Kopfzeile
+                {
+                    foreach (IBlockElement element in sec.EvenPageHeader.Content)
+                    {
+                        AlleElementeDurchlaufen(element, strReplaceText, runNew);
+                    }
+                }
+                if (sec.EvenPageFooter != null)// Definition der Seitenfusszeile
+                {
+                    foreach (IBlockElement element in sec.EvenPageFooter.Content)
+                    {
+                        AlleElementeDurchlaufen(element, strReplaceText, runNew);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Nested content is only searched one level deep. Paragraphs inside deeper structures, for
+        /// example paragraphs in a table cell under a row, are not reached.
+        /// </summary>
+        private static void AlleElementeDurchlaufen(IBlockElement element, string strReplaceText, Run runNew)
+        {
+            if (element is Paragraph)
+                IteriationParagraph((Paragraph)element, strReplaceText, runNew);
+
+            foreach (IContentElement item in element.GetContentElements())
+            {
+                if (item is Paragraph)
+                {
+                    IteriationParagraph((Paragraph)item, strReplaceText, runNew);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The placeholder may be split across several runs, so the text of all runs is joined
+        /// first. If it is found, the whole paragraph is rebuilt inside the last run holding text,
+        /// which keeps only that run's formatting.
+        /// </summary>
+        private static void IteriationParagraph(Paragraph currentParagraph, string strReplaceText, Run runNew)
+        {
+            String sRunParagraphCheck = "";
+            Run foundRun = null;
+            List<Run> lRuns = new List<Run>();
+            for (int j = 0; j < currentParagraph.Content.Count; j++)
+            {
+                if (currentParagraph.Content[j] is Run)
+                {
+                    Run run = (Run)currentParagraph.Content[j];
+                    foreach (IRunContent item in run.Content)
+                    {
+                        if (item is Text)
+                        {
+                            foundRun = run;
+                            lRuns.Add(run);
+
+                            Text text = (Text)item;
+                            string strTextWert = text.Value;
+                            sRunParagraphCheck += strTextWert;
+                        }
+                    }
+                }
+            }
+
+            if (sRunParagraphCheck.IndexOf(strReplaceText) != -1)
+            {
+                if (foundRun != null)
+                {
+                    // The placeholder is matched only as a whole space-separated word. A
+                    // placeholder with a following comma or period is found by IndexOf but not
+                    // replaced, and its text is still rebuilt.
+                    string[] strArray = sRunParagraphCheck.Split(' ');
+                    foreach (Run r in lRuns)
+                        r.Content.Clear();
+
+                    foreach (string str in strArray)
+                    {
+                        if (str == strReplaceText)
+                        {
+                            foreach (IRunContent item in runNew.Content)
+                            {
+                                // The same content objects from runNew are added to every matching
+                                // paragraph, not copies of them.
+                                foundRun.Add(item);
+                            }
+
+                        }
+                        else
+                        {
+                            foundRun.AddText(str);
+                        }
+                        // A space is appended after every word, so the rebuilt paragraph ends with
+                        // an extra trailing space.
+                        foundRun.AddText(" ");
+                    }
+                }
+            }
+        }
+    }
+}
