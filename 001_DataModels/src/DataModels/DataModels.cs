@@ -144,6 +144,16 @@ namespace DataModels
 			: base(dataProvider, connectionString)
 		{
 		}
+
+		private System.Data.IDbCommand _command;
+
+		/// <summary>
+		/// One command on this connection for the boundaries that run their own SQL text.
+		/// </summary>
+		public System.Data.IDbCommand Command
+		{
+			get { return _command ?? (_command = OpenDbConnection().CreateCommand()); }
+		}
 	}
 
 	/// <summary>

@@ -6,10 +6,9 @@ using LinqToDB.Data;
 using LinqToDB.Mapping;
 using LinqToDB.DataProvider;
 
-using DraroNia.DataModels;
+using DataModels;
 
 using FendaRix;
-using FendaRix.ProjectData;
 
 namespace DraroNia
 {
@@ -40,8 +39,10 @@ namespace DraroNia
                 {
                     // The Access file name is fixed and appended to strPath with a backslash, so
                     // strPath must be a folder without a trailing backslash.
-                    var t = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}\\GutachterDBV60.mdb;Locale Identifier=1033;Jet OLEDB:Engine Type=5;Persist Security Info=True", strPath);
-                    DataConnection Conn = LinqToDB.DataProvider.Access.AccessTools.CreateDataConnection(t);
+                    // There is no Jet engine here: GutachterDBV60.mdb is a SQLite file, opened through
+                    // linq2db's SQLite provider (Microsoft.Data.Sqlite) at the same path.
+                    var t = string.Format("Data Source={0}\\GutachterDBV60.mdb", strPath).Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                    DataConnection Conn = LinqToDB.DataProvider.SQLite.SQLiteTools.CreateDataConnection(t, LinqToDB.DataProvider.SQLite.SQLiteProvider.Microsoft);
                     // Only the string and provider are kept; each boundary class builds its own
                     // short-lived connection from them.
                     m_ConnectionString = Conn.ConnectionString;
@@ -67,8 +68,9 @@ namespace DraroNia
                 if (m_ConnectionString == null && m_DataProvider == null)
                 {
                     // The SQLite file name differs from the Access and SQL Server database names.
-                    var t = string.Format("Data Source={0}\\GutachterDBV28.db3;Version=3;", strPath);
-                    DataConnection Conn = LinqToDB.DataProvider.SQLite.SQLiteTools.CreateDataConnection(t);
+                    // Microsoft.Data.Sqlite knows no Version keyword, and the path may use backslashes.
+                    var t = string.Format("Data Source={0}\\GutachterDBV28.db3;", strPath).Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                    DataConnection Conn = LinqToDB.DataProvider.SQLite.SQLiteTools.CreateDataConnection(t, LinqToDB.DataProvider.SQLite.SQLiteProvider.Microsoft);
                     m_ConnectionString = Conn.ConnectionString;
                     m_DataProvider = Conn.DataProvider;
                 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DraroNia.DataModels;
+using DataModels;
 using System.Windows.Forms;
 using LinqToDB;
 using LinqToDB.DataProvider;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataModels;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using LinqToDB;
 using LinqToDB.Data;
 

@@ -3,7 +3,7 @@ using System.Linq;
 
 using DataModels;
 using System.Windows.Forms;
-using FendaRix.GlobalData; 
+using static FendaRix.GlobalData; 
 using LinqToDB;
 using LinqToDB.Data;
 

@@ -4,7 +4,7 @@ using LinqToDB;
 using DataModels;
 using System.Windows.Forms;
 
-using FendaRix.GlobalData; 
+using static FendaRix.GlobalData; 
 using LinqToDB.Data;
 
 namespace DraroNia.DatabaseOperation.Aktendaten

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DataModels;
 using LinqToDB;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 
 namespace DraroNia.DatabaseOperation.Cloud
 {

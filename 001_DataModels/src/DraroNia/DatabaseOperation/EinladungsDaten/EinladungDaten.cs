@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using LinqToDB;
 using DataModels;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 
 namespace DraroNia.DatabaseOperation.EinladungsDaten
 {

@@ -1,4 +1,4 @@
-using DraroNia.DataModels;
+using DataModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +7,7 @@ namespace DraroNia.DatabaseOperation.Parameter
 {
     public class ParameterOP
     {
-        List<DraroNia.DataModels.Parameter> listeParameter = null;
+        List<DataModels.Parameter> listeParameter = null;
 
         public ParameterOP()
         {
@@ -22,7 +22,7 @@ namespace DraroNia.DatabaseOperation.Parameter
         {
             try
             {
-                using (DraroNia.DataModels.GutachterDBV60DB db = new DataModels.GutachterDBV60DB(ConnectionData.m_DataProvider, ConnectionData.m_ConnectionString))
+                using (DataModels.GutachterDBV60DB db = new DataModels.GutachterDBV60DB(ConnectionData.m_DataProvider, ConnectionData.m_ConnectionString))
                 {
                     var vquery = from a in db.Parameters orderby a.Nummer select a;
                     listeParameter = vquery.ToList();

@@ -1,4 +1,4 @@
-using DraroNia.DataModels;
+using DataModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 using LinqToDB;
-using DraroNia.DataModels;
+using DataModels;
 using System;
 
 namespace DraroNia.DatabaseOperation.Platzhalter

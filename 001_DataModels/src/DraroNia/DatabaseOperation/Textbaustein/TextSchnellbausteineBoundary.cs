@@ -5,9 +5,8 @@ using System.Linq;
 
 using LinqToDB;
 
-using DraroNia.DataModels;
+using DataModels;
 
-using FendaRix.ProjectData;
 
 namespace DraroNia.DatabaseOperation.Textbaustein
 {

@@ -4,8 +4,7 @@ using System.Linq;
 
 using LinqToDB;
 
-using DraroNia.DataModels;
-using FendaRix.ProjectData;
+using DataModels;
 
 namespace DraroNia.DatabaseOperation.Textbaustein
 {

@@ -4,7 +4,7 @@ using System.Linq;
 
 using LinqToDB;
 
-using DraroNia.DataModels;
+using DataModels;
 
 namespace DraroNia.DatabaseOperation.Textbaustein
 {

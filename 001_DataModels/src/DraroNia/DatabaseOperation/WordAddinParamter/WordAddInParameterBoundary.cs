@@ -1,10 +1,9 @@
-using FendaRix.ProjectData;
 using System;
 using System.Linq;
 
 using LinqToDB;
 
-using DraroNia.DataModels;
+using DataModels;
 using FendaRix;
 
 namespace DraroNia.DatabaseOperation.WordAddinParamter
