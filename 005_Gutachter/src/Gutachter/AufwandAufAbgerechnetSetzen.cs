@@ -4,7 +4,7 @@ using Infragistics.Win.UltraWinGrid;
 
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 
 namespace Gutachter

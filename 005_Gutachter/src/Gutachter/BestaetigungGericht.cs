@@ -15,7 +15,7 @@ using Gutachten;
 using GutachterVerwaltung;
 using Ionic.Zip;
 using DevExpress.Xpo;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 
 namespace Gutachter
 {

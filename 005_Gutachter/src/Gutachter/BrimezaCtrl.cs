@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Ini;
 using FendaRix.UI;
 using System.Diagnostics;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using DevExpress.Xpo;
 
 namespace Gutachter

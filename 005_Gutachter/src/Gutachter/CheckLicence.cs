@@ -8,7 +8,7 @@ using GutachterDBV60;
 using GMMail;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using FendaRix;
 
 namespace Gutachter

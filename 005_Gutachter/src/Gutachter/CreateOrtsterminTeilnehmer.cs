@@ -6,7 +6,7 @@ using DevExpress.Xpo;
 
 using GutachterDBV60;
 using FendaRix;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using FendaRix.GlobalData.Logger;
 
 namespace Gutachter

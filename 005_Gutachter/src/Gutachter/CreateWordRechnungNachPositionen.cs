@@ -9,7 +9,7 @@ using DevExpress.Data.Filtering;
 
 using GutachterDBV60;
 using DraroNia;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;

@@ -6,7 +6,7 @@ using EDOFFICElib;
 using GutachterDBV60;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using LogicNP.FileViewControl;
 using LogicNP.FolderViewControl;
 using System.Drawing.Imaging;

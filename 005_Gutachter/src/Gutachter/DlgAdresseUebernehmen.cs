@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinToolbars;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using System.Data;
 using System.Data.OleDb;
 using GutachterDBV60;

@@ -1,4 +1,4 @@
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ namespace Gutachter
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using FendaRix.GlobalData;
+    using static FendaRix.GlobalData;
     using DevExpress.Data.Filtering;
     using DevExpress.Xpo;
     using GutachterDBV60;

@@ -8,7 +8,7 @@ using DevExpress.Data.Filtering;
 using System.IO;
 using System.Data.OleDb;
 
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 
 namespace Gutachter
 {

@@ -1,7 +1,7 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DraroNia;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using Gutachter.CSVImport;
 using GutachterDBV60;
 using Infragistics.Win.Misc;

@@ -1,5 +1,5 @@
 using LormeTia.Controls;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using Infragistics.Win.UltraWinTabControl;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ using DevExpress.Xpo;
 
 using DevExpress.Data.Filtering;
 
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using Gutachter;
 
 using FendaRix.GlobalData.NotifyEvents;

@@ -5,7 +5,7 @@ using DevExpress.Data.Filtering;
 
 using Gutachter;
 
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using FendaRix.GlobalData.Logger;
 
 

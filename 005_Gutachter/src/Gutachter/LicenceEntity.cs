@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.Xpo;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 using System.Xml.Serialization;
 namespace Gutachter

@@ -1,6 +1,6 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using Gutachter.Rechnung_Controlling.Allgemein;
 using Gutachter.Rechnung_Log;
 using GutachterDBV60;

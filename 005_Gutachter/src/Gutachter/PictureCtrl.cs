@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using FendaRix.Utilities.FixFoto;
 using System.IO;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 
 namespace Gutachter
 {

@@ -9,7 +9,7 @@ using DevExpress.Xpo;
 using System.Diagnostics;
 using GMWord.Document;
 using System.IO;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using FendaRix.GlobalData.Logger;
 using FendaRix.Basics.Extension;
 

@@ -35,7 +35,7 @@ using LormeTia.Utilities.Steuerschluessel;
 using LormeTia.WinForm.Dialoge;
 using FendaRix;
 using FendaRix.Classes;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using GMWord;
 using GMWord.Document;
 using GMWord.DocIO.Word;

@@ -1,6 +1,6 @@
 using System;
 
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using DevExpress.Xpo;
 
 using GutachterDBV60;

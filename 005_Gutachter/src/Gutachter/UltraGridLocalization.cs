@@ -2,7 +2,7 @@ using System;
 using Infragistics.Shared;
 
 using DevExpress.Xpo;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 namespace Gutachter
 {

@@ -1,7 +1,7 @@
 using System;
 
 using DevExpress.Xpo;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 namespace Gutachter
 {

@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using log4net;
 using NetOffice.WordApi;
 using word = NetOffice.WordApi;

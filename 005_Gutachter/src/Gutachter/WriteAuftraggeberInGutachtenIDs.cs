@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using LormeTia;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 
 namespace Gutachter

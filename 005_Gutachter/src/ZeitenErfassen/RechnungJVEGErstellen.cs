@@ -1,7 +1,7 @@
 using System;
 using DevExpress.Xpo;
 using System.Windows.Forms;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using DevExpress.Data.Filtering;
 using GutachterDBV60;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DevExpress.Xpo;
 using System.Windows.Forms;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using DevExpress.Data.Filtering;
 using GutachterDBV60;
 

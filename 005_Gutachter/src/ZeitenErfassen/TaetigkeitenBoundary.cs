@@ -1,7 +1,7 @@
 using System;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 
 namespace ZeitenErfassen
