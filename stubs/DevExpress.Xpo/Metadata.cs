@@ -97,7 +97,8 @@ namespace DevExpress.Xpo.Metadata
 
         internal static string SqlType(Type t)
         {
-            if (t.IsEnum || t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte)) return "INTEGER";
+            if (t == typeof(long)) return "BIGINT";
+            if (t.IsEnum || t == typeof(int) || t == typeof(short) || t == typeof(byte)) return "INTEGER";
             if (t == typeof(bool)) return "BIT";
             if (t == typeof(double) || t == typeof(float)) return "DOUBLE";
             if (t == typeof(decimal)) return "MONEY";

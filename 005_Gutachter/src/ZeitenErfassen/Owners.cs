@@ -9,15 +9,9 @@ namespace ZeitenErfassen
     /// </summary>
     public class Owners : XPLiteObject
     {
-        private int fID;
-        [Key(true)]
-        public int ID
-        {
-            get { return fID; }
-            set { SetPropertyValue<int>("ID", ref fID, value); }
-        }
         private string fOwnerKey;
-        [Size(255), NullValue("")]
+        /// <summary>The key, as in the linq2db models Owners1 to Owners9.</summary>
+        [Key, Size(255)]
         public string OwnerKey
         {
             get { return fOwnerKey; }
