@@ -890,7 +890,7 @@ namespace Gutachter
 			// Datenbank
 			_DbTyp = sDBTyp;
 			_DbName = sServerName;
-			iDataBaseType = DraroNia.DatabaseOperation.enumDatabaseTyp.Access;
+			iDataBaseType = DraroNia.DatabaseOperation.enumDatabaseTyp.MSAccess;
 
 			// Access branch: the .mdb always lies in <start>\<working folder>\Datenbank\ unless
 			// separate data paths are set. XPO and OleDb use the same connection string.
@@ -948,7 +948,7 @@ namespace Gutachter
 				// only for direct OleDb access.
 				_ConnectionStringDBv2_XPO = MSSqlConnectionProvider.GetConnectionString( _DbName, "DB_USER", "DB_PASSWORD", "GutachterDBV60" );
 
-				iDataBaseType = DraroNia.DatabaseOperation.enumDatabaseTyp.SqlServer;
+				iDataBaseType = DraroNia.DatabaseOperation.enumDatabaseTyp.MSSql;
 			}
 
 
