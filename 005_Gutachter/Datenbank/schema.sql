@@ -156,27 +156,6 @@ CREATE TABLE IF NOT EXISTS "ExcelwerteEinfuegenParameter" (
   "ExcelPasteFormat" INTEGER
 );
 
-CREATE TABLE IF NOT EXISTS "GutachtenUebersicht" (
-  "ID" INTEGER PRIMARY KEY AUTOINCREMENT,
-  "GutachtenID" TEXT,
-  "Sache" TEXT,
-  "Aktenzeichen" TEXT,
-  "Datum" TEXT,
-  "Netto" TEXT,
-  "Mwst" TEXT,
-  "Brutto" TEXT,
-  "Restbetrag" TEXT,
-  "RechnungsDatum" TEXT,
-  "Zahlungseingang" TEXT,
-  "Bezahlt" TEXT,
-  "EinnahmeNetto" TEXT,
-  "EinnahmeMwst" TEXT,
-  "EinnahmeBrutto" TEXT,
-  "BetragOffenNetto" TEXT,
-  "BetragOffenMwst" TEXT,
-  "BetragOffenBrutto" TEXT
-);
-
 CREATE TABLE IF NOT EXISTS "JVEG2013_AufwendungenComboValue_JVEG2004" (
   "IDD" INTEGER PRIMARY KEY,
   "TextNummer" TEXT,

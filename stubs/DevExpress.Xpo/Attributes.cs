@@ -66,3 +66,12 @@ namespace DevExpress.Xpo.DB
         }
     }
 }
+
+// Namespaces the program imports without using any of their types.
+namespace DevExpress.Xpo.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpo.Metadata.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Utils { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpo.DB.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpo.DB.Exceptions { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpo.Logger { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpo.PerformanceCounters { internal static class NamespaceMarker { } }

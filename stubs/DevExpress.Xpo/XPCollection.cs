@@ -68,7 +68,7 @@ namespace DevExpress.Xpo
 
         internal SortingCollection(XPBaseCollection owner) { this.owner = owner; }
 
-        public void AddRange(SortProperty[] sortProperties)
+        public void AddRange(params SortProperty[] sortProperties)
         {
             foreach (SortProperty p in sortProperties) Add(p);
         }
@@ -86,6 +86,8 @@ namespace DevExpress.Xpo
         public XPCollection(Session session, Type objectType, CriteriaOperator criteria, params SortProperty[] sorting) : base(session, objectType, criteria, sorting) { }
         public XPCollection(Type objectType) : base(null, objectType, null, null) { }
         public XPCollection(Type objectType, CriteriaOperator criteria, params SortProperty[] sorting) : base(null, objectType, criteria, sorting) { }
+
+        public object this[int index] => GetObjectByIndex(index);
     }
 
     public class XPCollection<T> : XPBaseCollection, IEnumerable<T>
@@ -99,9 +101,9 @@ namespace DevExpress.Xpo
 
         public void Add(T newObject) => base.Add(newObject);
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator()
+        public new IEnumerator<T> GetEnumerator()
         {
-            foreach (object o in this) yield return (T)o;
+            foreach (object o in (XPBaseCollection)this) yield return (T)o;
         }
     }
 }

@@ -31,8 +31,8 @@ namespace Gutachter.Tests
                 ConnectXpo(t.Folder);
                 try
                 {
-                    new Taetigkeiten { Sortierung = 2, Taetigkeit = "Ortstermin", GebuehrenNummer = "M3", RechnungGruppe = "Honorar" }.Save();
-                    new Taetigkeiten { Sortierung = 1, Taetigkeit = "Aktenstudium", GebuehrenNummer = "M2", RechnungGruppe = "Honorar" }.Save();
+                    new GutachterDBV60.Taetigkeiten { Sortierung = 2, Taetigkeit = "Ortstermin", GebuehrenNummer = "M3", RechnungGruppe = "Honorar" }.Save();
+                    new GutachterDBV60.Taetigkeiten { Sortierung = 1, Taetigkeit = "Aktenstudium", GebuehrenNummer = "M2", RechnungGruppe = "Honorar" }.Save();
                     var boundary = new TaetigkeitenBoundary();
                     boundary.Create();
                     Assert.Equal("M3", boundary.GetGebuehrFromTaetigkeit("Ortstermin"));
@@ -41,7 +41,7 @@ namespace Gutachter.Tests
                     Assert.Equal(new[] { "Aktenstudium", "Ortstermin" }, box.Items.Cast<string>());
 
                     // The settings dialog finds a row by the sort number typed into a text box.
-                    var found = Session.DefaultSession.FindObject<Taetigkeiten>(CriteriaOperator.Parse("[Sortierung] = (?)", "2"));
+                    var found = Session.DefaultSession.FindObject<GutachterDBV60.Taetigkeiten>(CriteriaOperator.Parse("[Sortierung] = (?)", "2"));
                     Assert.Equal("Ortstermin", found.Taetigkeit);
                     found.Delete();
                     boundary.Create();

@@ -108,7 +108,7 @@ namespace Gutachter
                 // Errors are only logged at debug level and then swallowed. The second query still
                 // runs, with Cox1 left empty.
                 String Problem = String.Format("Fehler beim laden der Gerichtsanschrift Grund = {0}", Ex.Message);
-                GlobalData.Logger.Logger.Debug(Problem);
+                FendaRix.GlobalData.Logger.Logger.Debug(Problem);
                 }
             finally
                 {
@@ -145,7 +145,7 @@ namespace Gutachter
             catch (Exception Ex)
                 {
                 String Problem = String.Format("Fehler beim laden der Gerichtsanschrift Grund = {0}", Ex.Message);
-                GlobalData.Logger.Logger.Debug(Problem);
+                FendaRix.GlobalData.Logger.Logger.Debug(Problem);
                 }
             finally
                 {
@@ -184,7 +184,7 @@ namespace Gutachter
             catch(Exception Ex)
                 {
                 String Problem = String.Format("Fehler beim laden der Auftraggeberdaten Grund = {0}", Ex.Message);
-                GlobalData.Logger.Logger.Debug(Problem);
+                FendaRix.GlobalData.Logger.Logger.Debug(Problem);
                 }
             finally 
                 {
@@ -225,7 +225,7 @@ namespace Gutachter
             catch (Exception Ex)
                 {
                 String Problem = String.Format("Fehler beim laden der Auftraggeberdaten Grund = {0}", Ex.Message);
-                GlobalData.Logger.Logger.Debug(Problem);
+                FendaRix.GlobalData.Logger.Logger.Debug(Problem);
                 }
             finally
                 {
@@ -271,7 +271,7 @@ namespace Gutachter
                 catch(Exception Ex)
                     {
                     String Problem = String.Format("Error GetData Grund{0}", Ex.Message);
-                    GlobalData.Logger.Logger.Debug(Problem);
+                    FendaRix.GlobalData.Logger.Logger.Debug(Problem);
                     MessageBox.Show(Problem);
 
                     }

@@ -15,7 +15,7 @@ using DevExpress.Xpo.DB.Helpers;
 
 using GMSpellChecker;
 
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 using GutachterDBV60;
 

@@ -35,7 +35,7 @@ namespace Gutachter
 					z.RechnungsNummer = RgNr;
 					// In read-only mode the user gets one message per entry and nothing is saved,
 					// yet true is returned.
-					if(GlobalData.DBReadOnlyModus == false)
+					if(FendaRix.GlobalData.DBReadOnlyModus == false)
 					{
 						z.Save() ;
 					}

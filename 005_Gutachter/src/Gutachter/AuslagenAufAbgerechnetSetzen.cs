@@ -32,7 +32,7 @@ namespace Gutachter
 					a.RechnungsNr = RgNr;
 					// In read-only mode one message per expense appears, nothing is saved, and
 					// true is still returned.
-					if(GlobalData.DBReadOnlyModus == false)
+					if(FendaRix.GlobalData.DBReadOnlyModus == false)
 					{
 						a.Save() ;
 					}

@@ -158,7 +158,7 @@ namespace Gutachter
 					Datensatz.Einheit = cbEinheit.Text;
 					Datensatz.PreisProEinheit = tbPreisEinheit.Text;
 					Datensatz.RechnungsText = tbRechnungsText.Text;
-					if (!GlobalData.DBReadOnlyModus)
+					if (!FendaRix.GlobalData.DBReadOnlyModus)
 						Datensatz.Save();
 					else
 						MessageBox.Show("Datenbank ist im Nur-Lesemode");
@@ -173,7 +173,7 @@ namespace Gutachter
 					ksv.Einheit = cbEinheit.Text;
 					ksv.PreisProEinheit = tbPreisEinheit.Text;
 					ksv.RechnungsText = tbRechnungsText.Text;
-					if (!GlobalData.DBReadOnlyModus)
+					if (!FendaRix.GlobalData.DBReadOnlyModus)
 						ksv.Save();
 					else
 						MessageBox.Show("Datenbank ist im Nur-Lesemode");
@@ -182,7 +182,7 @@ namespace Gutachter
 			catch (System.Exception ex)
 			{
 				string fehler = string.Format("Fehler beim speichern der Auslagen Grund = {0}", ex.Message);
-				GlobalData.Logger.Logger.Debug(fehler);
+				FendaRix.GlobalData.Logger.Logger.Debug(fehler);
 				MessageBox.Show(fehler);
 			}
 			// The grid is reloaded even after a failed or read-only save. The number field is
@@ -211,7 +211,7 @@ namespace Gutachter
 					AuslagenStammdaten Datensatz = session.FindObject<AuslagenStammdaten>(CriteriaOperator.Parse("[Sortierung] = (?)", tbSortierung.Text));
 					if (Datensatz != null)
 					{
-						if (!GlobalData.DBReadOnlyModus)
+						if (!FendaRix.GlobalData.DBReadOnlyModus)
 							Datensatz.Delete();
 						else
 							MessageBox.Show("Datenbank ist im Nur-Lesemode");

@@ -7,7 +7,7 @@ using DevExpress.Xpo;
 using GutachterDBV60;
 using FendaRix;
 using static FendaRix.GlobalData;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 namespace Gutachter
 {

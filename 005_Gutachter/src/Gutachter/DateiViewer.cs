@@ -71,7 +71,7 @@ namespace Gutachter
                 catch (Exception ex)
                 {
                     string error = string.Format("Fehler in Set Pathname Grund = {0}", ex.Message);
-                    GlobalData.Logger.Logger.Debug(error);
+                    FendaRix.GlobalData.Logger.Logger.Debug(error);
                     System.Windows.Forms.MessageBox.Show(error);
                 }
             }
@@ -201,7 +201,7 @@ namespace Gutachter
             catch (Exception ex)
             {
                 string error = string.Format("Fehler in Initialize Grund = {0}", ex.Message);
-                GlobalData.Logger.Logger.Debug(error);
+                FendaRix.GlobalData.Logger.Logger.Debug(error);
                 System.Windows.Forms.MessageBox.Show(error);
             }
         }
@@ -278,7 +278,7 @@ namespace Gutachter
             catch (Exception ex)
             {
                 string error = string.Format("Fehler beim starten des Explorers Grund = {0}", ex.Message);
-                GlobalData.Logger.Logger.Debug(error);
+                FendaRix.GlobalData.Logger.Logger.Debug(error);
                 System.Windows.Forms.MessageBox.Show(error);
 
             }
@@ -300,7 +300,7 @@ namespace Gutachter
             catch (Exception ex)
             {
                 string error = string.Format("Fehler in DlgChooseEMail_Load  Grund = {0}", ex.Message);
-                GlobalData.Logger.Logger.Debug(error);
+                FendaRix.GlobalData.Logger.Logger.Debug(error);
                 System.Windows.Forms.MessageBox.Show(error);
                 return false;
             }
@@ -357,7 +357,7 @@ namespace Gutachter
             catch (Exception ex)
             {
                 string error = string.Format("Fehler beim Mailen der Datei  Grund = {0}", ex.Message);
-                GlobalData.Logger.Logger.Debug(error);
+                FendaRix.GlobalData.Logger.Logger.Debug(error);
                 System.Windows.Forms.MessageBox.Show(error);
             }
         }
@@ -520,7 +520,7 @@ namespace Gutachter
                         {
                             string error = string.Format("Fehler beim erstellen der PDF mit Word Grund = {0}", ex.Message);
                             MessageBox.Show(error);
-                            GlobalData.Logger.Logger.Debug(error);
+                            FendaRix.GlobalData.Logger.Logger.Debug(error);
                         }
                     }
                 }
@@ -528,7 +528,7 @@ namespace Gutachter
                 {
                     string error = string.Format("Fehler beim erstellen der PDF  Grund = {0}", ex.Message);
                     MessageBox.Show(error);
-                    GlobalData.Logger.Logger.Debug(error);
+                    FendaRix.GlobalData.Logger.Logger.Debug(error);
                 }
                 finally
                 {
@@ -539,7 +539,7 @@ namespace Gutachter
             catch (Exception ex)
             {
                 string error = string.Format("Fehler beim Konvertieren der Datei nach PDF Grund = {0}", ex.Message);
-                GlobalData.Logger.Logger.Debug(error);
+                FendaRix.GlobalData.Logger.Logger.Debug(error);
                 MessageBox.Show(error);
             }
 
@@ -629,7 +629,7 @@ namespace Gutachter
             catch (Exception ex)
             {
                 string error = string.Format("Fehler beim öffnen der Datei (fileView1_DoubleClick)   Grund={0}", ex.Message);
-                GlobalData.Logger.Logger.Debug(error);
+                FendaRix.GlobalData.Logger.Logger.Debug(error);
                 MessageBox.Show(error);
             }
         }

@@ -23,7 +23,7 @@ namespace Gutachter
         {
             // In read-only mode ControlAusblenden is skipped and the dialog only closes; otherwise
             // it runs before Close.
-            if (GlobalData.DBReadOnlyModus)
+            if (FendaRix.GlobalData.DBReadOnlyModus)
                 Close();
             else
             {
@@ -34,7 +34,7 @@ namespace Gutachter
 
         private void ubSpeichern_Click(object sender, EventArgs e)
         {
-            if (GlobalData.DBReadOnlyModus)
+            if (FendaRix.GlobalData.DBReadOnlyModus)
                 MessageBox.Show("Datenbank ist im Nur-Lesemode");
             else
             {
@@ -46,7 +46,7 @@ namespace Gutachter
 
         private void ubSpeichernUndVerlassen_Click(object sender, EventArgs e)
         {
-            if (GlobalData.DBReadOnlyModus)
+            if (FendaRix.GlobalData.DBReadOnlyModus)
                 MessageBox.Show("Datenbank ist im Nur-Lesemode");
             else
             {

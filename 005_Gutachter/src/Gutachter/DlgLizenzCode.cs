@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using System.Xml.Serialization;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 namespace Gutachter
 {

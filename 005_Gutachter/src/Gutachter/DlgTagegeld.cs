@@ -166,7 +166,7 @@ namespace Gutachter {
           kostentabelle.Reisekosten = tbTagegeld.Text;
           // The property is set before the read-only check. In read-only mode only the in-memory
           // object changes and the user just sees a notice.
-          if (!GlobalData.DBReadOnlyModus) {
+          if (!FendaRix.GlobalData.DBReadOnlyModus) {
             kostentabelle.Save();
           }
           else {
@@ -176,7 +176,7 @@ namespace Gutachter {
       }
       catch (Exception ex) {
         string error = string.Format("Fehler beim laden der Parameter.  5.Grund = {0}",ex.Message);
-        GlobalData.Logger.Logger.Debug(error);
+        FendaRix.GlobalData.Logger.Logger.Debug(error);
         MessageBox.Show(error);
       } finally {
         // This runs on success and on error, so the shared default session is disconnected

@@ -32,7 +32,7 @@ namespace Gutachter
                 foreach(EinladungDaten e in Einladungsdaten)
                 {
                     e.Aktuell = false;
-                    if (GlobalData.DBReadOnlyModus == false)
+                    if (FendaRix.GlobalData.DBReadOnlyModus == false)
                     {
                         e.Save();
                     }
@@ -54,7 +54,7 @@ namespace Gutachter
                 // then gets a fresh issue date from the current clock.
                 if (f != null)
                 {
-                    if (GlobalData.DBReadOnlyModus == false)
+                    if (FendaRix.GlobalData.DBReadOnlyModus == false)
                         f.Delete();
                     else
                         MessageBox.Show("Datenbank ist im Nur-Lesemode");
@@ -69,7 +69,7 @@ namespace Gutachter
                 neueEinladung.GeladenAm =string.Format("{0:D2}.{1:D2}.{2:D4}",aktDateTime.Day,aktDateTime.Month,aktDateTime.Year);
                 neueEinladung.Datum = datum;
                 neueEinladung.Zeit = zeit;
-                if (GlobalData.DBReadOnlyModus == false)
+                if (FendaRix.GlobalData.DBReadOnlyModus == false)
                     neueEinladung.Save();
                 else
                     MessageBox.Show("Datenbank ist im Nur-Lesemode");

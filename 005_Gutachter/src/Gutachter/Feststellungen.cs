@@ -219,7 +219,7 @@ namespace Gutachter
                 // In read-only mode nothing is written, but LoescheData has also skipped its
                 // delete, so the stored record is left as it was. The user sees one message from
                 // each method.
-                if (!GlobalData.DBReadOnlyModus)
+                if (!FendaRix.GlobalData.DBReadOnlyModus)
                 {
                     pDaten.Save();
                 }
@@ -231,7 +231,7 @@ namespace Gutachter
             catch (Exception exc)
             {
                 string strT = string.Format("Fehler beim abspeichern der Feststellungen Grund = {0}", exc.Message);
-                GlobalData.Logger.Logger.Debug(strT);
+                FendaRix.GlobalData.Logger.Logger.Debug(strT);
                 MessageBox.Show(strT);
             }
             // Reloading afterwards makes the boxes and pSaveData match what the database holds,
@@ -294,7 +294,7 @@ namespace Gutachter
             catch (Exception exc)
             {
                 string strT = string.Format("Fehler beim Laden der Feststellungen Grund = {0}", exc.Message);
-                GlobalData.Logger.Logger.Debug(strT);
+                FendaRix.GlobalData.Logger.Logger.Debug(strT);
                 MessageBox.Show(strT);
             }
             finally
@@ -322,7 +322,7 @@ namespace Gutachter
                 GutachterDBV60.DatenFeststellungen chkObject = (GutachterDBV60.DatenFeststellungen)DevExpress.Xpo.Session.DefaultSession.FindObject(typeof(GutachterDBV60.DatenFeststellungen), opGO);
                 if (chkObject != null)
                 {
-                    if (!GlobalData.DBReadOnlyModus)
+                    if (!FendaRix.GlobalData.DBReadOnlyModus)
                         chkObject.Delete();
                     else
                         System.Windows.Forms.MessageBox.Show("Datenbank ist im Nur-Lesemode");
@@ -331,7 +331,7 @@ namespace Gutachter
             catch (Exception exc)
             {
                 string strT = string.Format("Fehler beim loeschen der Feststellungen Grund = {0}", exc.Message);
-                GlobalData.Logger.Logger.Debug(strT);
+                FendaRix.GlobalData.Logger.Logger.Debug(strT);
                 MessageBox.Show(strT);
             }
             finally

@@ -207,7 +207,7 @@ namespace Gutachter
                     ge.Stundensatz = tbStundensatz.Text;
                     // Only the write is blocked in read-only mode; the lookup and field
                     // assignments still run.
-                    if (!GlobalData.DBReadOnlyModus)
+                    if (!FendaRix.GlobalData.DBReadOnlyModus)
                     {
                         ge.Save();
                     }
@@ -222,7 +222,7 @@ namespace Gutachter
                     tc.GebuehrenNummer = tbGebuehrenNr.Text;
                     tc.Gebuehren = tbGebuehr.Text;
                     tc.Stundensatz = tbStundensatz.Text;
-                    if (!GlobalData.DBReadOnlyModus)
+                    if (!FendaRix.GlobalData.DBReadOnlyModus)
                     {
                         tc.Save();
                     }
@@ -235,7 +235,7 @@ namespace Gutachter
             catch (System.Exception exp)
             {
                 String msg = string.Format("Fehler beim speichern der Mitarbeiter Grund = {0}", exp.Message);
-                GlobalData.Logger.Logger.Debug(msg);
+                FendaRix.GlobalData.Logger.Logger.Debug(msg);
                 MessageBox.Show(msg);
             }
             // The reload runs even after an error or in read-only mode, so the grid always shows
@@ -257,7 +257,7 @@ namespace Gutachter
                     Gebuehr tc = session.FindObject<Gebuehr>(CriteriaOperator.Parse("[GebuehrenNummer] = (?)", tbGebuehrenNr.Text));
                     if (tc != null)
                     {
-                        if (!GlobalData.DBReadOnlyModus)
+                        if (!FendaRix.GlobalData.DBReadOnlyModus)
                             tc.Delete();
                         else
                             MessageBox.Show("Datenbank ist im Nur-Lesemode");
@@ -266,7 +266,7 @@ namespace Gutachter
                 catch (System.Exception exp)
                 {
                     String msg = string.Format("Fehler beim löschen der Gebühr Grund = {0}", exp.Message);
-                    GlobalData.Logger.Logger.Debug(msg);
+                    FendaRix.GlobalData.Logger.Logger.Debug(msg);
                     MessageBox.Show(msg);
                 }
                 LoadRowDatas();

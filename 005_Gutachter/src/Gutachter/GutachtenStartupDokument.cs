@@ -61,7 +61,7 @@ namespace Gutachter {
         }
       } catch (Exception ex) {
         string Fehler = string.Format("Fehler beim Laden der GutachtenTypen Grund={0}", ex.Message);
-        if (GlobalData.Logger != null) GlobalData.Logger.Logger.Debug(Fehler);
+        if (FendaRix.GlobalData.Logger != null) FendaRix.GlobalData.Logger.Logger.Debug(Fehler);
       } finally {
         if (GlobalData.DBCoseAfterUse) Session.DefaultSession.Disconnect();
       }
@@ -80,7 +80,7 @@ namespace Gutachter {
       } catch (Exception ex) {
         string Fehler = string.Format("Fehler beim Laden der GutachtenTypen Grund={0}", ex.Message);
         // Unlike the parameterless constructor, this one does not check Logger for null.
-        GlobalData.Logger.Logger.Debug(Fehler);
+        FendaRix.GlobalData.Logger.Logger.Debug(Fehler);
       } finally {
         if (GlobalData.DBCoseAfterUse) Session.DefaultSession.Disconnect();
       }
@@ -439,7 +439,7 @@ namespace Gutachter {
                 } catch (Exception exLoeschen) {
                   string strDateiname = Path.GetFileName(strZiel);
                   string Fehler = string.Format("Fehler beim löschen der Zieldatei = {0} Grund={1}", strDateiname, exLoeschen.Message);
-                  GlobalData.Logger.Logger.Debug(Fehler);
+                  FendaRix.GlobalData.Logger.Logger.Debug(Fehler);
                   MessageBox.Show(Fehler);
                   // A failed delete stops the build, so the existing document is never passed to
                   // the writer.
@@ -516,7 +516,7 @@ namespace Gutachter {
         SetZiel();
       } catch (Exception exNew) {
         string Fehler = string.Format("Fehler = {0}", exNew.Message);
-        GlobalData.Logger.Logger.Error(Fehler);
+        FendaRix.GlobalData.Logger.Logger.Error(Fehler);
         MessageBox.Show(Fehler);
       }
     }
@@ -592,7 +592,7 @@ namespace Gutachter {
         }
       } catch (Exception exNew) {
         string Fehler = string.Format("Fehler = {0}", exNew.Message);
-        GlobalData.Logger.Logger.Error(Fehler);
+        FendaRix.GlobalData.Logger.Logger.Error(Fehler);
         MessageBox.Show(Fehler);
       }
     }
@@ -613,7 +613,7 @@ namespace Gutachter {
         }
       } catch (Exception exNew) {
         string Fehler = string.Format("Fehler = {0}", exNew.Message);
-        GlobalData.Logger.Logger.Error(Fehler);
+        FendaRix.GlobalData.Logger.Logger.Error(Fehler);
         MessageBox.Show(Fehler);
       }
     }
@@ -643,7 +643,7 @@ namespace Gutachter {
       } catch (System.Exception exn) {
         string Fehler = string.Format("Fehler beim Sichern des Gutachtensicherungsdokument Grund = " + exn.Message);
         MessageBox.Show(Fehler);
-        GlobalData.Logger.Logger.Error(Fehler);
+        FendaRix.GlobalData.Logger.Logger.Error(Fehler);
       }
     }
 
@@ -677,7 +677,7 @@ namespace Gutachter {
         System.Environment.CurrentDirectory = curbVorlagennverzeichnis;
       } catch (Exception exNew) {
         string Fehler = string.Format("Fehler = {0}", exNew.Message);
-        GlobalData.Logger.Logger.Error(Fehler);
+        FendaRix.GlobalData.Logger.Logger.Error(Fehler);
         MessageBox.Show(Fehler);
       }
     }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using GutachtenTyp;
 using LormeTia.AUV_DevXPressWinControls;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 using Infragistics.Win.UltraWinGrid;
 using LormeTia.AUV_Infragistics;
 using Gutachter.UserContols;

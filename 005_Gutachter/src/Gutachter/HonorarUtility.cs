@@ -5,7 +5,7 @@ using System.Diagnostics;
 using DevExpress.Xpo;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 namespace Gutachter
 {
     /// <summary>

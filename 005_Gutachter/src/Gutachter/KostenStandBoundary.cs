@@ -6,7 +6,7 @@ using DevExpress.Data.Filtering;
 using Gutachter;
 
 using static FendaRix.GlobalData;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 
 namespace Gutachter
@@ -99,7 +99,7 @@ namespace Gutachter
                 // Stored as text with two decimals in the current culture's format, e.g. 120.5 +
                 // 30 becomes "150.50" (or "150,50" under a German culture).
                 gthIDs.KostenStand = (dAufwendungen + dAuslagen).ToString("F");
-                if (GlobalData.DBReadOnlyModus == false)
+                if (FendaRix.GlobalData.DBReadOnlyModus == false)
                 {
                     gthIDs.Save();
                 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 using DevExpress.Xpo;
 using GutachterDBV60;
 using DevExpress.Data.Filtering;

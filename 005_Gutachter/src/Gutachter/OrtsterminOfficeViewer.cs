@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 namespace Gutachter
 {

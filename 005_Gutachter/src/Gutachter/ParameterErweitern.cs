@@ -47,7 +47,7 @@ namespace Gutachter
 				p.ParameterID = ParameterID;
 				p.Wert = Wert;
 				p.Bemerkung = Bezeichnung;
-				if(GlobalData.DBReadOnlyModus == false)
+				if(FendaRix.GlobalData.DBReadOnlyModus == false)
 				{
 					p.Save();
 				}

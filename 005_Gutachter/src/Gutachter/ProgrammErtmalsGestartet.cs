@@ -49,7 +49,7 @@ namespace Gutachter
 				if(p!=null)
 				{
 					p.Wert = "2"; // wert>0
-					if(GlobalData.DBReadOnlyModus == false)
+					if(FendaRix.GlobalData.DBReadOnlyModus == false)
 					{
 						p.Save();
 					}

@@ -6,7 +6,7 @@ using GutachterDBV60;
 using DevExpress.Xpo;
 
 
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 using Infragistics.Win;
 
 using Independentsoft.Office.Word;

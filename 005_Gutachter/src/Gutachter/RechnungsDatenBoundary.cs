@@ -3,7 +3,7 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using GutachterDBV60;
 using System.Windows.Forms;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 
 namespace Gutachter

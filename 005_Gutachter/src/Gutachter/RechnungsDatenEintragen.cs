@@ -4,7 +4,7 @@ using GutachterDBV60;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using FendaRix;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 namespace Gutachter
 {

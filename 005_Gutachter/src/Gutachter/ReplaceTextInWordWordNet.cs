@@ -10,7 +10,7 @@ using System.Diagnostics;
 using GMWord.Document;
 using System.IO;
 using static FendaRix.GlobalData;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 using FendaRix.Basics.Extension;
 
 namespace Gutachter

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using System.IO;
 using System.Windows.Forms;
-using Gutachter.GutachterDBV60;
+using GutachterDBV60;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.PerformanceCounters;
@@ -159,7 +159,7 @@ namespace Gutachter
 					otData.OrtsterminEnde = this.uMOrtsterminEnde.Text;
 					otData.Teilnehmer = teil;
 					otData.OrtsterminInGAVerwenden = this.cbUseOTData.Checked;
-					if (!GlobalData.DBReadOnlyModus)
+					if (!FendaRix.GlobalData.DBReadOnlyModus)
 					{
 						otData.Save();
 					}
@@ -180,7 +180,7 @@ namespace Gutachter
 					otData.OrtsterminEnde = this.uMOrtsterminEnde.Text;
 					otData.Teilnehmer = teil;
 					otData.OrtsterminInGAVerwenden = this.cbUseOTData.Checked;
-					if (!GlobalData.DBReadOnlyModus)
+					if (!FendaRix.GlobalData.DBReadOnlyModus)
 					{
 						otData.Save();
 					}
@@ -194,7 +194,7 @@ namespace Gutachter
 			catch (Exception ex)
 			{
 				string msg = string.Format("Fehler  DatenOrtstermin(int OTNr)  Grund= {0} ", ex.Message);
-				GlobalData.Logger.Logger.Debug(msg);
+				FendaRix.GlobalData.Logger.Logger.Debug(msg);
 				MessageBox.Show(msg);
 
 			}
@@ -226,7 +226,7 @@ namespace Gutachter
 			catch (Exception ex)
 			{
 				string msg = string.Format("Fehler  GetEinladungsDaten(int OTNr)  Grund= {0} ", ex.Message);
-				GlobalData.Logger.Logger.Debug(msg);
+				FendaRix.GlobalData.Logger.Logger.Debug(msg);
 				MessageBox.Show(msg);
 			}
 			return null;
@@ -252,7 +252,7 @@ namespace Gutachter
 			catch (Exception ex)
 			{
 				string msg = string.Format("Fehler  DatenOrtstermin(int OTNr)  Grund= {0} ", ex.Message);
-				GlobalData.Logger.Logger.Debug(msg);
+				FendaRix.GlobalData.Logger.Logger.Debug(msg);
 				MessageBox.Show(msg);
 			}
 			return null;
@@ -294,7 +294,7 @@ namespace Gutachter
 			catch (Exception ex)
 			{
 				string msg = string.Format("Fehler  LoadFile()  Grund= {0} ", ex.Message);
-				GlobalData.Logger.Logger.Debug(msg);
+				FendaRix.GlobalData.Logger.Logger.Debug(msg);
 				MessageBox.Show(msg);
 			}
 		}
@@ -360,7 +360,7 @@ namespace Gutachter
 			catch (Exception ex)
 			{
 				string msg = string.Format("Fehler  cbUseOTData_Click  Grund= {0} ", ex.Message);
-				GlobalData.Logger.Logger.Debug(msg);
+				FendaRix.GlobalData.Logger.Logger.Debug(msg);
 				MessageBox.Show(msg);
 			}
 
@@ -415,7 +415,7 @@ namespace Gutachter
             catch (Exception ex)
             {
                 string msg = string.Format("Fehler  btGATextNeu_Click  Grund= {0} ", ex.Message);
-                GlobalData.Logger.Logger.Debug(msg);
+                FendaRix.GlobalData.Logger.Logger.Debug(msg);
                 MessageBox.Show(msg);
             }
         }
@@ -453,7 +453,7 @@ namespace Gutachter
 			catch (Exception ex)
 			{
 				string msg = string.Format("Fehler  btGATextLoeschen_Click  Grund= {0} ", ex.Message);
-				GlobalData.Logger.Logger.Debug(msg);
+				FendaRix.GlobalData.Logger.Logger.Debug(msg);
 				MessageBox.Show(msg);
 			}
 		}

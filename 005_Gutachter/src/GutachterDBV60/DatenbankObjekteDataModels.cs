@@ -874,6 +874,142 @@ namespace GutachterDBV60
     }
 
     /// <summary>
+    /// Table GutachtenUebersicht, with the columns of the linq2db model DataModels.GutachtenUebersicht.
+    /// </summary>
+    public class GutachtenUebersicht : XPLiteObject
+    {
+        private int fID;
+        [Key(true)]
+        public int ID
+        {
+            get { return fID; }
+            set { SetPropertyValue<int>("ID", ref fID, value); }
+        }
+        private string fGutachtenID;
+        [Size(255), NullValue("")]
+        public string GutachtenID
+        {
+            get { return fGutachtenID; }
+            set { SetPropertyValue<string>("GutachtenID", ref fGutachtenID, value); }
+        }
+        private string fSache;
+        [Size(255), NullValue("")]
+        public string Sache
+        {
+            get { return fSache; }
+            set { SetPropertyValue<string>("Sache", ref fSache, value); }
+        }
+        private string fAktenzeichen;
+        [Size(255), NullValue("")]
+        public string Aktenzeichen
+        {
+            get { return fAktenzeichen; }
+            set { SetPropertyValue<string>("Aktenzeichen", ref fAktenzeichen, value); }
+        }
+        private string fDatum;
+        [Size(255), NullValue("")]
+        public string Datum
+        {
+            get { return fDatum; }
+            set { SetPropertyValue<string>("Datum", ref fDatum, value); }
+        }
+        private string fNetto;
+        [Size(255), NullValue("")]
+        public string Netto
+        {
+            get { return fNetto; }
+            set { SetPropertyValue<string>("Netto", ref fNetto, value); }
+        }
+        private string fMwst;
+        [Size(255), NullValue("")]
+        public string Mwst
+        {
+            get { return fMwst; }
+            set { SetPropertyValue<string>("Mwst", ref fMwst, value); }
+        }
+        private string fBrutto;
+        [Size(255), NullValue("")]
+        public string Brutto
+        {
+            get { return fBrutto; }
+            set { SetPropertyValue<string>("Brutto", ref fBrutto, value); }
+        }
+        private string fRestbetrag;
+        [Size(255), NullValue("")]
+        public string Restbetrag
+        {
+            get { return fRestbetrag; }
+            set { SetPropertyValue<string>("Restbetrag", ref fRestbetrag, value); }
+        }
+        private string fRechnungsDatum;
+        [Size(255), NullValue("")]
+        public string RechnungsDatum
+        {
+            get { return fRechnungsDatum; }
+            set { SetPropertyValue<string>("RechnungsDatum", ref fRechnungsDatum, value); }
+        }
+        private string fZahlungseingang;
+        [Size(255), NullValue("")]
+        public string Zahlungseingang
+        {
+            get { return fZahlungseingang; }
+            set { SetPropertyValue<string>("Zahlungseingang", ref fZahlungseingang, value); }
+        }
+        private string fBezahlt;
+        [Size(255), NullValue("")]
+        public string Bezahlt
+        {
+            get { return fBezahlt; }
+            set { SetPropertyValue<string>("Bezahlt", ref fBezahlt, value); }
+        }
+        private string fEinnahmeNetto;
+        [Size(255), NullValue("")]
+        public string EinnahmeNetto
+        {
+            get { return fEinnahmeNetto; }
+            set { SetPropertyValue<string>("EinnahmeNetto", ref fEinnahmeNetto, value); }
+        }
+        private string fEinnahmeMwst;
+        [Size(255), NullValue("")]
+        public string EinnahmeMwst
+        {
+            get { return fEinnahmeMwst; }
+            set { SetPropertyValue<string>("EinnahmeMwst", ref fEinnahmeMwst, value); }
+        }
+        private string fEinnahmeBrutto;
+        [Size(255), NullValue("")]
+        public string EinnahmeBrutto
+        {
+            get { return fEinnahmeBrutto; }
+            set { SetPropertyValue<string>("EinnahmeBrutto", ref fEinnahmeBrutto, value); }
+        }
+        private string fBetragOffenNetto;
+        [Size(255), NullValue("")]
+        public string BetragOffenNetto
+        {
+            get { return fBetragOffenNetto; }
+            set { SetPropertyValue<string>("BetragOffenNetto", ref fBetragOffenNetto, value); }
+        }
+        private string fBetragOffenMwst;
+        [Size(255), NullValue("")]
+        public string BetragOffenMwst
+        {
+            get { return fBetragOffenMwst; }
+            set { SetPropertyValue<string>("BetragOffenMwst", ref fBetragOffenMwst, value); }
+        }
+        private string fBetragOffenBrutto;
+        [Size(255), NullValue("")]
+        public string BetragOffenBrutto
+        {
+            get { return fBetragOffenBrutto; }
+            set { SetPropertyValue<string>("BetragOffenBrutto", ref fBetragOffenBrutto, value); }
+        }
+        public GutachtenUebersicht(Session session) : base(session) { }
+        public GutachtenUebersicht() : base(Session.DefaultSession) { }
+        public override void AfterConstruction() { base.AfterConstruction(); }
+    }
+
+    /// <summary>
     /// Table GutachtenTypen, with the columns of the linq2db model DataModels.GutachtenTypen.
     /// </summary>
     public class GutachtenTypen : XPLiteObject

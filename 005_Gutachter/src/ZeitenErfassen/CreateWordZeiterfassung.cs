@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 using GutachterDBV60;
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;

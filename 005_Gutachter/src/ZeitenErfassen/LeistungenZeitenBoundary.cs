@@ -37,7 +37,7 @@ namespace ZeitenErfassen
             catch (Exception err)
             {
                 string Meldung = string.Format("LeistungenZeitenBoundary::GetZeitenAppointmentsData  Grund = {0}", err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             finally
@@ -85,7 +85,7 @@ namespace ZeitenErfassen
             catch (Exception Err)
             {
                 string Meldung = string.Format("Error LeistungenZeitenBoundary::InsertZeitenAppointments  Grund = {0}", Err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             return true;
@@ -140,14 +140,14 @@ namespace ZeitenErfassen
                 else
                 {
                     string Meldung = string.Format("Datensatz in der Zeiterfassung konnte nicht gefunden werden, AppointmentID = {0}", par.AppointmentID);
-                    GlobalData.Logger.Logger.Debug(Meldung);
+                    FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                     MessageBox.Show(Meldung);
                 }
             }
             catch (Exception Err)
             {
                 string Meldung = string.Format("Error LeistungenZeitenBoundary::ThreadInsertAdditionalZeitenAppointments  Grund = {0}", Err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             // Runs after both success and a caught exception, so the worker's session is always
@@ -185,7 +185,7 @@ namespace ZeitenErfassen
             catch (Exception Err)
             {
                 string Meldung = string.Format("Error LeistungenZeitenBoundary::UpdateZeitenAppointments  Grund = {0}", Err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             return true;
@@ -238,7 +238,7 @@ namespace ZeitenErfassen
             catch (Exception Err)
             {
                 string Meldung = string.Format("Error LeistungenZeitenBoundary::ThreadUpdateZeitenAppointments  Grund = {0}", Err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             CurrentSession.Disconnect();
@@ -264,7 +264,7 @@ namespace ZeitenErfassen
             catch (Exception Err)
             {
                 string Meldung = string.Format("Error LeistungenZeitenBoundary::UpdateNurZeitenAppointments  Grund = {0}", Err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             return true;
@@ -319,7 +319,7 @@ namespace ZeitenErfassen
             catch (Exception Err)
             {
                 string Meldung = string.Format("Error LeistungenZeitenBoundary::ThreadUpdateNurZeitenAppointments  Grund = {0}", Err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             finally
@@ -399,7 +399,7 @@ namespace ZeitenErfassen
             catch (Exception Err)
             {
                 string Meldung = string.Format("Error LeistungenZeitenBoundary::InsertZeitenAppointments  Grund = {0}", Err.Message);
-                GlobalData.Logger.Logger.Debug(Meldung);
+                FendaRix.GlobalData.Logger.Logger.Debug(Meldung);
                 MessageBox.Show(Meldung);
             }
             finally

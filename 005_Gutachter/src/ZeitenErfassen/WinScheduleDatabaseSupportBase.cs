@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Threading;
 
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinSchedule;

@@ -25,6 +25,12 @@ namespace LormeTia.Utilities.Logger
 
         public ILog Logger = LogManager.GetLogger(typeof(GmLogger));
 
+        /// <summary>Writes a debug entry through <see cref="Logger"/>; callers that import GlobalData call it as Logger.Debug.</summary>
+        public void Debug(object message) => Logger.Debug(message);
+
+        /// <summary>Writes an error entry through <see cref="Logger"/>.</summary>
+        public void Error(object message) => Logger.Error(message);
+
         public GmLogger()
         {
             _strFilename = "";
