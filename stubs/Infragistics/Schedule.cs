@@ -1,0 +1,423 @@
+// Stands in for Infragistics.Win.UltraWinSchedule: the calendar info holds appointments and owners
+// (bound to DataSet tables), the day, week, month and timeline views list the appointments.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinSchedule
+{
+    public enum DisplayIntervalUnits { Minutes, Hours, Days, Weeks }
+    public enum FirstDayOfWeek { Default, Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
+    public enum ViewStyle { Standard, Office2003, Office2007, Office2010 }
+    public enum DayViewGroupingStyle { DateWithinOwner, OwnerWithinDate }
+    public enum MonthOrientation { AcrossThenDown, DownThenAcross }
+
+    public static class Resources
+    {
+        public static Infragistics.Shared.ResourceCustomizer Customizer { get; } = new Infragistics.Shared.ResourceCustomizer();
+    }
+
+    public class Reminder
+    {
+        public bool Enabled { get; set; }
+        public int DisplayInterval { get; set; }
+        public DisplayIntervalUnits DisplayIntervalUnits { get; set; }
+    }
+
+    /// <summary>An appointment; when it comes from a bound table, BindingListObject is its DataRowView.</summary>
+    public class Appointment
+    {
+        public Appointment(DateTime startDateTime, DateTime endDateTime)
+        {
+            StartDateTime = startDateTime;
+            EndDateTime = endDateTime;
+        }
+
+        public DateTime StartDateTime { get; set; }
+        public DateTime EndDateTime { get; set; }
+        public string Subject { get; set; }
+        public string Description { get; set; }
+        public string Location { get; set; }
+        public string OwnerKey { get; set; }
+        public bool AllDayEvent { get; set; }
+        public Reminder Reminder { get; } = new Reminder();
+        public bool HasReminder => Reminder.Enabled;
+        public object BindingListObject { get; internal set; }
+    }
+
+    public class Owner
+    {
+        internal Owner(string key, string name) { Key = key; Name = name; }
+        public string Key { get; }
+        public string Name { get; }
+        public bool Visible { get; set; } = true;
+    }
+
+    public class OwnersCollection : IEnumerable<Owner>
+    {
+        internal readonly List<Owner> List = new List<Owner>();
+        public Owner UnassignedOwner { get; } = new Owner("", "(Unassigned)");
+        public int Count => List.Count;
+        public Owner this[int index] => List[index];
+        public IEnumerator<Owner> GetEnumerator() => List.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class AppointmentsCollection : IEnumerable<Appointment>
+    {
+        internal readonly List<Appointment> List = new List<Appointment>();
+        private readonly UltraCalendarInfo info;
+        internal AppointmentsCollection(UltraCalendarInfo info) { this.info = info; }
+
+        public int Count => List.Count;
+        public Appointment this[int index] => List[index];
+
+        /// <summary>Adds the appointment; with bound appointments it becomes a new row of the table.</summary>
+        public Appointment Add(Appointment appointment)
+        {
+            info.DataBindingsForAppointments.AddRow(appointment);
+            List.Add(appointment);
+            info.OnChanged();
+            return appointment;
+        }
+
+        /// <summary>Removes the appointment (and its bound row) and raises AfterAppointmentRemoved.</summary>
+        public void Remove(Appointment appointment)
+        {
+            if (!List.Remove(appointment)) return;
+            (appointment.BindingListObject as DataRowView)?.Row.Delete();
+            info.OnAppointmentRemoved();
+        }
+
+        public IEnumerator<Appointment> GetEnumerator() => List.ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class SelectedAppointmentsCollection : IEnumerable<Appointment>
+    {
+        internal readonly List<Appointment> List = new List<Appointment>();
+        public int Count => List.Count;
+        public Appointment this[int index] => List[index];
+        public Appointment[] All => List.ToArray();
+        public IEnumerator<Appointment> GetEnumerator() => List.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class SelectedDateRanges
+    {
+        private readonly UltraCalendarInfo info;
+        internal SelectedDateRanges(UltraCalendarInfo info) { this.info = info; }
+        public void Clear() { info.SelectedDays.Clear(); info.OnChanged(); }
+    }
+
+    public class DayOfWeekInfo
+    {
+        internal DayOfWeekInfo(DayOfWeek day) { IsWorkDay = day != System.DayOfWeek.Saturday && day != System.DayOfWeek.Sunday; }
+        public bool IsWorkDay { get; }
+    }
+
+    public class Week
+    {
+        internal Week(DateTime firstDate) { FirstDate = firstDate; }
+        public DateTime FirstDate { get; }
+    }
+
+    /// <summary>A day of the calendar; selecting it makes the views show it.</summary>
+    public class Day
+    {
+        private readonly UltraCalendarInfo info;
+        internal Day(UltraCalendarInfo info, DateTime date) { this.info = info; Date = date.Date; }
+
+        public DateTime Date { get; }
+        public DayOfWeekInfo DayOfWeek => new DayOfWeekInfo(Date.DayOfWeek);
+
+        public Week Week
+        {
+            get
+            {
+                System.DayOfWeek first = info.FirstDayOfWeek == FirstDayOfWeek.Default
+                    ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek
+                    : (System.DayOfWeek)((int)info.FirstDayOfWeek - 1);
+                return new Week(Date.AddDays(-(((int)Date.DayOfWeek - (int)first + 7) % 7)));
+            }
+        }
+
+        public bool Selected
+        {
+            get => info.SelectedDays.Contains(Date);
+            set
+            {
+                if (value) { info.SelectedDays.Add(Date); info.ActiveDate = Date; }
+                else info.SelectedDays.Remove(Date);
+                info.OnChanged();
+            }
+        }
+    }
+
+    /// <summary>Binds the appointments to a table: each row is an appointment.</summary>
+    public class AppointmentsDataBinding
+    {
+        private readonly UltraCalendarInfo info;
+        private DataTable table;
+        internal AppointmentsDataBinding(UltraCalendarInfo info) { this.info = info; }
+
+        public Control BindingContextControl { get; set; }
+        public string StartDateTimeMember { get; set; }
+        public string EndDateTimeMember { get; set; }
+        public string SubjectMember { get; set; }
+        public string OwnerKeyMember { get; set; }
+        public string AllDayEventMember { get; set; }
+        public string AllPropertiesMember { get; set; }
+
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            table = dataSource is DataSet ds ? ds.Tables[dataMember] : dataSource as DataTable;
+            info.Appointments.List.Clear();
+            if (table != null)
+                foreach (DataRowView view in table.DefaultView)
+                {
+                    var a = new Appointment(Get<DateTime>(view, StartDateTimeMember), Get<DateTime>(view, EndDateTimeMember))
+                    {
+                        Subject = Get<object>(view, SubjectMember)?.ToString(),
+                        OwnerKey = Get<object>(view, OwnerKeyMember)?.ToString(),
+                        AllDayEvent = Get<bool>(view, AllDayEventMember),
+                        BindingListObject = view,
+                    };
+                    info.Appointments.List.Add(a);
+                }
+            info.OnChanged();
+        }
+
+        private static T Get<T>(DataRowView view, string member) =>
+            string.IsNullOrEmpty(member) || !view.Row.Table.Columns.Contains(member) || view[member] is DBNull ? default(T) : (T)view[member];
+
+        internal void AddRow(Appointment a)
+        {
+            if (table == null) return;
+            DataRow row = table.NewRow();
+            void Set(string member, object value) { if (!string.IsNullOrEmpty(member) && table.Columns.Contains(member)) row[member] = value ?? DBNull.Value; }
+            Set(StartDateTimeMember, a.StartDateTime);
+            Set(EndDateTimeMember, a.EndDateTime);
+            Set(SubjectMember, a.Subject);
+            Set(OwnerKeyMember, a.OwnerKey);
+            Set(AllDayEventMember, a.AllDayEvent);
+            table.Rows.Add(row);
+            a.BindingListObject = table.DefaultView.Cast<DataRowView>().FirstOrDefault(v => v.Row == row);
+        }
+    }
+
+    /// <summary>Binds the owners to a table: key, name and visibility per row.</summary>
+    public class OwnersDataBinding
+    {
+        private readonly UltraCalendarInfo info;
+        internal OwnersDataBinding(UltraCalendarInfo info) { this.info = info; }
+
+        public Control BindingContextControl { get; set; }
+        public BindingContext BindingContext { get; set; }
+        public string KeyMember { get; set; }
+        public string NameMember { get; set; }
+        public string VisibleMember { get; set; }
+        public string AllPropertiesMember { get; set; }
+
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataTable table = dataSource is DataSet ds ? ds.Tables[dataMember] : dataSource as DataTable;
+            info.Owners.List.Clear();
+            if (table != null)
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted) continue;
+                    var owner = new Owner(row[KeyMember].ToString(), row[NameMember].ToString());
+                    if (!string.IsNullOrEmpty(VisibleMember) && table.Columns.Contains(VisibleMember) && row[VisibleMember] is bool visible) owner.Visible = visible;
+                    info.Owners.List.Add(owner);
+                }
+            info.OnChanged();
+        }
+    }
+
+    public class DisplayAppointmentDialogEventArgs : CancelEventArgs
+    {
+        public DisplayAppointmentDialogEventArgs(Appointment appointment, bool isExisting) { Appointment = appointment; IsExistingAppointment = isExisting; }
+        public Appointment Appointment { get; }
+        public bool IsExistingAppointment { get; }
+    }
+    public delegate void DisplayAppointmentDialogEventHandler(object sender, DisplayAppointmentDialogEventArgs e);
+
+    /// <summary>The calendar's data: appointments, owners, the active day and the selection.</summary>
+    public class UltraCalendarInfo : Component
+    {
+        internal readonly HashSet<DateTime> SelectedDays = new HashSet<DateTime>();
+        internal DateTime ActiveDate = DateTime.Today;
+        internal event Action Changed;
+
+        public UltraCalendarInfo(IContainer container)
+        {
+            container?.Add(this);
+            Appointments = new AppointmentsCollection(this);
+            SelectedDateRanges = new SelectedDateRanges(this);
+            DataBindingsForAppointments = new AppointmentsDataBinding(this);
+            DataBindingsForOwners = new OwnersDataBinding(this);
+        }
+
+        public AppointmentsCollection Appointments { get; }
+        public OwnersCollection Owners { get; } = new OwnersCollection();
+        public SelectedAppointmentsCollection SelectedAppointments { get; } = new SelectedAppointmentsCollection();
+        public SelectedDateRanges SelectedDateRanges { get; }
+        public AppointmentsDataBinding DataBindingsForAppointments { get; }
+        public OwnersDataBinding DataBindingsForOwners { get; }
+        public FirstDayOfWeek FirstDayOfWeek { get; set; }
+        public Day ActiveDay => new Day(this, ActiveDate);
+
+        public event EventHandler AfterAppointmentRemoved;
+        public event EventHandler AfterSelectedAppointmentsChange;
+        public event DisplayAppointmentDialogEventHandler BeforeDisplayAppointmentDialog;
+
+        public Day GetDay(DateTime date, bool create) => new Day(this, date);
+
+        /// <summary>Raises BeforeDisplayAppointmentDialog; the handler shows its own dialog and cancels.</summary>
+        public void DisplayAppointmentDialog(Appointment appointment, bool isExisting = true)
+        {
+            BeforeDisplayAppointmentDialog?.Invoke(this, new DisplayAppointmentDialogEventArgs(appointment, isExisting));
+        }
+
+        public void DisplayAppointmentDialog(DateTime start, DateTime end, bool allDay)
+        {
+            var appointment = new Appointment(start, end) { AllDayEvent = allDay };
+            var e = new DisplayAppointmentDialogEventArgs(appointment, false);
+            BeforeDisplayAppointmentDialog?.Invoke(this, e);
+            if (!e.Cancel) Appointments.Add(appointment);
+        }
+
+        internal void OnChanged() => Changed?.Invoke();
+
+        internal void OnAppointmentRemoved()
+        {
+            SelectedAppointments.List.RemoveAll(a => !Appointments.List.Contains(a));
+            AfterAppointmentRemoved?.Invoke(this, EventArgs.Empty);
+            OnChanged();
+        }
+
+        internal void SelectAppointments(IEnumerable<Appointment> selected)
+        {
+            SelectedAppointments.List.Clear();
+            SelectedAppointments.List.AddRange(selected);
+            AfterSelectedAppointmentsChange?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public class UltraCalendarLook : Component
+    {
+        public UltraCalendarLook(IContainer container) { container?.Add(this); }
+        public ViewStyle ViewStyle { get; set; }
+    }
+
+    /// <summary>
+    /// A schedule view: a list of the appointments of its time range around the active day, with
+    /// start, end, subject and owner. Selecting rows selects the appointments, a double click opens
+    /// the appointment dialog.
+    /// </summary>
+    public abstract class UltraScheduleControlBase : ListView, ISupportInitialize
+    {
+        private UltraCalendarInfo info;
+
+        protected UltraScheduleControlBase()
+        {
+            View = View.Details;
+            FullRowSelect = true;
+            HideSelection = false;
+            foreach (string c in new[] { "Beginn", "Ende", "Betreff", "Besitzer" }) Columns.Add(c, 120);
+        }
+
+        public UltraCalendarLook CalendarLook { get; set; }
+
+        public UltraCalendarInfo CalendarInfo
+        {
+            get => info;
+            set
+            {
+                if (info != null) info.Changed -= Fill;
+                info = value;
+                if (info != null) info.Changed += Fill;
+                Fill();
+            }
+        }
+
+        protected abstract (DateTime, DateTime) Range(DateTime activeDay);
+
+        private void Fill()
+        {
+            BeginUpdate();
+            Items.Clear();
+            if (info != null)
+            {
+                (DateTime from, DateTime to) = Range(info.ActiveDay.Date);
+                foreach (Appointment a in info.Appointments.Where(a => a.EndDateTime >= from && a.StartDateTime < to).OrderBy(a => a.StartDateTime))
+                    Items.Add(new ListViewItem(new[] { a.StartDateTime.ToString("g"), a.EndDateTime.ToString("g"), a.Subject ?? "", a.OwnerKey ?? "" }) { Tag = a });
+            }
+            EndUpdate();
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            info?.SelectAppointments(SelectedItems.Cast<ListViewItem>().Select(i => (Appointment)i.Tag));
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            if (info != null && SelectedItems.Count > 0) info.DisplayAppointmentDialog((Appointment)SelectedItems[0].Tag);
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class UltraDayView : UltraScheduleControlBase
+    {
+        public bool AppointmentShadowVisible { get; set; }
+        public bool AutoAppointmentCreate { get; set; }
+        public DayViewGroupingStyle GroupingStyle { get; set; }
+        public bool ShowClickToAddIndicator { get; set; }
+        public bool ShowOwnerHeader { get; set; }
+        protected override (DateTime, DateTime) Range(DateTime day) => (day, day.AddDays(1));
+    }
+
+    public class UltraWeekView : UltraScheduleControlBase
+    {
+        protected override (DateTime, DateTime) Range(DateTime day)
+        {
+            DateTime first = CalendarInfo.ActiveDay.Week.FirstDate;
+            return (first, first.AddDays(7));
+        }
+    }
+
+    public class UltraMonthViewSingle : UltraScheduleControlBase
+    {
+        protected override (DateTime, DateTime) Range(DateTime day)
+        {
+            var first = new DateTime(day.Year, day.Month, 1);
+            return (first, first.AddMonths(1));
+        }
+    }
+
+    public class UltraMonthViewMulti : UltraMonthViewSingle
+    {
+        public Size MonthDimensions { get; set; }
+        public MonthOrientation MonthOrientation { get; set; }
+        public bool WeekNumbersVisible { get; set; }
+    }
+
+    public class DateInterval { }
+
+    public class UltraTimelineView : UltraScheduleControlBase
+    {
+        public List<DateInterval> AdditionalIntervals { get; } = new List<DateInterval>();
+        protected override (DateTime, DateTime) Range(DateTime day) => (DateTime.MinValue, DateTime.MaxValue);
+    }
+}
