@@ -141,3 +141,5 @@ namespace AxEDOfficeLib
         void ISupportInitialize.EndInit() { }
     }
 }
+
+namespace EDOFFICElib { internal static class NamespaceOfOriginal { } }

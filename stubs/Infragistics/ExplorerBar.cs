@@ -161,11 +161,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public GroupSettings GroupSettings { get; } = new GroupSettings();
         public ItemSettings ItemSettings { get; } = new ItemSettings();
         public UIElement UIElement { get; }
-        public bool AcceptsFocus { get; set; }
+        public DefaultableBoolean AcceptsFocus { get; set; }
         public bool NavigationAllowGroupReorder { get; set; }
         public UltraExplorerBarStyle Style { get; set; }
         public UltraExplorerBarViewStyle ViewStyle { get; set; }
-        public bool UseLargeGroupHeaderImages { get; set; }
+        public DefaultableBoolean UseLargeGroupHeaderImages { get; set; }
 
         public event ItemClickEventHandler ItemClick;
         public event GroupCollapsedEventHandler GroupCollapsed;

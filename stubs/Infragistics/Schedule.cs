@@ -380,11 +380,11 @@ namespace Infragistics.Win.UltraWinSchedule
 
     public class UltraDayView : UltraScheduleControlBase
     {
-        public bool AppointmentShadowVisible { get; set; }
+        public DefaultableBoolean AppointmentShadowVisible { get; set; }
         public bool AutoAppointmentCreate { get; set; }
         public DayViewGroupingStyle GroupingStyle { get; set; }
-        public bool ShowClickToAddIndicator { get; set; }
-        public bool ShowOwnerHeader { get; set; }
+        public DefaultableBoolean ShowClickToAddIndicator { get; set; }
+        public DefaultableBoolean ShowOwnerHeader { get; set; }
         protected override (DateTime, DateTime) Range(DateTime day) => (day, day.AddDays(1));
     }
 
