@@ -374,7 +374,6 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 dataSource = value;
                 base.DataSource = value is DataSet ds && ds.Tables.Count > 0 && string.IsNullOrEmpty(DataMember) ? ds.Tables[0] : value;
-                Bind();
             }
         }
 
@@ -441,11 +440,10 @@ namespace Infragistics.Win.UltraWinGrid
             filterBoxes.Clear();
             if (!FilterRowShown || BoundView == null) return;
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            ColumnHeadersHeight = 2 * (Font.Height + 8);
-            ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
+            ColumnHeadersHeight = 3 * (Font.Height + 8);
             foreach (DataGridViewColumn c in Columns)
             {
-                var box = new TextBox { Tag = c, BorderStyle = BorderStyle.FixedSingle };
+                var box = new TextBox { Tag = c.Name, BorderStyle = BorderStyle.FixedSingle };
                 box.TextChanged += (s, e) => ApplyFilter();
                 filterBoxes.Add(box);
                 Controls.Add(box);
@@ -456,10 +454,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (TextBox box in filterBoxes)
             {
-                var c = (DataGridViewColumn)box.Tag;
-                Rectangle r = c.Visible ? GetCellDisplayRectangle(c.Index, -1, true) : Rectangle.Empty;
+                DataGridViewColumn c = Columns[(string)box.Tag];
+                Rectangle r = c != null && c.Visible ? GetCellDisplayRectangle(c.Index, -1, true) : Rectangle.Empty;
                 box.Visible = r.Width > 4;
-                if (box.Visible) box.Bounds = new Rectangle(r.X + 1, r.Y + r.Height / 2, r.Width - 2, r.Height / 2 - 1);
+                if (box.Visible) box.Bounds = new Rectangle(r.X + 1, r.Bottom - Font.Height - 9, r.Width - 2, Font.Height + 8);
             }
         }
 
@@ -470,8 +468,8 @@ namespace Infragistics.Win.UltraWinGrid
             var parts = new List<string>();
             foreach (TextBox box in filterBoxes)
             {
-                if (box.Text.Length == 0) continue;
-                string column = ((DataGridViewColumn)box.Tag).DataPropertyName.Replace("]", "\\]");
+                if (box.Text.Length == 0 || Columns[(string)box.Tag] == null) continue;
+                string column = Columns[(string)box.Tag].DataPropertyName.Replace("]", "\\]");
                 string value = box.Text.Replace("'", "''");
                 switch (DisplayLayout.Override.FilterOperatorDefaultValue)
                 {
@@ -492,6 +490,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnScroll(ScrollEventArgs e) { base.OnScroll(e); PlaceFilterBoxes(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PlaceFilterBoxes(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLayout(); }
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); Bind(); }
 
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
