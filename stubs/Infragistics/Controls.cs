@@ -64,6 +64,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public int NonAutoSizeHeight { get => Height; set => Height = value; }
 
+        /// <summary>The text with its literals; positions not filled in are left out, so an empty time reads ":".</summary>
+        public override string Text
+        {
+            get => editAs == EditAsType.Time ? base.Text.Replace(" ", "") : base.Text.Trim();
+            set => base.Text = value;
+        }
+
         public new event MaskChangedEventHandler MaskChanged;
 
         protected override void OnTextChanged(EventArgs e)
