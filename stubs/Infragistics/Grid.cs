@@ -59,20 +59,29 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>Settings of all bands: which ones change the grid's behaviour is said in UltraGrid.ApplyLayout.</summary>
     public class UltraGridOverride
     {
-        public AllowAddNew AllowAddNew { get; set; }
-        public DefaultableBoolean AllowDelete { get; set; }
-        public DefaultableBoolean AllowUpdate { get; set; }
-        public DefaultableBoolean AllowRowFiltering { get; set; }
+        private AllowAddNew allowAddNew;
+        private DefaultableBoolean allowDelete;
+        private DefaultableBoolean allowUpdate;
+        private DefaultableBoolean allowRowFiltering;
+        private CellClickAction cellClickAction;
+        private DefaultableBoolean rowSelectors;
+        private SelectType selectTypeRow;
+        internal Action Changed;
+
+        public AllowAddNew AllowAddNew { get => allowAddNew; set { allowAddNew = value; Changed?.Invoke(); } }
+        public DefaultableBoolean AllowDelete { get => allowDelete; set { allowDelete = value; Changed?.Invoke(); } }
+        public DefaultableBoolean AllowUpdate { get => allowUpdate; set { allowUpdate = value; Changed?.Invoke(); } }
+        public DefaultableBoolean AllowRowFiltering { get => allowRowFiltering; set { allowRowFiltering = value; Changed?.Invoke(); } }
         public AllowRowSummaries AllowRowSummaries { get; set; }
-        public CellClickAction CellClickAction { get; set; }
+        public CellClickAction CellClickAction { get => cellClickAction; set { cellClickAction = value; Changed?.Invoke(); } }
         public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; }
         public FilterOperatorLocation FilterOperatorLocation { get; set; }
         public FilterUIType FilterUIType { get; set; }
         public HeaderClickAction HeaderClickAction { get; set; }
         public RowFilterMode RowFilterMode { get; set; }
-        public DefaultableBoolean RowSelectors { get; set; }
+        public DefaultableBoolean RowSelectors { get => rowSelectors; set { rowSelectors = value; Changed?.Invoke(); } }
         public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
-        public SelectType SelectTypeRow { get; set; }
+        public SelectType SelectTypeRow { get => selectTypeRow; set { selectTypeRow = value; Changed?.Invoke(); } }
         public HeaderStyle HeaderStyle { get; set; }
         public UIElementBorderStyle BorderStyleCell { get; set; }
         public UIElementBorderStyle BorderStyleRow { get; set; }
@@ -217,6 +226,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Grid = grid;
             Bands.Bands.Add(new UltraGridBand("Band 0", -1) { Grid = grid });
+            Override.Changed = grid.ApplyLayout;
             BandsSerializer = new BandsSerializer(this);
             UIElement = new UIElement(p =>
             {
@@ -342,8 +352,8 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// The grid on a DataGridView. It binds its DataSource (a DataSet shows its first table) and
     /// applies the layout: row select, single selection, row selectors, add/delete/update, auto fit,
-    /// hidden columns, widths, formats and positions, and the filter row (a text box per column in
-    /// the header that filters the bound DataView).
+    /// hidden columns, widths, formats and positions, and row filtering as a filter row (a text box
+    /// per column in the header that filters the bound DataView).
     /// </summary>
     public class UltraGrid : DataGridView
     {
@@ -424,12 +434,12 @@ namespace Infragistics.Win.UltraWinGrid
                 DataGridViewColumn last = Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
                 if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             }
+            if (FilterRowShown != (filterBoxes.Count > 0)) CreateFilterRow();
             PlaceFilterBoxes();
             applying = false;
         }
 
-        private bool FilterRowShown =>
-            DisplayLayout.Override.AllowRowFiltering == DefaultableBoolean.True && DisplayLayout.Override.FilterUIType == FilterUIType.FilterRow;
+        private bool FilterRowShown => DisplayLayout.Override.AllowRowFiltering == DefaultableBoolean.True;
 
         private DataView BoundView =>
             base.DataSource is DataTable t ? t.DefaultView : base.DataSource as DataView ?? (base.DataSource as IListSource)?.GetList() as DataView;
