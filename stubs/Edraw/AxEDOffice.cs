@@ -101,10 +101,11 @@ namespace AxEDOfficeLib
 
         public void SetAppFocus() => view.Focus();
 
-        public int ZoomPercent { get; private set; } = 100;
-
-        /// <summary>Zoom type 2 is "page width", which a text view always has; any other type is a percentage.</summary>
-        public void ViewZoomTo(int zoomType, int percent) { if (zoomType != 2 && percent > 0) ZoomPercent = percent; }
+        /// <summary>Zoom type 2 is "page width", which the text view always has; otherwise the text is scaled to the percentage.</summary>
+        public void ViewZoomTo(int zoomType, int percent)
+        {
+            view.Font = new System.Drawing.Font(Font.FontFamily, Font.SizeInPoints * (zoomType == 2 || percent <= 0 ? 100 : percent) / 100f);
+        }
 
         private void ShowText()
         {

@@ -83,11 +83,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
 namespace Infragistics.Win.FormattedLinkLabel
 {
-    public class LinkClickedEventArgs : EventArgs
-    {
-        public LinkClickedEventArgs(string linkRef) { LinkRef = linkRef; }
-        public string LinkRef { get; }
-    }
+    public class LinkClickedEventArgs : EventArgs { }
     public delegate void LinkClickedEventHandler(object sender, LinkClickedEventArgs e);
 
     /// <summary>Shows formatted text (markup with links) as a link label: the text without tags, links clickable.</summary>
@@ -128,7 +124,7 @@ namespace Infragistics.Win.FormattedLinkLabel
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
         {
             base.OnLinkClicked(e);
-            LinkClicked?.Invoke(this, new LinkClickedEventArgs(e.Link.LinkData as string));
+            LinkClicked?.Invoke(this, new LinkClickedEventArgs());
         }
     }
 }
@@ -393,9 +389,6 @@ namespace Infragistics.Win.UltraWinDataSource
     {
         private readonly DataTable table;
         internal UltraDataRowsCollection(DataTable table) { this.table = table; }
-        public int Count => table.Rows.Count;
-        public UltraDataRow this[int index] => new UltraDataRow(table.Rows[index]);
-
         public UltraDataRow Add()
         {
             DataRow row = table.NewRow();

@@ -57,7 +57,6 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public int Count => tabs.Count;
         public UltraTab this[int index] => tabs[index];
-        public UltraTab this[string key] => tabs.Find(t => t.Key == key);
         public int IndexOf(UltraTab tab) => tabs.IndexOf(tab);
 
         public void AddRange(UltraTab[] items)

@@ -29,11 +29,7 @@ namespace LogicNP.FolderViewControl
         }
     }
 
-    public class FolderViewEventArgs : EventArgs
-    {
-        public FolderViewEventArgs(FolderNode node) { Node = node; }
-        public FolderNode Node { get; }
-    }
+    public class FolderViewEventArgs : EventArgs { }
     public delegate void AfterSelectHandler(object sender, FolderViewEventArgs e);
 
     public class FolderView : TreeView
@@ -93,7 +89,7 @@ namespace LogicNP.FolderViewControl
             base.OnAfterSelect(e);
             if (!(e.Node is FolderNode node)) return;
             if (FileView != null) FileView.CurrentFolder = node.Path;
-            AfterSelect?.Invoke(this, new FolderViewEventArgs(node));
+            AfterSelect?.Invoke(this, new FolderViewEventArgs());
         }
     }
 }
