@@ -153,7 +153,7 @@ namespace Gutachter
 
                 if (result == 2 && GlobalData.ProgrammFunktionen.Substring(1, 1) == "1") ctrl = new Bilddokumentation(m_MainForm);
 
-                if (result == 3 && GlobalData.ProgrammFunktionen.Substring(2, 1) == "1") ctrl = new Termin.TerminPlaner(m_MainForm);
+                if (result == 3 && GlobalData.ProgrammFunktionen.Substring(2, 1) == "1") ctrl = new TerminPlaner(m_MainForm);
 
                 if (result == 4 && GlobalData.ProgrammFunktionen.Substring(3, 1) == "1") ctrl = new ZeitenErfassen.ZeiterfassungContainer(m_MainForm);
 
@@ -237,26 +237,26 @@ namespace Gutachter
                 }
 
                 // Keys 21 and 22 both build the same control type, each cached under its own key.
-                if (result == 21 && GlobalData.ProgrammFunktionen.Substring(21, 1) == "1") ctrl = new LiquidationGericht.LiquidationGerichtJVEG2013(m_MainForm);
+                if (result == 21 && GlobalData.ProgrammFunktionen.Substring(21, 1) == "1") ctrl = new LiquidationGerichtJVEG2013(m_MainForm);
 
-                if (result == 22 && GlobalData.ProgrammFunktionen.Substring(22, 1) == "1") ctrl = new LiquidationGericht.LiquidationGerichtJVEG2013(m_MainForm);
+                if (result == 22 && GlobalData.ProgrammFunktionen.Substring(22, 1) == "1") ctrl = new LiquidationGerichtJVEG2013(m_MainForm);
 
                 if (result == 25 && GlobalData.ProgrammFunktionen.Substring(25, 1) == "1") ctrl = new RechnungNachPositionen.RechnungNachPositionenCtrl(m_MainForm);
 
                 if (result == 26 && GlobalData.ProgrammFunktionen.Substring(26, 1) == "1") ctrl = new RechnungBezahlt.RechnungBezahlt(m_MainForm);
 
-                if (result == 31 && GlobalData.ProgrammFunktionen.Substring(31, 1) == "1") ctrl = new InfoBlatt.GutachtenInfoBlatt(m_MainForm);
+                if (result == 31 && GlobalData.ProgrammFunktionen.Substring(31, 1) == "1") ctrl = new GutachtenInfoBlatt(m_MainForm);
 
-                if (result == 32 && GlobalData.ProgrammFunktionen.Substring(32, 1) == "1") ctrl = new GutachtenUebersicht.GutachtenUebersichtCtrl(m_MainForm);
+                if (result == 32 && GlobalData.ProgrammFunktionen.Substring(32, 1) == "1") ctrl = new GutachtenUebersichtCtrl(m_MainForm);
 
-                if (result == 33 && GlobalData.ProgrammFunktionen.Substring(33, 1) == "1") ctrl = new Jahresbericht.Jahresbericht(m_MainForm);
+                if (result == 33 && GlobalData.ProgrammFunktionen.Substring(33, 1) == "1") ctrl = new Jahresbericht(m_MainForm);
 
                 // Keys 42 to 60 are administration areas and are not tied to a licence character.
                 if (result == 42) ctrl = new Verwaltungen.MandantenAdressDatenVerwaltung(m_MainForm);
 
                 if (result == 43) ctrl = new GerichtsdatenAnlegen();
 
-                if (result == 51) ctrl = new Verwaltungen.StammdatenAendern(m_MainForm);
+                if (result == 51) ctrl = new StammdatenAendern(m_MainForm);
 
                 if (result == 52) ctrl = new VorlagenVerwaltung.AlleWordVorlagen(m_MainForm);
 
@@ -266,13 +266,13 @@ namespace Gutachter
 
                 if (result == 54) ctrl = new ParameterVerwaltung.RechnungsGruppenParameter();
 
-                if (result == 55) ctrl = new ParameterVerwaltung.TaetigkeitenParameter();
+                if (result == 55) ctrl = new TaetigkeitenParameter();
 
-                if (result == 56) ctrl = new ParameterVerwaltung.AuslagenParameter();
+                if (result == 56) ctrl = new AuslagenParameter();
 
                 if (result == 57) ctrl = new ParameterVerwaltung.MitarbeiterParameter();
 
-                if (result == 58) ctrl = new ParameterVerwaltung.GebuehrenParameter();
+                if (result == 58) ctrl = new GebuehrenParameter();
 
                 if (result == 59) ctrl = new ParameterVerwaltung.KategorieBearbeiten();
 

@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+using Gutachter;
+
+namespace ParameterVerwaltung
+{
+	/// <summary>
+	/// Arbeitsbereich "Kategorien" (M93). Not yet joined (README): written with the members its
+	/// callers use, so the main window builds; the work area itself comes with its job.
+	/// </summary>
+	public class KategorieBearbeiten : UserControlBase
+	{
+		public KategorieBearbeiten()
+		{
+			InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			Controls.Add(new Label { Dock = DockStyle.Top, Text = "Kategorien" });
+			Name = "KategorieBearbeiten";
+		}
+	}
+}
