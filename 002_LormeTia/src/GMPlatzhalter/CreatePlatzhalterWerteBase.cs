@@ -1,26 +1,26 @@
 using System;
 using System.Collections.Generic;
 // Lib Eigene Klassen
-using LormeTia.Drucken;
+using LormeTia;
 using LormeTia.Dialoge;
-using LormeTia.GMWordTools;
-using LormeTia.MessageBox;
+using LormeTia;
+using LormeTia;
 using LormeTia.GMException;
 // Datenbanken
 using DataModels;
 using DraroNia.DatabaseOperation.Aktendaten;
 using DraroNia.DatabaseOperation.Parameter;
 using DraroNia.DatabaseOperation.Platzhalter;
-using DraroNia.DatabaseOperation.Ortstermin;
-using DraroNia.DatabaseOperation.Gutachten;
-using DraroNia.DatabaseOperation.Rechnung;
-using DraroNia.DatabaseOperation.Rechtsanwaelte;
-using DraroNia.DatabaseOperation.Mitarbeiter;
-using DraroNia.DatabaseOperation.Verteiler;
-using DraroNia.DatabaseOperation.Sachverstaendiger;
-using DraroNia.DatabaseOperation.Version;
-using DraroNia.DatabaseOperation.Export;
-using DraroNia.DatabaseOperation.Personen;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
+using DraroNia.DatabaseOperation;
 
 
 namespace LormeTia.GMPlatzhalter

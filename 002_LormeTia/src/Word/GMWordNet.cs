@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using System.Windows.Forms;
 using Independentsoft.Office.Word;
 using Independentsoft.Office;

@@ -8,7 +8,7 @@ using ImageMagick;
 using LormeTia.WordNet.Bilddokumentation;
 
 using DraroNia;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using LormeTia.GMException;
 
 namespace LormeTia.BildProcess.PictureProcess

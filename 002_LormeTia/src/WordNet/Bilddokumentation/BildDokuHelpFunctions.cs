@@ -2,7 +2,7 @@ using Independentsoft.Office.Word;
 using System.Windows.Forms;
 using Independentsoft.Office.Word.Tables;
 using FendaRix;
-using FendaRix.Enums;
+using FendaRix;
 using LormeTia.WordNet.WordNetBasic;
 
 namespace LormeTia.WordNet.Bilddokumentation

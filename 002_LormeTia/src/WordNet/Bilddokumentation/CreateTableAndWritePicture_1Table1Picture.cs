@@ -9,9 +9,9 @@ using System.Windows.Forms;
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;
 
-using LormeTia.GMVerwaltung;
+using LormeTia;
 using LormeTia.WordNet.WordNetBasic;
-using GMDataAccess.Berechnung;
+using DraroNia.DatabaseOperation;
 using DataModels;
 using LormeTia.Mapfiles;
 using LormeTia.BildProcess.PictureProcess;

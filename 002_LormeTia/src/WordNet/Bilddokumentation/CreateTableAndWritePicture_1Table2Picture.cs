@@ -10,15 +10,15 @@ using ImageMagick;
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;
 
-using LormeTia.GMVerwaltung;
+using LormeTia;
 using LormeTia.WordNet.WordNetBasic;
 
 using Vintasoft.Imaging.ImageProcessing;
 using Vintasoft.Imaging.Codecs.ImageFiles.Jpeg;
 using Vintasoft.Imaging.Codecs.ImageFiles.Tiff;
-using Independentsoft.Office.Word.Properties;
+using Independentsoft.Office.Word;
 
-using GMDataAccess.Berechnung;
+using DraroNia.DatabaseOperation;
 using DataModels;
 using LormeTia.Mapfiles;
 using LormeTia.BildProcess.PictureProcess;

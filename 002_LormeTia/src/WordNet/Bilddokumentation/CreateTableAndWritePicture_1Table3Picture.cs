@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;
-using Independentsoft.Office.Word.Elements;
+using Independentsoft.Office.Word;
 using LormeTia.WordNet.WordNetBasic;
 using LormeTia.BildProcess.PictureProcess;
 using System.IO;

@@ -10,7 +10,7 @@ namespace LormeTia.WordNet.Bilddokumentation
 		/// <summary>
 		/// Layout-typ
 		/// </summary>
-		public LormeTia.WordInterop.Enums.enumTabletyp TableTyp { get; set; }
+		public enumTabletyp TableTyp { get; set; }
 		/// <summary>
 		/// Anzahl Leerzeichen zwischen 2 Bildern
 		/// </summary>
@@ -120,7 +120,7 @@ namespace LormeTia.WordNet.Bilddokumentation
 			{
 				// Each .Value throws InvalidOperationException if the stored column is null, which
 				// aborts the copy partway and leaves the earlier properties already set.
-				TableTyp = (LormeTia.WordInterop.Enums.enumTabletyp)bildDokumentationsParameter.TableTyp.Value;
+				TableTyp = (enumTabletyp)bildDokumentationsParameter.TableTyp.Value;
 				AnzahlLeerzeichenZwischen2Bildern = bildDokumentationsParameter.AnzahlLeerzeichenZwischen2Bildern.Value;
 				// Only LangeKante is loaded here; KurzeKante is never assigned in this method, so
 				// it stays at whatever the caller set (0 by default).

@@ -1,5 +1,5 @@
 using LormeTia.WordInterop;
-using LormeTia.WordInterop.Enums;
+using LormeTia.WordNet.Bilddokumentation;
 using LormeTia.WordNet.WordNetBasic;
 using Independentsoft.Office.Word.Tables;
 using System;
@@ -54,31 +54,31 @@ namespace LormeTia.WordNet.Bilddokumentation
 			// cloned and returned.
 			switch (para.TableTyp)
 			{
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table0_NummerierungUnten_BeschreibungUnten:
+				case enumTabletyp.Table0_NummerierungUnten_BeschreibungUnten:
 					NummerierungUnten_BeschreibungUnten(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table1_NummerierungUnten_BeschriftungLinks:
+				case enumTabletyp.Table1_NummerierungUnten_BeschriftungLinks:
 					NummerierungUnten_BeschreibungLinks(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table2_NummerierungUnten_BeschriftungRechts:
+				case enumTabletyp.Table2_NummerierungUnten_BeschriftungRechts:
 					NummerierungUnten_BeschreibungRechts(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table3_NummerierungLinks_BeschriftungLinks:
+				case enumTabletyp.Table3_NummerierungLinks_BeschriftungLinks:
 					NummerierungLinks_BeschriftungLinks(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table4_NummerierungRechts_BeschriftungRechts:
+				case enumTabletyp.Table4_NummerierungRechts_BeschriftungRechts:
 					NummerierungRechts_BeschriftungRechts(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table5_NummerierungUnten_NummerierungLinks_BeschriftungLinks:
+				case enumTabletyp.Table5_NummerierungUnten_NummerierungLinks_BeschriftungLinks:
 					NummerierungUnten_NummerierungLinks_BeschriftungLinks(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table6_NummerierungUnten_NummerierungRechts_BeschriftungRechts:
+				case enumTabletyp.Table6_NummerierungUnten_NummerierungRechts_BeschriftungRechts:
 					NummerierungUnten_NummerierungRechts_BeschriftungRechts(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table7_2BilderNebeneinander_NummerierungUnten_BeschreibungUnten:
+				case enumTabletyp.Table7_2BilderNebeneinander_NummerierungUnten_BeschreibungUnten:
 					Table_2BilderNebeneinander_NummerierungUnten_BeschreibungUnten(tbl, para, bildFormat, pageDocInfo);
 					break;
-				case LormeTia.WordInterop.Enums.enumTabletyp.Table8_3BilderNebeneinander_NummerierungUnten_BeschreibungUnten:
+				case enumTabletyp.Table8_3BilderNebeneinander_NummerierungUnten_BeschreibungUnten:
 					Table_3BilderNebeneinander_NummerierungUnten_BeschreibungUnten(tbl, para, bildFormat, pageDocInfo);
 					break;
 				default:

@@ -4,7 +4,7 @@ using System.Linq;
 using Independentsoft.Office.Word;
 using LormeTia.Word.Utilities;
 using System.Diagnostics;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 
 namespace LormeTia.WordNet.WordNetBasic
 {

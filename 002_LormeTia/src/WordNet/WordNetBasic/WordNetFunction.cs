@@ -4,11 +4,11 @@ using System.Linq;
 using Independentsoft.Office;
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;
-using FendaRix.GlobalData.Logger;
+using static FendaRix.GlobalData;
 using System.Windows.Forms;
-using FendaRix.SystemFunctions;
+using FendaRix;
 using Independentsoft.Office.Drawing;
-using FendaRix.GlobalData;
+using static FendaRix.GlobalData;
 using Independentsoft.Office.Vml;
 
 namespace LormeTia.WordNet.WordNetBasic
