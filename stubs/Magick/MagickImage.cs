@@ -23,7 +23,7 @@ namespace ImageMagick
             {
                 format = img.RawFormat;
                 bitmap = new Bitmap(img);
-                bitmap.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                bitmap.SetResolution(img.HorizontalResolution > 0 ? img.HorizontalResolution : 96, img.VerticalResolution > 0 ? img.VerticalResolution : 96);
             }
         }
 

@@ -25,7 +25,7 @@ namespace Vintasoft.Imaging
             using (var img = Image.FromStream(s))
             {
                 Bitmap = new Bitmap(img);
-                Bitmap.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                Bitmap.SetResolution(img.HorizontalResolution > 0 ? img.HorizontalResolution : 96, img.VerticalResolution > 0 ? img.VerticalResolution : 96);
             }
         }
         public int Width => Bitmap.Width;
@@ -112,7 +112,23 @@ namespace Vintasoft.Imaging.Codecs.Encoders
         public JpegEncoder(JpegEncoderSettings settings) { this.settings = settings; }
         internal override void Write(Bitmap bitmap, string fileName)
         {
-            using (var f = File.Create(fileName)) Encode(bitmap, f, settings.Quality);
+            using (var ms = new MemoryStream())
+            {
+                Encode(bitmap, ms, settings.Quality);
+                File.WriteAllBytes(fileName, Density(ms.ToArray(), bitmap.HorizontalResolution, bitmap.VerticalResolution));
+            }
+        }
+
+        /// <summary>Writes the resolution into the JFIF header (libgdiplus leaves it out).</summary>
+        static byte[] Density(byte[] b, float dpiX, float dpiY)
+        {
+            if (b.Length > 20 && b[2] == 0xFF && b[3] == 0xE0 && b[6] == 'J' && b[7] == 'F' && b[8] == 'I' && b[9] == 'F')
+            {
+                b[13] = 1;
+                b[14] = (byte)((int)dpiX >> 8); b[15] = (byte)dpiX;
+                b[16] = (byte)((int)dpiY >> 8); b[17] = (byte)dpiY;
+            }
+            return b;
         }
         internal static void Encode(Image image, Stream s, int quality)
         {
