@@ -149,18 +149,27 @@ namespace Independentsoft.Office
             }
         }
 
-        /// <summary>Reads the file; on a case-sensitive file system a name differing only in case is found too.</summary>
-        internal static byte[] ReadFile(string file)
+        /// <summary>
+        /// Reads the file. The code names files as Windows does (backslashes, any case); here each
+        /// part of the path is looked up without regard to case.
+        /// </summary>
+        internal static byte[] ReadFile(string file) => File.ReadAllBytes(Resolve(file));
+
+        internal static string Resolve(string file)
         {
             file = file.Replace('\\', Path.DirectorySeparatorChar);
-            if (!File.Exists(file))
+            if (File.Exists(file)) return file;
+            var full = Path.GetFullPath(file);
+            var path = Path.GetPathRoot(full);
+            foreach (var part in full.Substring(path.Length).Split(Path.DirectorySeparatorChar).Where(p => p != ""))
             {
-                var dir = Path.GetDirectoryName(file);
-                var hit = Directory.Exists(dir) ? Directory.GetFiles(dir).FirstOrDefault(f =>
-                    string.Equals(Path.GetFileName(f), Path.GetFileName(file), StringComparison.OrdinalIgnoreCase)) : null;
-                if (hit != null) file = hit;
+                var next = Path.Combine(path, part);
+                if (!File.Exists(next) && !Directory.Exists(next) && Directory.Exists(path))
+                    next = Directory.EnumerateFileSystemEntries(path).FirstOrDefault(e =>
+                        string.Equals(Path.GetFileName(e), part, StringComparison.OrdinalIgnoreCase)) ?? next;
+                path = next;
             }
-            return File.ReadAllBytes(file);
+            return path;
         }
 
         /// <summary>Turns the part references of the pictures below root into content keys.</summary>

@@ -31,8 +31,9 @@ namespace Independentsoft.Office.Word.Tables
         {
             get => E.HeightType == null ? HeightRule.AtLeast : E.HeightType.Value == W.HeightRuleValues.Exact ? HeightRule.Exactly
                 : E.HeightType.Value == W.HeightRuleValues.Auto ? HeightRule.Auto : HeightRule.AtLeast;
-            set => E.HeightType = value == HeightRule.Exact || value == HeightRule.Exactly ? W.HeightRuleValues.Exact
-                : value == HeightRule.Auto ? W.HeightRuleValues.Auto : W.HeightRuleValues.AtLeast;
+            // A height of 0 cannot be kept exactly; the row then takes the height of its content.
+            set => E.HeightType = (E.Val?.Value ?? 0) == 0 || value == HeightRule.Auto ? W.HeightRuleValues.Auto
+                : value == HeightRule.Exact || value == HeightRule.Exactly ? W.HeightRuleValues.Exact : W.HeightRuleValues.AtLeast;
         }
         public int Value { get => (int)(E.Val?.Value ?? 0); set => E.Val = (uint)value; }
     }
@@ -67,6 +68,19 @@ namespace Independentsoft.Office.Word.Tables
         public IList<IContentElement> Content => new ElementList<IContentElement>(E, e => e is W.TableRow);
         public void Add(Row row) => Content.Add(row);
         public Table Clone() => new Table((W.Table)E.CloneNode(true));
+
+        /// <summary>Sets the grid to the cell widths of the first row, as readers other than Word lay out by the grid.</summary>
+        internal static void FitGrid(W.Table t)
+        {
+            var cells = t.Elements<W.TableRow>().FirstOrDefault()?.Elements<W.TableCell>().ToList();
+            var cols = t.GetFirstChild<W.TableGrid>()?.Elements<W.GridColumn>().ToList();
+            if (cells == null || cols == null || cells.Count != cols.Count || cells.Any(c => c.TableCellProperties?.GridSpan != null)) return;
+            for (int i = 0; i < cells.Count; i++)
+            {
+                var w = cells[i].TableCellProperties?.TableCellWidth;
+                if (w?.Type?.Value == W.TableWidthUnitValues.Dxa) cols[i].Width = w.Width;
+            }
+        }
         W.TableProperties Props => T.GetFirstChild<W.TableProperties>() ?? T.PrependChild(new W.TableProperties());
         public Width Indent { set => Props.TableIndentation = new W.TableIndentation { Width = value.Value, Type = W.TableWidthUnitValues.Dxa }; }
         public string Title => T.GetFirstChild<W.TableProperties>()?.TableCaption?.Val?.Value;

@@ -93,6 +93,7 @@ namespace Independentsoft.Office.Word
             // Cells need a paragraph.
             foreach (var tc in body.E.Descendants<W.TableCell>().Where(c => !c.Elements<W.Paragraph>().Any() && !c.Elements<W.Table>().Any()).ToList())
                 tc.AppendChild(new W.Paragraph());
+            foreach (var t in body.E.Descendants<W.Table>()) Table.FitGrid(t);
             main.DeleteParts(main.HeaderParts.ToList());
             main.DeleteParts(main.FooterParts.ToList());
             var undo = ImageStore.Place(main, main.Document);

@@ -21,7 +21,7 @@ namespace Gutachter.Tests
 
         public void Dispose() { try { Directory.Delete(folder, true); } catch (IOException) { } }
 
-        static string Jpeg(string file, int width, int height)
+        internal static string Jpeg(string file, int width, int height)
         {
             using (var b = new Bitmap(width, height))
             {

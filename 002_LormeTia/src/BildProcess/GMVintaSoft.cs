@@ -26,7 +26,7 @@ namespace LormeTia.BildProcess
                 //Verzeichnis Temp erstellen (falls noch nicht da ist)
                 string strPathInput = Path.GetDirectoryName(strPathUndBildname);
                 string strInputFile = Path.GetFileName(strPathUndBildname);
-                string sharedTempFolderLocation = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\GutachtenManager65\Temp\";
+                string sharedTempFolderLocation = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "GutachtenManager65", "Temp") + Path.DirectorySeparatorChar;
 
                 if (!Directory.Exists(sharedTempFolderLocation))
                 {
@@ -303,7 +303,7 @@ namespace LormeTia.BildProcess
         public static int MussBildGedrehtWerden(string strBild)
         {
             string strFilenameSource = Path.GetFileName(strBild);
-            string sharedTempFolderLocation = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\GutachtenManager65\Temp\";
+            string sharedTempFolderLocation = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "GutachtenManager65", "Temp") + Path.DirectorySeparatorChar;
 
             if (!Directory.Exists(sharedTempFolderLocation))
             {

@@ -25,7 +25,7 @@ namespace LormeTia.BildProcess.PictureProcess
     {
       string Dir = Path.GetDirectoryName(PathUndFilename);
       string Filename = Path.GetFileName(PathUndFilename);
-      string newPathName = Dir + @"\_" + Filename;
+      string newPathName = Path.Combine(Dir, "_" + Filename);
       string newPathName2 = "";
 
       try
@@ -69,7 +69,7 @@ namespace LormeTia.BildProcess.PictureProcess
         // characters.
         string newfile = File2.Replace("ä", "ae").Replace("ö", "oe").Replace("ü", "ue").Replace("Ä", "AE").Replace("Ö", "OE").Replace("Ü", "UE").Replace("ß", "ss");
 
-        newPathName2 = Dir2 + @"\" + newfile;
+        newPathName2 = Path.Combine(Dir2, newfile);
 
         // Dateiname kopieren in der temp kopieren und den Filenamen aenderen
         if (newPathName != newPathName2)

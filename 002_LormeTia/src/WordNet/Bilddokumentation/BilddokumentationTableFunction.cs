@@ -690,8 +690,8 @@ namespace LormeTia.WordNet.Bilddokumentation
 
             // The extents and the inline size receive (Höhe, Breit) in the same order. Keep both
             // places consistent if that order changes.
-            Unit length = new Unit(Höhe, UnitType.Millimeters);
-            Unit length2 = new Unit(Breit, UnitType.Millimeters);
+            Unit length = new Unit(Höhe, UnitType.Centimeters);
+            Unit length2 = new Unit(Breit, UnitType.Centimeters);
             Offset off = new Offset(0, 0);
             Extents ext = new Extents(length, length2);
             picture.ShapeProperties.PresetGeometry = new PresetGeometry(Independentsoft.Office.Drawing.ShapeType.Rectangle);

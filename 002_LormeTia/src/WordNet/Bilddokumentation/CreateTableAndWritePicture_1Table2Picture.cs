@@ -242,7 +242,7 @@ namespace LormeTia.WordNet.Bilddokumentation
         {
             string fName = Path.GetFileName(strBild);
 
-            string temp = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\GutachtenManager65\\Temp\\";
+            string temp = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GutachtenManager65", "Temp") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(temp))
             {
                 Directory.CreateDirectory(temp);
