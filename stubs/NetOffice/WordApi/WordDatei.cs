@@ -158,7 +158,11 @@ namespace NetOffice.WordApi.Support
                 var part = main.AddNewPart<HeaderPart>();
                 part.Header = new W.Header();
                 sect.PrependChild(new W.HeaderReference { Type = typ, Id = main.GetIdOfPart(part) });
-                if (typ == W.HeaderFooterValues.First && sect.GetFirstChild<W.TitlePage>() == null) sect.AppendChild(new W.TitlePage());
+                if (typ == W.HeaderFooterValues.First && sect.GetFirstChild<W.TitlePage>() == null)
+                {
+                    var danach = sect.ChildElements.FirstOrDefault(e => e is W.TextDirection || e is W.BiDi || e is W.GutterOnRight || e is W.DocGrid);
+                    if (danach != null) sect.InsertBefore(new W.TitlePage(), danach); else sect.AppendChild(new W.TitlePage());
+                }
                 return part.Header;
             }
             var fpart = main.AddNewPart<FooterPart>();
