@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using NetOffice.WordApi.Enums;
 using NetOffice.WordApi.Support;
 
@@ -47,15 +46,13 @@ namespace NetOffice.WordApi
         public void SetFocus() { }
     }
 
-    public class Documents : IEnumerable<Document>
+    public class Documents
     {
         readonly Application app;
         internal readonly List<Document> Liste = new List<Document>();
         internal Document Aktiv => Liste.LastOrDefault();
 
         internal Documents(Application app) { this.app = app; }
-
-        public int Count => Liste.Count;
 
         /// <summary>Opens a file (a .docx is read; other files are kept as they are until saved).</summary>
         public Document Open(object fileName, params object[] weitere)
@@ -64,9 +61,6 @@ namespace NetOffice.WordApi
             Liste.Add(d);
             return d;
         }
-
-        public IEnumerator<Document> GetEnumerator() => Liste.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class Document : COMObject

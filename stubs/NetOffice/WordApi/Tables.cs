@@ -2,7 +2,6 @@
 // (Shapes, Shape, InlineShapes, InlineShape and their formats). A table is a region of its story;
 // its rows and cells are read from the cell and row end marks each time they are asked for.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using NetOffice.OfficeApi.Enums;
@@ -10,14 +9,12 @@ using NetOffice.WordApi.Enums;
 
 namespace NetOffice.WordApi
 {
-    public class Tables : IEnumerable<Table>
+    public class Tables
     {
         readonly List<Table> liste;
         internal Tables(IEnumerable<Table> tabellen) { liste = tabellen.ToList(); }
         public int Count => liste.Count;
         public Table this[int index] => liste[index - 1];
-        public IEnumerator<Table> GetEnumerator() => liste.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     internal class Zeile
@@ -73,7 +70,7 @@ namespace NetOffice.WordApi
         internal Row(Table tabelle, int nr) { this.tabelle = tabelle; this.nr = nr; }
         internal Zeile Zeile => tabelle.Zeilen()[nr - 1];
         public Cells Cells => new Cells(tabelle.Bereich.Story, Zeile);
-        public Range Range => new Range(tabelle.Bereich.Story, Zeile.Start, Zeile.Ende);
+        internal Range Range => new Range(tabelle.Bereich.Story, Zeile.Start, Zeile.Ende);
         public void Select() => Range.Select();
     }
 
@@ -91,7 +88,7 @@ namespace NetOffice.WordApi
         public Range Range { get; }
     }
 
-    public class Shapes : IEnumerable<Shape>
+    public class Shapes
     {
         readonly Document doc;
         internal Shapes(Document doc) { this.doc = doc; }
@@ -111,9 +108,6 @@ namespace NetOffice.WordApi
             doc.Protokoll.Add(s.Name);
             return s;
         }
-
-        public IEnumerator<Shape> GetEnumerator() => doc.ShapeListe.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class Shape
@@ -144,12 +138,10 @@ namespace NetOffice.WordApi
     public class LineFormat { public MsoTriState Visible { get; set; } public ColorFormat ForeColor { get; } = new ColorFormat(); }
     public class WrapFormat { public WdWrapType Type { get; set; } }
 
-    public class InlineShapes : IEnumerable<InlineShape>
+    public class InlineShapes
     {
         readonly Document doc; readonly Range ort;
         internal InlineShapes(Document doc, Range ort) { this.doc = doc; this.ort = ort; }
-
-        public int Count => doc.InlineShapeListe.Count;
 
         /// <summary>Places the picture at the given range, else at this range or the selection.</summary>
         public InlineShape AddPicture(string fileName, object linkToFile = null, object saveWithDocument = null, object range = null) =>
@@ -167,9 +159,6 @@ namespace NetOffice.WordApi
             doc.Protokoll.Add(name);
             return s;
         }
-
-        public IEnumerator<InlineShape> GetEnumerator() => doc.InlineShapeListe.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class InlineShape
