@@ -46,11 +46,9 @@ namespace NetOffice.WordApi.Support
                 {
                     foreach (var b in Behaelter(w))
                     {
-                        var f = new Fragment();
-                        var sb = new StringBuilder();
-                        LeseBloecke(b.Value, sb, f.Tabellen);
+                        var f = Fragment(Bloecke(b.Value));
                         var s = doc.Story(b.Key);
-                        s.Text = sb.ToString();
+                        s.Text = f.Text;
                         foreach (var t in f.Tabellen) s.Tabellen.Add(new Table(new Range(s, t[0], t[0] + t[1])));
                         if (b.Key.StartsWith("textfeld")) doc.ShapeListe.Add(new Shape(doc, "Textfeld", s));
                     }
@@ -72,11 +70,7 @@ namespace NetOffice.WordApi.Support
             try
             {
                 using (var w = WordprocessingDocument.Open(datei, false))
-                {
-                    var sb = new StringBuilder();
-                    LeseBloecke(w.MainDocumentPart.Document.Body, sb, f.Tabellen);
-                    f.Text = sb.ToString();
-                }
+                    f = Fragment(Bloecke(w.MainDocumentPart.Document.Body));
             }
             catch (Exception) when (File.Exists(datei))
             {
@@ -85,28 +79,41 @@ namespace NetOffice.WordApi.Support
             return f;
         }
 
-        static void LeseBloecke(OpenXmlElement el, StringBuilder sb, List<int[]> tabellen)
+        static Fragment Fragment(List<KeyValuePair<string, OpenXmlElement>> bloecke)
         {
+            var f = new Fragment();
+            var sb = new StringBuilder();
+            foreach (var b in bloecke)
+            {
+                if (b.Value is W.Table) f.Tabellen.Add(new[] { sb.Length, b.Key.Length });
+                sb.Append(b.Key);
+            }
+            f.Text = sb.ToString();
+            return f;
+        }
+
+        /// <summary>The paragraphs and tables of a container with their text; a table's text carries the
+        /// cell and row end marks (in a nested table: tabs and paragraph marks).</summary>
+        static List<KeyValuePair<string, OpenXmlElement>> Bloecke(OpenXmlElement el, bool verschachtelt = false)
+        {
+            var l = new List<KeyValuePair<string, OpenXmlElement>>();
             foreach (var c in el.ChildElements)
             {
-                if (c is W.Paragraph p) sb.Append(AbsatzText(p)).Append('\r');
-                else if (c is W.SdtBlock sdt && sdt.SdtContentBlock != null) LeseBloecke(sdt.SdtContentBlock, sb, tabellen);
+                if (c is W.Paragraph p) l.Add(new KeyValuePair<string, OpenXmlElement>(AbsatzText(p) + "\r", p));
+                else if (c is W.SdtBlock sdt && sdt.SdtContentBlock != null) l.AddRange(Bloecke(sdt.SdtContentBlock, verschachtelt));
                 else if (c is W.Table t)
                 {
-                    int start = sb.Length;
+                    var sb = new StringBuilder();
                     foreach (var zeile in t.Elements<W.TableRow>())
                     {
                         foreach (var zelle in zeile.Elements<W.TableCell>())
-                        {
-                            var inhalt = new StringBuilder();
-                            LeseBloecke(zelle, inhalt, null);
-                            sb.Append(inhalt.ToString().TrimEnd('\r')).Append(tabellen != null ? Story.ZellEnde : '\t');
-                        }
-                        sb.Append(tabellen != null ? Story.ZeilenEnde : '\r');
+                            sb.Append(string.Concat(Bloecke(zelle, true).Select(b => b.Key)).TrimEnd('\r')).Append(verschachtelt ? '\t' : Story.ZellEnde);
+                        sb.Append(verschachtelt ? '\r' : Story.ZeilenEnde);
                     }
-                    tabellen?.Add(new[] { start, sb.Length - start });
+                    l.Add(new KeyValuePair<string, OpenXmlElement>(sb.ToString(), t));
                 }
             }
+            return l;
         }
 
         static string AbsatzText(W.Paragraph p)
@@ -116,7 +123,7 @@ namespace NetOffice.WordApi.Support
             {
                 if (e is W.Text || e is W.TabChar || e is W.Break || e is W.CarriageReturn)
                 {
-                    if (e.Ancestors<W.TextBoxContent>().Any()) continue;
+                    if (e.Ancestors<W.Paragraph>().First() != p) continue;
                     if (e is W.Text t) sb.Append(t.Text);
                     else if (e is W.TabChar) sb.Append('\t');
                     else if (e is W.Break br && br.Type?.Value == W.BreakValues.Page) sb.Append('\f');
@@ -136,9 +143,9 @@ namespace NetOffice.WordApi.Support
                     neu.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.SectionProperties()));
             using (var w = WordprocessingDocument.Open(ms, true))
             {
-                var behaelter = Behaelter(w);
-                foreach (var s in doc.Stories.Where(x => x.Geaendert))
+                foreach (var s in doc.Stories.Where(x => x.Geaendert).OrderBy(x => x.Schluessel != "haupt"))
                 {
+                    var behaelter = Behaelter(w);
                     if (!behaelter.TryGetValue(s.Schluessel, out var el) && (s.Schluessel.StartsWith("kopf") || s.Schluessel.StartsWith("fuss")))
                         el = NeuerKopfFuss(w, s.Schluessel);
                     if (el != null) Schreibe(el, s);
@@ -171,52 +178,70 @@ namespace NetOffice.WordApi.Support
             return fpart.Footer;
         }
 
+        /// <summary>Writes a story into its container. Paragraphs and tables whose text is unchanged are kept
+        /// as they were (with their formatting and pictures); the others are written as plain text in the
+        /// paragraph formatting of the old paragraph at that place.</summary>
         static void Schreibe(OpenXmlElement el, Story s)
         {
+            var alt = Bloecke(el);
             var sect = el.Elements<W.SectionProperties>().LastOrDefault();
             el.RemoveAllChildren();
-            int pos = 0;
+            int j = 0, pos = 0;
+            void Block(string text, Table t)
+            {
+                int k = alt.FindIndex(j, a => a.Key == text);
+                if (k >= 0) { el.AppendChild(alt[k].Value.CloneNode(true)); j = k + 1; }
+                else if (t == null) el.AppendChild(Absatz(text.TrimEnd('\r'), j < alt.Count ? alt[j].Value as W.Paragraph : null));
+                else
+                {
+                    var rahmen = new W.TableProperties(new W.TableBorders(
+                        new W.TopBorder { Val = W.BorderValues.Single, Size = 4 }, new W.BottomBorder { Val = W.BorderValues.Single, Size = 4 },
+                        new W.LeftBorder { Val = W.BorderValues.Single, Size = 4 }, new W.RightBorder { Val = W.BorderValues.Single, Size = 4 },
+                        new W.InsideHorizontalBorder { Val = W.BorderValues.Single, Size = 4 }, new W.InsideVerticalBorder { Val = W.BorderValues.Single, Size = 4 }));
+                    var zeilen = t.Zeilen().Select(z => (OpenXmlElement)new W.TableRow(z.Zellen.Select(c =>
+                        new W.TableCell(s.Text.Substring(c[0], c[1] - c[0]).Split('\r').Select(x => Absatz(x, null))))));
+                    el.AppendChild(new W.Table(new OpenXmlElement[] { rahmen }.Concat(zeilen)));
+                }
+            }
+            void Absaetze(string text)
+            {
+                for (int a = 0; a < text.Length;)
+                {
+                    int e = text.IndexOf('\r', a);
+                    e = e < 0 ? text.Length : e + 1;
+                    Block(text.Substring(a, e - a).TrimEnd('\r') + "\r", null);
+                    a = e;
+                }
+            }
             foreach (var t in s.Tabellen)
             {
-                Absaetze(el, s.Text.Substring(pos, t.Bereich.Start - pos));
-                var tabelle = new W.Table(new W.TableProperties(new W.TableBorders(
-                    new W.TopBorder { Val = W.BorderValues.Single, Size = 4 }, new W.BottomBorder { Val = W.BorderValues.Single, Size = 4 },
-                    new W.LeftBorder { Val = W.BorderValues.Single, Size = 4 }, new W.RightBorder { Val = W.BorderValues.Single, Size = 4 },
-                    new W.InsideHorizontalBorder { Val = W.BorderValues.Single, Size = 4 }, new W.InsideVerticalBorder { Val = W.BorderValues.Single, Size = 4 })));
-                foreach (var z in t.Zeilen())
-                    tabelle.AppendChild(new W.TableRow(z.Zellen.Select(c =>
-                    {
-                        var zelle = new W.TableCell();
-                        Absaetze(zelle, s.Text.Substring(c[0], c[1] - c[0]) + "\r");
-                        return zelle;
-                    })));
-                el.AppendChild(tabelle);
+                Absaetze(s.Text.Substring(pos, t.Bereich.Start - pos));
+                Block(s.Text.Substring(t.Bereich.Start, t.Bereich.End - t.Bereich.Start), t);
                 pos = t.Bereich.End;
             }
-            Absaetze(el, s.Text.Substring(pos));
+            Absaetze(s.Text.Substring(pos));
             if (!(el.LastChild is W.Paragraph)) el.AppendChild(new W.Paragraph());
             if (sect != null) el.AppendChild(sect);
         }
 
-        static void Absaetze(OpenXmlElement el, string text)
+        static W.Paragraph Absatz(string absatz, W.Paragraph vorlage)
         {
-            if (text.EndsWith("\r")) text = text.Substring(0, text.Length - 1);
-            else if (text.Length == 0) return;
-            foreach (var absatz in text.Split('\r'))
+            var run = new W.Run();
+            var rpr = vorlage?.Descendants<W.RunProperties>().FirstOrDefault();
+            if (rpr != null) run.AppendChild(rpr.CloneNode(true));
+            var sb = new StringBuilder();
+            void Text() { if (sb.Length > 0) run.AppendChild(new W.Text(sb.ToString()) { Space = SpaceProcessingModeValues.Preserve }); sb.Clear(); }
+            foreach (char c in absatz)
             {
-                var run = new W.Run();
-                var sb = new StringBuilder();
-                void Text() { if (sb.Length > 0) run.AppendChild(new W.Text(sb.ToString()) { Space = SpaceProcessingModeValues.Preserve }); sb.Clear(); }
-                foreach (char c in absatz)
-                {
-                    if (c == '\t') { Text(); run.AppendChild(new W.TabChar()); }
-                    else if (c == '\v') { Text(); run.AppendChild(new W.Break()); }
-                    else if (c == '\f') { Text(); run.AppendChild(new W.Break { Type = W.BreakValues.Page }); }
-                    else if (c >= ' ') sb.Append(c);
-                }
-                Text();
-                el.AppendChild(new W.Paragraph(run));
+                if (c == '\t') { Text(); run.AppendChild(new W.TabChar()); }
+                else if (c == '\v') { Text(); run.AppendChild(new W.Break()); }
+                else if (c == '\f') { Text(); run.AppendChild(new W.Break { Type = W.BreakValues.Page }); }
+                else if (c >= ' ') sb.Append(c);
             }
+            Text();
+            var p = new W.Paragraph(run);
+            if (vorlage?.ParagraphProperties != null) p.PrependChild(vorlage.ParagraphProperties.CloneNode(true));
+            return p;
         }
 
         /// <summary>Converts a file with `libreoffice --headless --convert-to` (as Word's SaveAs/export would).</summary>
