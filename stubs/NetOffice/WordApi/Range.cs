@@ -62,6 +62,9 @@ namespace NetOffice.WordApi
         /// <summary>True for table cells: text inserted at the end of an empty cell belongs to it.</summary>
         internal bool EndeWaechst;
 
+        /// <summary>A number argument; null or Missing (an omitted COM argument) gives the default.</summary>
+        internal static int Zahl(object o, int vorgabe) => o is IConvertible c && !(o is string) ? c.ToInt32(null) : vorgabe;
+
         internal Range(Story story, int start, int end)
         {
             Story = story; Start = start; End = end;
@@ -136,7 +139,7 @@ namespace NetOffice.WordApi
 
         public void InsertBreak(object type = null)
         {
-            bool seite = type == null || Convert.ToInt32(type) == (int)WdBreakType.wdPageBreak;
+            bool seite = Zahl(type, (int)WdBreakType.wdPageBreak) == (int)WdBreakType.wdPageBreak;
             EinfuegenUndZu(new Fragment { Text = seite ? "\f" : "\v" });
             Story.Dokument.Protokoll.Add(seite ? "Seitenumbruch" : "Zeilenumbruch");
         }
@@ -156,7 +159,7 @@ namespace NetOffice.WordApi
             var t = Tables[1];
             var zeilen = t.Zeilen();
             var z = zeilen.Last(x => x.Start <= Start);
-            int n = numRows == null ? 1 : Convert.ToInt32(numRows);
+            int n = Zahl(numRows, 1);
             string neu = string.Concat(Enumerable.Repeat(new string(Story.ZellEnde, z.Zellen.Count) + Story.ZeilenEnde, n));
             bool amEnde = z.Ende == t.Bereich.End;
             Story.Ersetze(z.Ende, z.Ende, new Fragment { Text = neu });
@@ -184,8 +187,8 @@ namespace NetOffice.WordApi
         int Schritt(int pos, object unit, object count, int vorgabe, bool aufwaerts = false)
         {
             string t = Story.Text;
-            int n = count == null ? vorgabe : Convert.ToInt32(count) * (aufwaerts ? -1 : 1);
-            int einheit = unit == null ? 1 : Convert.ToInt32(unit);
+            int n = count == null ? vorgabe : Zahl(count, 1) * (aufwaerts ? -1 : 1);
+            int einheit = Zahl(unit, 1);
             if (einheit == (int)WdUnits.wdStory) return n < 0 ? 0 : t.Length;
             for (int i = 0; i < Math.Abs(n); i++)
             {
@@ -235,12 +238,12 @@ namespace NetOffice.WordApi
             string t = bereich.Story.Text;
             int s = bereich.Start, e = bereich.End;
             Match m = Suche(rx, t, s, s < e ? e : t.Length);
-            if (m == null && wrap != null && Convert.ToInt32(wrap) == (int)WdFindWrap.wdFindContinue)
+            if (m == null && Range.Zahl(wrap, 0) == (int)WdFindWrap.wdFindContinue)
                 m = Suche(rx, t, e, t.Length) ?? Suche(rx, t, 0, s);
             if (m == null) return false;
 
             bereich.Start = m.Index; bereich.End = m.Index + m.Length;
-            if (replace != null && Convert.ToInt32(replace) != (int)WdReplace.wdReplaceNone && replaceWith is string neu)
+            if (Range.Zahl(replace, 0) != (int)WdReplace.wdReplaceNone && replaceWith is string neu)
                 bereich.Text = neu;
             return true;
         }
