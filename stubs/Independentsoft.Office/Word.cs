@@ -304,7 +304,7 @@ namespace Independentsoft.Office.Word
                     t.Space = SpaceProcessingModeValues.Preserve;
                 }
                 from = at + replacement.Length;
-                if (runs != null && first != null) { InsertRuns(first, firstOffset, runs); from = 0; }
+                if (runs != null && first != null) { InsertRuns(first, firstOffset, runs); from = at + runs.Sum(r => r.ToString().Length); }
             }
         }
 
