@@ -56,16 +56,21 @@ namespace Gutachter.Tests
         [Fact]
         public void SuchenErsetzen_ReplacesPlaceholdersInTheDocx()
         {
-            string src = Docx("vorlage.docx", new[] { P("Sehr geehrter Herr $Na", "me,"), P("Akte $GutachtenNr vom $Datum") });
+            string src = Docx("vorlage.docx", new[] { P("Sehr geehrter Herr $Na", "me,"), P("Akte $GutachtenNr vom $Datum"), P("An $Anschrift") });
             string dst = Path.Combine(folder, "brief.docx");
             var bou = new ReplaceDataBoundary();
             bou.Add("$Name", "Müller");
             bou.Add("$GutachtenNr", "13-001");
+            // A value of several lines goes in as one run with line breaks.
+            bou.Add("$Anschrift", "Landgericht\rHauptstraße 1");
 
             new GMWordNet().SuchenErsetzen(src, dst, bou);
 
             using (var d = WordprocessingDocument.Open(dst, false))
-                Assert.Equal("Sehr geehrter Herr Müller,Akte 13-001 vom $Datum", Text(d.MainDocumentPart.Document));
+            {
+                Assert.Equal("Sehr geehrter Herr Müller,Akte 13-001 vom $DatumAn LandgerichtHauptstraße 1 ", Text(d.MainDocumentPart.Document));
+                Assert.Single(d.MainDocumentPart.Document.Descendants<Break>());
+            }
         }
 
         [Fact]
@@ -126,6 +131,21 @@ namespace Gutachter.Tests
                 Assert.Equal(bilder, body.Descendants<Drawing>().Count());
                 Assert.Equal(bilder, d.MainDocumentPart.ImageParts.Count());
             }
+        }
+
+        [Fact]
+        public void ErstelleBildDokumentation_WithoutPlaceholder_Throws()
+        {
+            var parameter = new FotodokumentationParameter
+            {
+                LangeKante = 8, DPI = 96, Quality = 80, BilderPath = folder + "/",
+                Zieldatei = Docx("ohne.docx", new[] { P("Fotodokumentation") }),
+                BilddokumentationSchemaDatei = Docx("schema.docx", Schema()),
+            };
+            var liste = new List<DataModels.Bilddaten> { new DataModels.Bilddaten { Bildname = DokumenteBilderTests.Jpeg(Path.Combine(folder, "f.jpg"), 40, 30) } };
+
+            var ex = Assert.Throws<LormeTia.GMException.BilddokumentationException>(() => new GMWordNet().ErstelleBildDokumentationExterneBildliste(parameter, liste));
+            Assert.Contains("#Bilder", ex.Message);
         }
     }
 }
