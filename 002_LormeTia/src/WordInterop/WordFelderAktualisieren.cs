@@ -18,7 +18,7 @@ namespace LormeTia.WordInterop
 		/// <param name="strDateiname"></param>
 		public void FieldUpdate(String strDateiname)
 		{
-			Application oWordApp = null;
+			NetOffice.WordApi.Application oWordApp = null;
 
 			try
 			{
@@ -26,7 +26,7 @@ namespace LormeTia.WordInterop
 				FendaRix.GlobalData.Logger.Logger.Error(strLog);
 
 				// Oeffnet eine Word - Datei mit den enthaltenen Inhaltsverzeichnisfeldern                
-				oWordApp = new Application();
+				oWordApp = new NetOffice.WordApi.Application();
 				oWordApp.DisplayAlerts = WdAlertLevel.wdAlertsNone;
 				Document doc = oWordApp.Documents.Open(strDateiname);
 				// This updates only the fields in the main text story; fields in headers and

@@ -18,14 +18,14 @@ namespace LormeTia.WordInterop
 		/// <param name="strFilename">Filename</param>
 		public static void WordContentInClipboard(String strFilename)
 		{
-			Application wordApp = null;
+			NetOffice.WordApi.Application wordApp = null;
 			try
 			{
 
 				string strLog = string.Format("Start WorddateiInClipboardKopieren::WordContentInClipboard   Bilddokumentation");
 				FendaRix.GlobalData.Logger.Logger.Error(strLog);
 
-				wordApp = new Application();
+				wordApp = new NetOffice.WordApi.Application();
 				wordApp.DisplayAlerts = WdAlertLevel.wdAlertsNone;
 				// The document stays open only long enough to fill the clipboard. Whether the
 				// copied content survives Quit depends on Word's clipboard handling.

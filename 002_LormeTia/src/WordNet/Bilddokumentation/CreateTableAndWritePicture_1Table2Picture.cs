@@ -10,15 +10,15 @@ using ImageMagick;
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;
 
-using LormeTia.GMVerwaltung;
+using LormeTia;
 using LormeTia.WordNet.WordNetBasic;
 
 using Vintasoft.Imaging.ImageProcessing;
 using Vintasoft.Imaging.Codecs.ImageFiles.Jpeg;
 using Vintasoft.Imaging.Codecs.ImageFiles.Tiff;
-using Independentsoft.Office.Word.Properties;
+using Independentsoft.Office.Word;
 
-using GMDataAccess.Berechnung;
+using DraroNia.DatabaseOperation;
 using DataModels;
 using LormeTia.Mapfiles;
 using LormeTia.BildProcess.PictureProcess;
@@ -242,7 +242,7 @@ namespace LormeTia.WordNet.Bilddokumentation
         {
             string fName = Path.GetFileName(strBild);
 
-            string temp = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\GutachtenManager65\\Temp\\";
+            string temp = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GutachtenManager65", "Temp") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(temp))
             {
                 Directory.CreateDirectory(temp);
