@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using Gutachter.Controls;
 using System.Drawing;
 using System.Windows.Forms;
 using GutachterDBV60;

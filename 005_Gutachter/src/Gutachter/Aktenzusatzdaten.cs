@@ -1,4 +1,3 @@
-using Gutachter.User_Controls;
 using System;
 using System.ComponentModel;
 using System.Drawing;

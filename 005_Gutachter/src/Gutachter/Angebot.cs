@@ -13,7 +13,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.DB.Helpers;
 
-using GMSpellChecker;
 
 using static FendaRix.GlobalData;
 

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Xpo;
 using GutachterDBV60;
-using Zeichnung;
 
 
 namespace Gutachter

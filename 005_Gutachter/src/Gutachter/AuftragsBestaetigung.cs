@@ -6,11 +6,9 @@ using System.IO;
 
 using Infragistics.Win;
 
-using GutachtenDaten;
 
 using LormeTia;
 using FendaRix;
-using GutachterExchange;
 
 namespace Gutachter
 {

@@ -1,4 +1,3 @@
-using Gutachter.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

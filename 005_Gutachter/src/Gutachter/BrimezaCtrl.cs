@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Ini;
-using FendaRix.UI;
 using System.Diagnostics;
 using static FendaRix.GlobalData;
 using DevExpress.Xpo;

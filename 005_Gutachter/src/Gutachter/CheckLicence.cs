@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using GutachterDBV60;
-using GMMail;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using static FendaRix.GlobalData;

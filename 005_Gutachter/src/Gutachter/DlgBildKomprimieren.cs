@@ -1,5 +1,4 @@
 using System;
-using LormeTia.Helper;
 using System.IO;
 using System.Windows.Forms;
 namespace Gutachter

@@ -2,8 +2,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DraroNia;
 using static FendaRix.GlobalData;
-using Gutachter.CSVImport;
-using Gutachter.Utils;
 using GutachterDBV60;
 using Infragistics.Win.Misc;
 using System;

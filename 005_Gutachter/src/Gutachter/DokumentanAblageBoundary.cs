@@ -11,7 +11,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using GutachterDBV60;
 using System.IO;
-using Logger;
 
 namespace Gutachter
 {

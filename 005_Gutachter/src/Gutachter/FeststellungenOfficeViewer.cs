@@ -1,4 +1,3 @@
-using LormeTia.Controls;
 using static FendaRix.GlobalData;
 using Infragistics.Win.UltraWinTabControl;
 using System;

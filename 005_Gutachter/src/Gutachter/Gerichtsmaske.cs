@@ -9,9 +9,7 @@ using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using GutachterManager.Komponenten.Utilities;
-using Gutachter.GD;
 using GutachterDBV60;
-using GutachterManager.Komponenten.Window;
 
 
 namespace Gutachter

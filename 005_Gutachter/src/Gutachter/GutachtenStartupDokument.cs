@@ -2,14 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RTFCreatorLib;
 using FendaRix;
 using LormeTia;
 using System.IO;
 using GutachterDBV60;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using GutachterSyrevan.Boundary;
 using DevExpress.Xpo;
 
 namespace Gutachter {

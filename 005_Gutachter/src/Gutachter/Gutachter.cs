@@ -1,6 +1,4 @@
 using DevExpress.Xpo;
-using Gutachter.Akte;
-using Gutachter.Akte.Rechnung;
 
 namespace Gutachter {
   /// <summary>

@@ -5,12 +5,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 
-using GutachtenTyp;
-using LormeTia.AUV_DevXPressWinControls;
 using static FendaRix.GlobalData;
 using Infragistics.Win.UltraWinGrid;
-using LormeTia.AUV_Infragistics;
-using Gutachter.UserContols;
 using LormeTia;
 
 namespace Gutachter

@@ -1,8 +1,6 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using static FendaRix.GlobalData;
-using Gutachter.Rechnung_Controlling.Allgemein;
-using Gutachter.Rechnung_Log;
 using GutachterDBV60;
 using Infragistics.Win.Misc;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using System.Windows.Forms;
-using FendaRix.DocAccessData;
 using FendaRix;
 using Infragistics.Win.UltraWinMaskedEdit;
 using NetOffice.OutlookApi;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using DraroNia;
-using LormeTia.XtraGrid.Column;
 using FendaRix;
 using LormeTia;
 using DevExpress.Xpo;

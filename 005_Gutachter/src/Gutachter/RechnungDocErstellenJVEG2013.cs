@@ -11,7 +11,6 @@ using Infragistics.Win;
 
 using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Fields;
-using Independentsoft.Office.Word.Paragraphs;
 
 namespace Gutachter
 {

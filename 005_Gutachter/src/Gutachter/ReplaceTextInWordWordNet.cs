@@ -11,7 +11,6 @@ using GMWord.Document;
 using System.IO;
 using static FendaRix.GlobalData;
 using static FendaRix.GlobalData;
-using FendaRix.Basics.Extension;
 
 namespace Gutachter
 {

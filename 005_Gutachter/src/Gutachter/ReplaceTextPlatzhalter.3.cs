@@ -3,19 +3,8 @@ using System.Windows.Forms;
 
 using Independentsoft.Office.Word;
 
-using Gutachter.General_Tools;
 
-using GMBasicsLibraryV1;
-using GMBasicsLibraryV1.General_Tab_Functions;
-using GMBasicsLibraryV1.General_Functions;
 
-using GutachterManager.UtilityClasses;
-using GutachterManager.GutachterCode.GutachtenCodeDB;
-using GutachterManager.GutachterCode.GutachtenCodeDB.UtilForms;
-using GutachterManager.Boundaries.GutachtenBoundaries;
-using GutachterManager.Boundaries.GutachtenBoundaries.RichtextBoundaries;
-using GutachterManager.Boundaries.FirmenadressenBoundaries;
-using GutachterManager.Boundaries.VorgaengeBoundaries;
 
 namespace Gutachter
 {

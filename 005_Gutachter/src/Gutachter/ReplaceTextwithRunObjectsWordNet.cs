@@ -10,7 +10,6 @@ using Independentsoft.Office.Word;
 using Independentsoft.Office.Word.Tables;
 using Independentsoft.Office.Word.Sections;
 using Independentsoft.Office.Word.Fields;
-using Independentsoft.Office.Word.SpecialCharacters;
 using Independentsoft.Office.Word.Drawing;
 
 

@@ -8,8 +8,6 @@ using DevExpress.Data.Filtering;
 using FendaRix;
 using GutachterDBV60;
 using GutachterManager;
-using GutachterManager.Komponenten;
-using GutachterManager.Dateien;
 using GutachterManager.Komponenten.Utilities;
 using System.Data.OleDb;
 
