@@ -77,3 +77,5 @@ namespace Syncfusion.XlsIO
         }
     }
 }
+
+namespace Syncfusion.XlsIO.Implementation { internal static class NamespaceOfOriginal { } }

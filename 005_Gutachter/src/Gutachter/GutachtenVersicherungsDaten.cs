@@ -11,7 +11,6 @@ using DevExpress.Data.Filtering;
 using static FendaRix.GlobalData;
 using Gutachter;
 
-using FendaRix.GlobalData.NotifyEvents;
 
 
 using Infragistics.Win;

@@ -31,7 +31,7 @@ namespace Gutachter
     public partial class ReplaceTextPlatzhalter
     {
         private string m_strGutachtenID;
-        private GerichtsAdressDaten m_GerichtsAdressDaten;
+        private GutachterDBV60.GerichtsAdressDaten m_GerichtsAdressDaten;
 
         [DllImport("user32.dll", SetLastError = true)]
         private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);

@@ -149,7 +149,7 @@ namespace Gutachter
                 int.TryParse(strKey, out result);
                 ctrl = null;
 
-                if (result == 1) ctrl = new Uebersicht.UebersichtGutachten(m_MainForm);
+                if (result == 1) ctrl = new UebersichtGutachten(m_MainForm);
 
                 if (result == 2 && GlobalData.ProgrammFunktionen.Substring(1, 1) == "1") ctrl = new Bilddokumentation(m_MainForm);
 
@@ -241,9 +241,9 @@ namespace Gutachter
 
                 if (result == 22 && GlobalData.ProgrammFunktionen.Substring(22, 1) == "1") ctrl = new LiquidationGerichtJVEG2013(m_MainForm);
 
-                if (result == 25 && GlobalData.ProgrammFunktionen.Substring(25, 1) == "1") ctrl = new RechnungNachPositionen.RechnungNachPositionenCtrl(m_MainForm);
+                if (result == 25 && GlobalData.ProgrammFunktionen.Substring(25, 1) == "1") ctrl = new RechnungNachPositionenCtrl(m_MainForm);
 
-                if (result == 26 && GlobalData.ProgrammFunktionen.Substring(26, 1) == "1") ctrl = new RechnungBezahlt.RechnungBezahlt(m_MainForm);
+                if (result == 26 && GlobalData.ProgrammFunktionen.Substring(26, 1) == "1") ctrl = new RechnungBezahlt(m_MainForm);
 
                 if (result == 31 && GlobalData.ProgrammFunktionen.Substring(31, 1) == "1") ctrl = new GutachtenInfoBlatt(m_MainForm);
 
@@ -252,29 +252,29 @@ namespace Gutachter
                 if (result == 33 && GlobalData.ProgrammFunktionen.Substring(33, 1) == "1") ctrl = new Jahresbericht(m_MainForm);
 
                 // Keys 42 to 60 are administration areas and are not tied to a licence character.
-                if (result == 42) ctrl = new Verwaltungen.MandantenAdressDatenVerwaltung(m_MainForm);
+                if (result == 42) ctrl = new MandantenAdressDatenVerwaltung(m_MainForm);
 
                 if (result == 43) ctrl = new GerichtsdatenAnlegen();
 
                 if (result == 51) ctrl = new StammdatenAendern(m_MainForm);
 
-                if (result == 52) ctrl = new VorlagenVerwaltung.AlleWordVorlagen(m_MainForm);
+                if (result == 52) ctrl = new AlleWordVorlagen(m_MainForm);
 
-                if (result == 60) ctrl = new VorlagenVerwaltung.AlleExcelVorlagen(m_MainForm);
+                if (result == 60) ctrl = new AlleExcelVorlagen(m_MainForm);
 
-                if (result == 53) ctrl = new ParameterVerwaltung.LeistungenRechnungNachPositionen();
+                if (result == 53) ctrl = new LeistungenRechnungNachPositionen();
 
-                if (result == 54) ctrl = new ParameterVerwaltung.RechnungsGruppenParameter();
+                if (result == 54) ctrl = new RechnungsGruppenParameter();
 
                 if (result == 55) ctrl = new TaetigkeitenParameter();
 
                 if (result == 56) ctrl = new AuslagenParameter();
 
-                if (result == 57) ctrl = new ParameterVerwaltung.MitarbeiterParameter();
+                if (result == 57) ctrl = new MitarbeiterParameter();
 
                 if (result == 58) ctrl = new GebuehrenParameter();
 
-                if (result == 59) ctrl = new ParameterVerwaltung.KategorieBearbeiten();
+                if (result == 59) ctrl = new KategorieBearbeiten();
 
                 if (ctrl != null)
                 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
-using Gutachter;
 
-namespace ParameterVerwaltung
+namespace Gutachter
 {
 	/// <summary>
 	/// Arbeitsbereich "Mitarbeiter" (M92). Not yet joined (README): written with the members its

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
-using Gutachter;
 
-namespace ParameterVerwaltung
+namespace Gutachter
 {
 	/// <summary>
 	/// Arbeitsbereich "Rechnungsgruppen" (M91). Not yet joined (README): written with the members its

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
-using Gutachter;
 
-namespace ParameterVerwaltung
+namespace Gutachter
 {
 	/// <summary>
 	/// Arbeitsbereich "Leistungen für Rechnungen nach Positionen" (M94). Not yet joined (README): written with the members its
