@@ -1200,7 +1200,7 @@ namespace Gutachter
 
             if (ProgrammErtmalsGestartet.IsStartFirstTime() && CheckLicence.IsDemoversion())
             {
-                DlgParameterInput dlgP = new DlgParameterInput();
+                LizenzkeyAnfordern dlgP = new LizenzkeyAnfordern();
                 DialogResult result1 = dlgP.ShowDialog();
                 if (result1 == DialogResult.OK)
                 {
@@ -1813,7 +1813,7 @@ namespace Gutachter
 
             if (strKey == "ParaIn")
             {
-                DlgParameterInput dlg = new DlgParameterInput();
+                LizenzkeyAnfordern dlg = new LizenzkeyAnfordern();
                 dlg.ShowDialog();
                 MessageBox.Show("Falls Sie Parameterdaten geändert haben, beenden Sie das Programm und starten es erneut");
             }

@@ -96,7 +96,14 @@ namespace Gutachter
                 message.Body = text;
 
                 SmtpClient smtpMail = new SmtpClient();
-                smtpMail.Connect("smtp.1und1.de", 587, SecureSocketOptions.StartTls);
+                // The mail server comes from the settings (Gutachter.exe.config); without them the
+                // vendor's server is used.
+                string smtpHost = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.1und1.de";
+                int smtpPort;
+                if (!int.TryParse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"], out smtpPort)) smtpPort = 587;
+                SecureSocketOptions smtpSicherheit;
+                if (!Enum.TryParse(System.Configuration.ConfigurationManager.AppSettings["SmtpSicherheit"], out smtpSicherheit)) smtpSicherheit = SecureSocketOptions.StartTls;
+                smtpMail.Connect(smtpHost, smtpPort, smtpSicherheit);
                 smtpMail.Authenticate("host@vendor.example", "<SMTP_PASSWORD>");
                 smtpMail.Send(message);
                 smtpMail.Disconnect(true);

@@ -19,7 +19,7 @@ private void button2_Click(object sender, EventArgs e)
         {
 try
             {
-LormeTia.GMMailer mailer = new LormeTia.GMMailer();
+GMMailer mailer = new GMMailer();
 string name = "";
 string strasse = "";
 string email = "";

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinSchedule;
+using ZeitenErfassen;
 using Infragistics.Win.Misc;
 using DraroNia;
 using LormeTia;
