@@ -9,7 +9,7 @@ namespace SeedDatabase
     /// <summary>
     /// Writes a fresh GutachterDBV60.mdb: every persistent class of the main program creates its
     /// table (AutoCreateOption.DatabaseAndSchema), then the schema file adds the tables only the
-    /// OleDb SQL and the linq2db models use.
+    /// OleDb SQL and the linq2db models use, and the data file the rows a new installation starts with.
     /// </summary>
     static class Program
     {
@@ -26,11 +26,12 @@ namespace SeedDatabase
             using (var connection = new SqliteConnection("Data Source=" + file))
             {
                 connection.Open();
-                using (var command = connection.CreateCommand())
-                {
-                    command.CommandText = File.ReadAllText(args[1]);
-                    command.ExecuteNonQuery();
-                }
+                foreach (string sqlFile in args.Skip(1))
+                    using (var command = connection.CreateCommand())
+                    {
+                        command.CommandText = File.ReadAllText(sqlFile);
+                        command.ExecuteNonQuery();
+                    }
             }
             SqliteConnection.ClearAllPools();
             Console.WriteLine("{0}: {1} bytes", file, new FileInfo(file).Length);

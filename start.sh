@@ -1,0 +1,38 @@
+#!/usr/bin/env bash
+# Starts the Gutachten Manager under Mono. First it does the installer's part: it builds, puts the
+# archives that the setup wizard unpacks (Datenbank.zip, Dokumente.zip, VorlagenDocx.zip) and the
+# demo licence file into the user's application data (~/.config/GutachtenManager65 under Mono),
+# and starts the SMTP sink that receives the program's mails (stubs/SmtpSink, 127.0.0.1:2525).
+# The first start runs the setup wizard and ends; the next start shows the main window.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Gutachter.slnx -nologo -v quiet >/dev/null
+
+appdata="${XDG_CONFIG_HOME:-$HOME/.config}/GutachtenManager65"
+mkdir -p "$appdata/zip" "$appdata/licence" "$appdata/Mails"
+[ -f "$appdata/licence/Licence.xml" ] || cp 005_Gutachter/Setup/Licence.xml "$appdata/licence/Licence.xml"
+python3 - "$appdata/zip" 005_Gutachter/bin/Debug/GutachterDBV60.mdb <<'PY'
+import sys, zipfile
+ziel, datenbank = sys.argv[1], sys.argv[2]
+def archiv(name, ordner, dateien={}):
+    with zipfile.ZipFile(f"{ziel}/{name}", "w", zipfile.ZIP_DEFLATED) as z:
+        for o in ordner:
+            z.writestr(o.rstrip("/") + "/", "")
+        for eintrag, quelle in dateien.items():
+            z.write(quelle, eintrag)
+archiv("Datenbank.zip", ["Datenbank"], {"Datenbank/GutachterDBV60.mdb": datenbank})
+archiv("Dokumente.zip", ["Dokumente", "Dokumente/Temp", "Dokumente/AngebotsAblage"])
+vorlagen = ["Angebot", "AuftragBestaetigung_Vertrag", "Berichte", "Bilddokumentation", "Einladung", "GutachtenDokument",
+            "Kalkulation", "KostenRahmenErhoehen", "KostenVorschussBeantragen", "Rechnung", "Mahnung", "Feststellungen"]
+archiv("VorlagenDocx.zip", ["Vorlagen", "Vorlagen/Word", "Vorlagen/Word/Briefkopf", "Vorlagen/Excel", "Vorlagen/Word/VorlagenGM"]
+       + ["Vorlagen/Word/VorlagenGM/" + v for v in vorlagen])
+PY
+
+if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
+  nohup mono stubs/SmtpSink/bin/Debug/SmtpSink.exe 2525 "$appdata/Mails" >/dev/null 2>&1 &
+fi
+
+run=()
+[ -n "${DISPLAY:-}" ] || run=(xvfb-run -a)
+"${run[@]}" mono 005_Gutachter/bin/Debug/Gutachter.exe "$@"
