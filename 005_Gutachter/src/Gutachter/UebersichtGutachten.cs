@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using GutachterDBV60;
+
+namespace Gutachter
+{
+	/// <summary>
+	/// Arbeitsbereich "Akten Übersicht": listet alle Akten; ein Doppelklick (oder Enter) macht
+	/// die gewählte Akte zur aktuellen (GlobalData.GutachtenID), merkt sie als letzte Akte des
+	/// Arbeitsplatzes und zeigt sie in der Titelzeile.
+	/// </summary>
+	public class UebersichtGutachten : UserControlBase
+	{
+		private readonly Form1 m_Form;
+		public DataGridView dgAkten;
+
+		public UebersichtGutachten(Form1 fm)
+		{
+			m_Form = fm;
+			fm.m_GutachtenUebersicht = this;
+			dgAkten = new DataGridView
+			{
+				Dock = DockStyle.Fill,
+				ReadOnly = true,
+				AllowUserToAddRows = false,
+				AllowUserToDeleteRows = false,
+				SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+				MultiSelect = false,
+				AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+			};
+			dgAkten.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) AkteAuswaehlen(e.RowIndex); };
+			dgAkten.KeyDown += (s, e) =>
+			{
+				if (e.KeyCode == Keys.Enter && dgAkten.CurrentRow != null)
+				{
+					AkteAuswaehlen(dgAkten.CurrentRow.Index);
+					e.Handled = true;
+				}
+			};
+			Controls.Add(dgAkten);
+			Name = "UebersichtGutachten";
+		}
+
+		public override bool ControlEinblenden()
+		{
+			RefreshShowData();
+			return true;
+		}
+
+		/// <summary>
+		/// Reloads the list, newest case first, and marks the current case.
+		/// </summary>
+		public void RefreshShowData()
+		{
+			var tabelle = new DataTable();
+			foreach (string spalte in new[] { "Gutachtennr", "Aktenzeichen", "Sache", "Auftraggeber", "Datum", "Status" })
+				tabelle.Columns.Add(spalte);
+			var akten = new XPCollection<GutachtenIDs>(Session.DefaultSession);
+			akten.Sorting.Add(new SortProperty("ID", SortingDirection.Descending));
+			foreach (GutachtenIDs akte in akten)
+				tabelle.Rows.Add(akte.GutachtenID, akte.Aktenzeichen, akte.Sache, akte.Auftraggeber,
+					akte.Datum == DateTime.MinValue ? "" : akte.Datum.ToShortDateString(), akte.Status);
+			dgAkten.DataSource = tabelle;
+			foreach (DataGridViewRow zeile in dgAkten.Rows)
+				if ((string)zeile.Cells[0].Value == GlobalData.GutachtenID)
+					dgAkten.CurrentCell = zeile.Cells[0];
+		}
+
+		private void AkteAuswaehlen(int zeile)
+		{
+			string gutachtenID = (string)dgAkten.Rows[zeile].Cells[0].Value;
+			GlobalData.GutachtenID = gutachtenID;
+			GutachtenIDManager.GetGutachtenIDs(gutachtenID);
+			DBLetzeAkteBoundary.WriteLastGutachtenID(GlobalData.TerminalNo, gutachtenID);
+			UpdateWindowsZeile.ShowDataInWinZeile(m_Form);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+using Gutachter;
+
+namespace ZeitenErfassen
+{
+	/// <summary>
+	/// Arbeitsbereich "Zeiterfassung" (M51). Not yet joined (README): written with the members its
+	/// callers use, so the main window builds; the work area itself comes with its job.
+	/// </summary>
+	public class ZeiterfassungContainer : UserControlBase
+	{
+		public ZeiterfassungContainer(Form1 fm)
+		{
+			m_MainForm = fm;
+			InitializeComponent();
+		}
+
+		private Form1 m_MainForm;
+
+		private void InitializeComponent()
+		{
+			Controls.Add(new Label { Dock = DockStyle.Top, Text = "Zeiterfassung" });
+			Name = "ZeiterfassungContainer";
+		}
+	}
+}
