@@ -110,10 +110,14 @@ namespace Gutachter {
                             }
 
                         } else {
-                            // On this path GutachtenID is not set, so it keeps its earlier value,
-                            // null on a new manager.
                             laufNr = 1;
                             jahr = jahrAktuell;
+                            string zGutachtenID = GlobalData.Parameter.GetParameterFromDB((int)Gutachter.ParameterDB.GutachtenIDFormat);
+                            if (zGutachtenID == "0") {
+                                GutachtenID = string.Format("{0:D3}{1:D2}", laufNr, jahr - 2000);
+                            } else {
+                                GutachtenID = string.Format("{0:D2}-{1:D3}", jahr - 2000, laufNr);
+                            }
                         }
                     } else {
                         GutachtenIDs gut = PB.GetObjectByIndex(0) as GutachtenIDs;

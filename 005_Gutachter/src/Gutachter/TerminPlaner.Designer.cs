@@ -158,7 +158,7 @@ namespace Gutachter
 			{
 				DateTime actDateTime = firstDate.AddDays(n);
 
-				Day actDay = this.ultraCalendarInfo1.GetDay(actDateTime, true);
+				Infragistics.Win.UltraWinSchedule.Day actDay = this.ultraCalendarInfo1.GetDay(actDateTime, true);
 
 				if(actDay.DayOfWeek.IsWorkDay)
 				{

@@ -250,7 +250,7 @@ namespace ZeitenErfassen
             for (int i = 0; i <= 6; i++)
             {
                 DateTime TheDate = firstDate.AddDays(i);
-                Day d = this.ultraCalendarInfo1.GetDay(TheDate, true);
+                Infragistics.Win.UltraWinSchedule.Day d = this.ultraCalendarInfo1.GetDay(TheDate, true);
                 if (d.DayOfWeek.IsWorkDay)
                 {
                     d.Selected = true;
