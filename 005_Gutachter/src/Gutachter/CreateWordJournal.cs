@@ -36,13 +36,13 @@ namespace Gutachter
                 objconnect.Close();
 
                     string szAblagePath ="";
-                    WordNetDocument wordDoc = null;
+                    WordDocument wordDoc = null;
                     szAblagePath = GlobalData.AblagePath + String.Format("GutachtenJournal{0}", GlobalData.WordExtention);
 
                     // The template is saved under the storage path first and all edits go to that
                     // copy, so the source template is never changed. An existing journal file is
                     // overwritten without asking.
-                    wordDoc = new WordNetDocument(strQuellDatei);
+                    wordDoc = new WordDocument(strQuellDatei);
                     wordDoc.Save(szAblagePath, true);
 
                     //1 Tabelle suchen

@@ -271,5 +271,15 @@ namespace Gutachter
         }
         #endregion
 
+        /// <summary>
+        /// Name des Mapfiles, in das das Erstellen von Word-Dokumenten und die Bilddokumentation
+        /// (LormeTia, auch aus dem Word-Add-In) ihren Status schreiben; ShowWaitDialogBildDokumentation
+        /// zeigt ihn an.
+        /// </summary>
+        public static string GetMapfileName()
+        {
+            return "BILDDOKUMENTATION_TRACE";
+        }
+
     }
 }

@@ -71,7 +71,7 @@ namespace Gutachter
                             // The Sachgebiet text is the lookup key. If no Honorar entry matches
                             // and the helper returns null, reading SachgebietsNr throws. The catch
                             // below then logs it, and the placeholder is replaced by "".
-                            Honorar honorar = HonorarUtility.FindHonorarFromSachgebiet(_strSachgebiet);
+                            GutachterDBV60.HonorarTabelle honorar = HonorarUtility.FindHonorarFromSachgebiet(_strSachgebiet);
                             sResult = honorar.SachgebietsNr;
                             break;
                         }
@@ -208,7 +208,7 @@ namespace Gutachter
                     case "$AktenInfo":
                     case "$AZ":
                         {
-                            GutachtenIDs gutachtenIDs = GutachtenDatenUtil.GetGutachtenIDs(m_strGutachtenID);
+                            GutachterDBV60.GutachtenIDs gutachtenIDs = GutachtenDatenUtil.GetGutachtenIDs(m_strGutachtenID);
                             sResult = gutachtenIDs.AktenInfo;
                             break;
                         }

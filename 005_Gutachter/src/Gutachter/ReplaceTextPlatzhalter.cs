@@ -510,7 +510,7 @@ namespace Gutachter
                 }
 
                 if (bOpenDokument == true)
-                    GMWord.Functions.SerienBriefHlp.OeffneWordDokumentSerienbrief((string)FileName);
+                    SerienBriefHlp.OeffneWordDokumentSerienbrief((string)FileName);
 
                 sw.Stop();
 
@@ -662,7 +662,7 @@ namespace Gutachter
 
                         mmap.WriteMapfile(strBufStatus, strBufStatus.Length);
 
-                        strSaveFileName2 = GMWord.KopfUndFusszeileEinfuegenWordNet.DoWork(GlobalData.BriefkopfVorlage, strSaveFileName3);
+                        KopfUndFusszeileEinfuegenWordNet.DoWork(GlobalData.BriefkopfVorlage, strSaveFileName3);
                     }
                     else
                     {
@@ -774,7 +774,7 @@ namespace Gutachter
                 // The address tables are built from the database now. They are merged only after
                 // the target file is final, through Syncfusion.
                 AdressenAnschriftManager anschrifttages = new AdressenAnschriftManager();
-                List<GutachtenAdressen> adressenListe = anschrifttages.GetAllGutachtenAdressen(GlobalData.GutachtenID);
+                List<GutachterDBV60.GutachtenAdressen> adressenListe = anschrifttages.GetAllGutachtenAdressen(GlobalData.GutachtenID);
 
                 var dtGM = CreateDataSetMergeGroup.CreateTable_GM(adressenListe, "1");
                 var dtVER = CreateDataSetMergeGroup.CreateTable_VER(adressenListe, "1");
@@ -892,7 +892,7 @@ namespace Gutachter
                     strBufStatus = "Dokument wird geoeffnet";
                     mmap.WriteMapfile(strBufStatus, strBufStatus.Length);
 
-                    GMWord.Functions.SerienBriefHlp.OeffneWordDokumentSerienbrief(strZielDokument);
+                    SerienBriefHlp.OeffneWordDokumentSerienbrief(strZielDokument);
 
                 }
 
