@@ -296,11 +296,11 @@ namespace Gutachter
 			// file.
 			string DateinameDokument = tbVerzeichnissWord.Text + tbDateinameWord.Text;
 
-			string BriefkopfStandard = GutachterVerwaltungBoundary.BriefkopfVorlageBoundary.GetBriefkopf(DateinameDokument);
+			string BriefkopfStandard = BriefkopfVorlageBoundary.GetBriefkopf(DateinameDokument);
 			BriefkopfDokument = BriefkopfStandard; 
 
 			tbBriefkopf.Text = System.IO.Path.GetFileName(BriefkopfDokument);
-			cbKeinBriefkopf.Checked = GutachterVerwaltungBoundary.BriefkopfVorlageBoundary.GetKeinBriefkopfVerwenden(DateinameDokument);
+			cbKeinBriefkopf.Checked = BriefkopfVorlageBoundary.GetKeinBriefkopfVerwenden(DateinameDokument);
 
 			// When letterhead selection is disabled globally, the controls are hidden and "no
 			// letterhead" is forced on. Setting Checked here raises
@@ -326,7 +326,7 @@ namespace Gutachter
 
 		private void SetAdresse()
 		{
-		  GutachterVerwaltungTools.AdressenAnschriftManager manager = new GutachterVerwaltungTools.AdressenAnschriftManager();
+		  AdressenAnschriftManager manager = new AdressenAnschriftManager();
 			m_strAdresse = manager.GetAnschrift(GlobalData.GutachtenID);
 		}
 
@@ -348,7 +348,7 @@ namespace Gutachter
 				try
 				{
 					string strDateiname = tbVerzeichnissWord.Text + tbDateinameWord.Text;
-					string strDokumentenAblagePath = Gutachten.DokumentenAblagePathUtility.GetDokumentenAblagePath();
+					string strDokumentenAblagePath = DokumentenAblagePathUtility.GetDokumentenAblagePath();
 
 					string strOriginalFilename = "";
 				    // The target name is built in the document storage folder. With
@@ -424,8 +424,8 @@ namespace Gutachter
 					tbDateinameWord.Text = strFilename;
 					// The full selected path is saved as this screen's template. SetDateiname
 					// reads it back the next time the control is shown.
-					GutachterVerwaltungBoundary.VorlageDateiauswahlBoundary.SaveVorlagenAuswahl(
-						GutachterVerwaltungBoundary.VorlagenFunktion.AuftragBestaetigenGericht, 
+					VorlageDateiauswahlBoundary.SaveVorlagenAuswahl(
+						VorlagenFunktion.AuftragBestaetigenGericht, 
 						openFile.FileName);
 				} 
 
@@ -462,8 +462,8 @@ namespace Gutachter
 
 		private void SetDateiname()
 		{
-			string strDateiname = GutachterVerwaltungBoundary.VorlageDateiauswahlBoundary.GetDateiname(
-				GutachterVerwaltungBoundary.VorlagenFunktion.AuftragBestaetigenGericht);
+			string strDateiname = VorlageDateiauswahlBoundary.GetDateiname(
+				VorlagenFunktion.AuftragBestaetigenGericht);
 			// With no saved choice, the default template name is used in the
 			// AuftragBestaetigungWord directory. A saved choice is split into directory and file
 			// name. The directory keeps a trailing backslash because callers concatenate it
@@ -508,7 +508,7 @@ namespace Gutachter
 					// The letterhead is only saved when both names are non-empty.
 					if (tbDateinameWord.Text.Length > 0 && strFilename.Length > 0)
 					{
-						GutachterVerwaltungBoundary.BriefkopfVorlageBoundary.SaveBriefkopf(strFilename, tbDateinameWord.Text); 
+						BriefkopfVorlageBoundary.SaveBriefkopf(strFilename, tbDateinameWord.Text); 
 					}
 				}
 
@@ -532,7 +532,7 @@ namespace Gutachter
 			// Each change of the check box is saved immediately, keyed by the template file name
 			// only. In ControlEinblenden the flag is read with the full path, so the two keys
 			// differ.
-			GutachterVerwaltungBoundary.BriefkopfVorlageBoundary.SaveBriefkopfVerwenden(tbDateinameWord.Text, cbKeinBriefkopf.Checked); 
+			BriefkopfVorlageBoundary.SaveBriefkopfVerwenden(tbDateinameWord.Text, cbKeinBriefkopf.Checked); 
 		}
 	}
 }

@@ -11,7 +11,7 @@ using LormeTia;
 
 namespace Gutachter
 {
-    public partial class GutachterFragenOfficeViewer : LormeTia.AUV_DevXPressWinControls.UserControlBase
+    public partial class GutachterFragenOfficeViewer : UserControlBase
     {
         Form1 m_Form1;
         public GutachterFragenOfficeViewer(Form1 fm)
@@ -138,7 +138,7 @@ namespace Gutachter
                     // The copy goes into the case's Feststellungen folder under the file name of
                     // Filename, and Open(Filename) below expects Filename to point to that copy.
                     String filename = Path.GetFileName(Filename);
-                    String vorlage = String.Format("{0}{1}{2}", GutachtenTyp.GlobalData.FeststellungenWord, VorlageDateiname, GlobalData.WordExtention);
+                    String vorlage = String.Format("{0}{1}{2}", GlobalData.FeststellungenWord, VorlageDateiname, GlobalData.WordExtention);
                     String dateiNameNeu = String.Format("{0}\\{1}\\Feststellungen\\{2}",
                                                         DokumentenAblagePathUtility.GetDokumentenPath(),
                                                         DokumentenAblagePathUtility.GetOrdnerBezeichnung(GlobalData.GutachtenID),
@@ -211,7 +211,7 @@ namespace Gutachter
         {
             try
             {
-                String strEinleitungsText = GutachtenTyp.GlobalData.Parameter.GetParameter(((int)ParameterArt.FrageEinleitung)) + " " + tbEinleitungNr.Text + " :";
+                String strEinleitungsText = GlobalData.Parameter.GetParameter(((int)ParameterArt.FrageEinleitung)) + " " + tbEinleitungNr.Text + " :";
 
                 // "\r" ends the paragraph in Word, so the next inserted text starts on a new line.
                 strEinleitungsText += "\r";

@@ -774,7 +774,7 @@ namespace Gutachter
                 // The address tables are built from the database now. They are merged only after
                 // the target file is final, through Syncfusion.
                 AdressenAnschriftManager anschrifttages = new AdressenAnschriftManager();
-                List<GutachtenAdressen> adressenListe = anschrifttages.GetAllGutachtenAdressen(GlobalData.GutachtenID);
+                List<GutachterDBV60.GutachtenAdressen> adressenListe = anschrifttages.GetAllGutachtenAdressen(GlobalData.GutachtenID);
 
                 var dtGM = CreateDataSetMergeGroup.CreateTable_GM(adressenListe, "1");
                 var dtVER = CreateDataSetMergeGroup.CreateTable_VER(adressenListe, "1");

@@ -29,7 +29,7 @@ namespace Gutachter
         {
             try
             {
-                string strGutachtenID = global::GlobalData.GutachtenID;
+                string strGutachtenID = GlobalData.GutachtenID;
 
                 // An empty GutachtenID means no appraisal is open, so nothing is written.
                 if (strGutachtenID.Length > 0)
@@ -67,7 +67,7 @@ namespace Gutachter
         public void WritePrivatAuftraggeber()
         {
             GutachtenIDManager manager = new GutachtenIDManager();
-            GutachtenTyp gutachtenTyp = manager.GetGutachtenTyp(global::GlobalData.GutachtenID);
+            GutachtenTyp gutachtenTyp = manager.GetGutachtenTyp(GlobalData.GutachtenID);
             if (gutachtenTyp != GutachtenTyp.Gerichtlich)
             {
                 WriteAuftraggeber();
@@ -114,7 +114,7 @@ namespace Gutachter
             {
                 // The shared default session is closed only when the global setting asks for it,
                 // including after an error.
-                if (global::GlobalData.DBCoseAfterUse)
+                if (GlobalData.DBCoseAfterUse)
                     DevExpress.Xpo.Session.DefaultSession.Disconnect();
             }
             
@@ -165,7 +165,7 @@ namespace Gutachter
             }
             finally
             {
-                if (global::GlobalData.DBCoseAfterUse)
+                if (GlobalData.DBCoseAfterUse)
                     DevExpress.Xpo.Session.DefaultSession.Disconnect();
             }
             return strGericht;
@@ -214,7 +214,7 @@ namespace Gutachter
             }
             finally
             {
-                if (global::GlobalData.DBCoseAfterUse)
+                if (GlobalData.DBCoseAfterUse)
                     DevExpress.Xpo.Session.DefaultSession.Disconnect();
             }
             return null;
