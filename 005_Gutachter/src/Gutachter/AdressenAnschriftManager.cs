@@ -274,14 +274,25 @@ namespace Gutachter
                 group.Operands.Add(new BinaryOperator("GutachtenID", strGutachtenID, BinaryOperatorType.Equal));
                 GerichtsAdressDaten gda = (GerichtsAdressDaten)Session.DefaultSession.FindObject(typeof(GerichtsAdressDaten), group);
                 if (gda == null)    // Adressen aus der Zeit vor der Zuordnung zur Akte
-                    gda = (GerichtsAdressDaten)Session.DefaultSession.FindObject(typeof(GerichtsAdressDaten),
-                        CriteriaOperator.Parse("[GerichtAnschrift1] = (?) AND [GutachtenID] = (?)", strGericht, ""));
+                    gda = GetGerichtsAdresseOhneAkte(strGericht);
                 return gda;
             }
             finally
             {
                 if (GlobalData.DBCoseAfterUse) Session.DefaultSession.Disconnect();
             }
+        }
+
+        /// <summary>
+        /// The first address of the court that belongs to no case (GutachtenID empty or NULL).
+        /// </summary>
+        private static GerichtsAdressDaten GetGerichtsAdresseOhneAkte(string strGericht)
+        {
+            XPCollection<GerichtsAdressDaten> coll = new XPCollection<GerichtsAdressDaten>(Session.DefaultSession,
+                new BinaryOperator("GerichtAnschrift1", strGericht, BinaryOperatorType.Equal));
+            foreach (GerichtsAdressDaten gda in coll)
+                if (string.IsNullOrEmpty(gda.GutachtenID)) return gda;
+            return null;
         }
 
         /// <summary>
@@ -301,8 +312,7 @@ namespace Gutachter
                     GerichtsAdressDaten vorhanden = Session.DefaultSession.FindObject<GerichtsAdressDaten>(
                         CriteriaOperator.Parse("[GerichtAnschrift1] = (?) AND [GutachtenID] = (?)", strGericht, ggd.GutachtenID));
                     if (vorhanden != null) continue;
-                    GerichtsAdressDaten vorlage = Session.DefaultSession.FindObject<GerichtsAdressDaten>(
-                        CriteriaOperator.Parse("[GerichtAnschrift1] = (?) AND [GutachtenID] = (?)", strGericht, ""));
+                    GerichtsAdressDaten vorlage = GetGerichtsAdresseOhneAkte(strGericht);
                     if (vorlage == null) continue;
 
                     GerichtsAdressDaten neu = new GerichtsAdressDaten();
