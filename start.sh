@@ -12,9 +12,9 @@ dotnet build Gutachter.slnx -nologo -v quiet >/dev/null
 appdata="${XDG_CONFIG_HOME:-$HOME/.config}/GutachtenManager65"
 mkdir -p "$appdata/zip" "$appdata/licence" "$appdata/Mails"
 [ -f "$appdata/licence/Licence.xml" ] || cp 005_Gutachter/Setup/Licence.xml "$appdata/licence/Licence.xml"
-python3 - "$appdata/zip" 005_Gutachter/bin/Debug/GutachterDBV60.mdb <<'PY'
-import sys, zipfile
-ziel, datenbank = sys.argv[1], sys.argv[2]
+python3 - "$appdata/zip" 005_Gutachter/bin/Debug/GutachterDBV60.mdb 005_Gutachter/Setup <<'PY'
+import os, sys, zipfile
+ziel, datenbank, setup = sys.argv[1], sys.argv[2], sys.argv[3]
 def archiv(name, ordner, dateien={}):
     with zipfile.ZipFile(f"{ziel}/{name}", "w", zipfile.ZIP_DEFLATED) as z:
         for o in ordner:
@@ -22,7 +22,8 @@ def archiv(name, ordner, dateien={}):
         for eintrag, quelle in dateien.items():
             z.write(quelle, eintrag)
 archiv("Datenbank.zip", ["Datenbank"], {"Datenbank/GutachterDBV60.mdb": datenbank})
-archiv("Dokumente.zip", ["Dokumente", "Dokumente/Temp", "Dokumente/AngebotsAblage"])
+archiv("Dokumente.zip", ["Dokumente", "Dokumente/Temp", "Dokumente/AngebotsAblage"],
+       {"Dokumente/Temp/AblagePath.txt": os.path.join(setup, "Dokumente/Temp/AblagePath.txt")})
 vorlagen = ["Angebot", "AuftragBestaetigung_Vertrag", "Berichte", "Bilddokumentation", "Einladung", "GutachtenDokument",
             "Kalkulation", "KostenRahmenErhoehen", "KostenVorschussBeantragen", "Rechnung", "Mahnung", "Feststellungen"]
 archiv("VorlagenDocx.zip", ["Vorlagen", "Vorlagen/Word", "Vorlagen/Word/Briefkopf", "Vorlagen/Excel", "Vorlagen/Word/VorlagenGM"]

@@ -1448,6 +1448,7 @@ namespace Gutachter
                         GlobalData.ProgrammFunktionen = FunktionString;
                     }
                 }
+                GlobalData.ProgrammFunktionen = FunktionString;
                 //Item ausblenden
                 UltraExplorerBarGroup grp = this.ultraExplorerBar1.Groups["1"];
                 // Position n in FunktionString maps to the explorer-bar item whose Key is n. "0"

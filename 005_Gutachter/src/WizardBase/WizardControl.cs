@@ -30,7 +30,7 @@ namespace WizardBase
 
 		public WizardControl()
 		{
-			foreach (Button b in new[] { eulaButton, helpButton, cancelButton, nextButton, backButton })
+			foreach (Button b in new[] { eulaButton, helpButton, backButton, nextButton, cancelButton })
 			{
 				b.Dock = DockStyle.Right;
 				buttonPanel.Controls.Add(b);
