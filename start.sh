@@ -31,7 +31,7 @@ archiv("VorlagenDocx.zip", ["Vorlagen", "Vorlagen/Word", "Vorlagen/Word/Briefkop
 PY
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
-  nohup mono stubs/SmtpSink/bin/Debug/SmtpSink.exe 2525 "$appdata/Mails" >/dev/null 2>&1 &
+  setsid nohup mono stubs/SmtpSink/bin/Debug/SmtpSink.exe 2525 "$appdata/Mails" >/dev/null 2>&1 &
 fi
 
 run=()

@@ -62,8 +62,13 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>A docking area the designer puts at each side of the form; the strips go to the container.</summary>
     public class UltraToolbarsDockArea : Control
     {
+        private UltraToolbarsManager manager;
         public DockedPosition DockedPosition { get; set; }
-        public UltraToolbarsManager ToolbarsManager { get; set; }
+        public UltraToolbarsManager ToolbarsManager
+        {
+            get { return manager; }
+            set { manager = value; value?.DockAreas.Add(this); }
+        }
     }
 
     public class UltraToolbarsManager : Component, ISupportInitialize
@@ -74,6 +79,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public List<UltraToolbar> Toolbars { get; } = new List<UltraToolbar>();
         public List<ToolBase> Tools { get; } = new List<ToolBase>();
+        internal List<UltraToolbarsDockArea> DockAreas { get; } = new List<UltraToolbarsDockArea>();
         public ContainerControl DockWithinContainer { get; set; }
         public Type DockWithinContainerBaseType { get; set; }
         public int DesignerFlags { get; set; }
@@ -101,7 +107,7 @@ namespace Infragistics.Win.UltraWinToolbars
         private void Build()
         {
             if (DockWithinContainer == null) return;
-            foreach (ToolStrip s in strips) { DockWithinContainer.Controls.Remove(s); s.Dispose(); }
+            foreach (ToolStrip s in strips) { s.Parent?.Controls.Remove(s); s.Dispose(); }
             strips.Clear();
             foreach (UltraToolbar bar in Enumerable.Reverse(Toolbars))
             {
@@ -109,7 +115,11 @@ namespace Infragistics.Win.UltraWinToolbars
                 strip.Text = bar.Text;
                 foreach (ToolBase tool in bar.NonInheritedTools) strip.Items.Add(MenuItem(tool));
                 strips.Add(strip);
-                DockWithinContainer.Controls.Add(strip);
+                // A menu bar goes into the top docking area where the designer placed one, so the
+                // area does not cover it.
+                UltraToolbarsDockArea oben = DockAreas.FirstOrDefault(a => a.DockedPosition == DockedPosition.Top && a.Parent == DockWithinContainer);
+                if (oben != null && bar.IsMainMenuBar) { strip.Dock = DockStyle.Fill; oben.Controls.Add(strip); oben.Dock = DockStyle.Top; }
+                else DockWithinContainer.Controls.Add(strip);
                 if (strip is MenuStrip menu && DockWithinContainer is Form form) form.MainMenuStrip = menu;
             }
         }
