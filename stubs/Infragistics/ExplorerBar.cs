@@ -174,6 +174,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         internal void Rebuild()
         {
             if (initializing) return;
+            // Until a group header is pressed, the first open group is the selected one.
+            if (SelectedGroup == null) SelectedGroup = Groups.FirstOrDefault(g => g.Visible && g.Expanded);
             SuspendLayout();
             foreach (Control c in Controls.Cast<Control>().ToList()) c.Dispose();
             foreach (UltraExplorerBarGroup g in Groups.Reverse().Where(g => g.Visible))
@@ -188,6 +190,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
                         item.Settings.AppearancesSmall.Appearance?.ApplyTo(b);
                         toolTip.SetToolTip(b, item.ToolTipText);
                         b.Click += (s, e) => ItemClick?.Invoke(this, new ItemEventArgs(item));
+                        // A press on an item is the bar's MouseDown at that point, as on the real bar.
+                        b.MouseDown += (s, e) => OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, e.X + b.Left + items.Left, e.Y + b.Top + items.Top, e.Delta));
                         items.Controls.Add(b);
                     }
                     Controls.Add(items);
