@@ -106,6 +106,8 @@ namespace Gutachter.Tests
                 GlobalData.Parameter.SaveParameter(2000, "1");
                 GlobalData.Parameter.SaveParameter(2016, "Erika Muster");
                 new GutachterDBV60.GutachtenIDs { GutachtenID = "26-007", Nummer = 7, Jahr = 2026, Aktenzeichen = "3 O 12/26", Sache = "Feuchte Wand", GutachtenTyp = 1 }.Save();
+                GlobalData.Parameter.SaveParameter(2027, "0");
+                new GutachterDBV60.GerichtsAdressDaten { GutachtenID = "NEU", GerichtAnschrift1 = "Amtsgericht Bonn" }.Save();
                 GlobalData.GutachtenID = "";
                 using (var form1 = new Form1())
                 {
@@ -113,6 +115,10 @@ namespace Gutachter.Tests
                     form1.Show();
                     Application.DoEvents();
                     Assert.NotNull(form1.m_MainWindow);
+                    // M95, M98 (Form1_Load): the one-time migrations ran to their last step, and the
+                    // court address of a case that was never created is gone.
+                    Assert.Equal("3", GlobalData.Parameter.GetParameterFromDB(2027));
+                    Assert.Empty(new XPCollection<GutachterDBV60.GerichtsAdressDaten>(Session.DefaultSession));
                     Assert.True(GlobalData.m_bDemoVersion);
 
                     // M21: the case overview lists the case; choosing it makes it the current case.
