@@ -1,111 +1,23 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-using DevExpress.Xpo;
-
 namespace Gutachter.Einstellungen.StammdatenAendern.StammdatenTabs
 {
     /// <summary>
-    /// Not yet joined (README), M87. Reiter "Sachbearbeiter" der Stammdaten: Name und Kürzel je Sachbearbeiter (Tabelle Sachbearbeiter). Neue Zeilen
-    /// bekommen die nächste freie IDD, gelöschte Zeilen werden beim Speichern gelöscht.
+    /// Not yet joined (README), M87. Reiter "Sachbearbeiter" der Stammdaten: Name und Kürzel je Sachbearbeiter (Tabelle Sachbearbeiter).
     /// </summary>
-    public class Sachbearbeiter : UserControl
+    public class Sachbearbeiter : NameKuerzelTab<GutachterDBV60.Sachbearbeiter>
     {
-        private DataGridView dgvDaten;
-        private Button btSpeichern;
-        private readonly List<GutachterDBV60.Sachbearbeiter> m_Geloescht = new List<GutachterDBV60.Sachbearbeiter>();
-
-        public Sachbearbeiter()
+        public Sachbearbeiter() : base("Sachbearbeiter", "Sachbearbeiter")
         {
-            dgvDaten = new DataGridView { Dock = DockStyle.Fill, RowHeadersVisible = true };
-            dgvDaten.Columns.Add("Name", "Sachbearbeiter");
-            dgvDaten.Columns.Add("Kuerzel", "Kürzel");
-            dgvDaten.Columns[0].Width = 300;
-            dgvDaten.UserDeletingRow += new DataGridViewRowCancelEventHandler(dgvDaten_UserDeletingRow);
-            btSpeichern = new Button { Text = "Speichern", Dock = DockStyle.Bottom, Height = 30 };
-            btSpeichern.Click += new EventHandler(btSpeichern_Click);
-            Controls.Add(dgvDaten);
-            Controls.Add(btSpeichern);
-            Load += new EventHandler(Daten_Load);
         }
 
-        private void Daten_Load(object sender, EventArgs e)
-        {
-            if (!DesignMode) LadeDaten();
-        }
+        protected override int GetIDD(GutachterDBV60.Sachbearbeiter dat) { return dat.IDD; }
+        protected override void SetIDD(GutachterDBV60.Sachbearbeiter dat, int idd) { dat.IDD = idd; }
+        protected override string GetName(GutachterDBV60.Sachbearbeiter dat) { return dat.Sachbearbeiter_; }
+        protected override string GetKuerzel(GutachterDBV60.Sachbearbeiter dat) { return dat.KuerzelSachbearbeiter; }
 
-        private void LadeDaten()
+        protected override void SetWerte(GutachterDBV60.Sachbearbeiter dat, string name, string kuerzel)
         {
-            dgvDaten.Rows.Clear();
-            m_Geloescht.Clear();
-            try
-            {
-                XPCollection<GutachterDBV60.Sachbearbeiter> coll = new XPCollection<GutachterDBV60.Sachbearbeiter>(Session.DefaultSession);
-                coll.Sorting.Add(new SortProperty("IDD", DevExpress.Xpo.DB.SortingDirection.Ascending));
-                foreach (GutachterDBV60.Sachbearbeiter dat in coll)
-                {
-                    int i = dgvDaten.Rows.Add(dat.Sachbearbeiter_, dat.KuerzelSachbearbeiter);
-                    dgvDaten.Rows[i].Tag = dat;
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(string.Format("Fehler beim Laden Sachbearbeiter Grund = {0}", ex.Message));
-            }
-            finally
-            {
-                if (GlobalData.DBCoseAfterUse) Session.DefaultSession.Disconnect();
-            }
-        }
-
-        private void dgvDaten_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
-        {
-            GutachterDBV60.Sachbearbeiter dat = e.Row.Tag as GutachterDBV60.Sachbearbeiter;
-            if (dat != null) m_Geloescht.Add(dat);
-        }
-
-        private void btSpeichern_Click(object sender, EventArgs e)
-        {
-            if (FendaRix.GlobalData.DBReadOnlyModus)
-            {
-                MessageBox.Show("Datenbank ist im Nur-Lesemode");
-                return;
-            }
-            try
-            {
-                foreach (GutachterDBV60.Sachbearbeiter dat in m_Geloescht)
-                    dat.Delete();
-                int iNextIDD = 1;
-                foreach (DataGridViewRow row in dgvDaten.Rows)
-                {
-                    GutachterDBV60.Sachbearbeiter dat = row.Tag as GutachterDBV60.Sachbearbeiter;
-                    if (dat != null && dat.IDD >= iNextIDD) iNextIDD = dat.IDD + 1;
-                }
-                foreach (DataGridViewRow row in dgvDaten.Rows)
-                {
-                    if (row.IsNewRow) continue;
-                    GutachterDBV60.Sachbearbeiter dat = row.Tag as GutachterDBV60.Sachbearbeiter;
-                    if (dat == null)
-                    {
-                        dat = new GutachterDBV60.Sachbearbeiter();
-                        dat.IDD = iNextIDD++;
-                    }
-                    dat.Sachbearbeiter_ = row.Cells[0].Value == null ? "" : row.Cells[0].Value.ToString();
-                    dat.KuerzelSachbearbeiter = row.Cells[1].Value == null ? "" : row.Cells[1].Value.ToString();
-                    dat.Save();
-                }
-            }
-            catch (Exception ex)
-            {
-                string strMsg = string.Format("Fehler beim Speichern Sachbearbeiter Grund = {0}", ex.Message);
-                FendaRix.GlobalData.Logger.Logger.Debug(strMsg);
-                MessageBox.Show(strMsg);
-            }
-            finally
-            {
-                if (GlobalData.DBCoseAfterUse) Session.DefaultSession.Disconnect();
-            }
-            LadeDaten();
+            dat.Sachbearbeiter_ = name;
+            dat.KuerzelSachbearbeiter = kuerzel;
         }
     }
 }
