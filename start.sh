@@ -26,8 +26,10 @@ archiv("Dokumente.zip", ["Dokumente", "Dokumente/Temp", "Dokumente/AngebotsAblag
        {"Dokumente/Temp/AblagePath.txt": os.path.join(setup, "Dokumente/Temp/AblagePath.txt")})
 vorlagen = ["Angebot", "AuftragBestaetigung_Vertrag", "Berichte", "Bilddokumentation", "Einladung", "GutachtenDokument",
             "Kalkulation", "KostenRahmenErhoehen", "KostenVorschussBeantragen", "Rechnung", "Mahnung", "Feststellungen"]
+# the templates: every file under Setup/Vorlagen
+dateien = {os.path.relpath(os.path.join(o, d), setup): os.path.join(o, d) for o, _, ds in os.walk(os.path.join(setup, "Vorlagen")) for d in ds}
 archiv("VorlagenDocx.zip", ["Vorlagen", "Vorlagen/Word", "Vorlagen/Word/Briefkopf", "Vorlagen/Excel", "Vorlagen/Word/VorlagenGM"]
-       + ["Vorlagen/Word/VorlagenGM/" + v for v in vorlagen])
+       + ["Vorlagen/Word/VorlagenGM/" + v for v in vorlagen], dateien)
 PY
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then

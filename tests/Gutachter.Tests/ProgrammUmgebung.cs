@@ -33,9 +33,16 @@ namespace Gutachter.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(Datenbank));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GutachterDBV60.mdb"), Datenbank);
             Directory.CreateDirectory(Path.Combine(Ordner, "Daten", "Dokumente", "Temp"));
+            Directory.CreateDirectory(Path.Combine(Ordner, "Daten", "Dokumente", "AngebotsAblage"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setup", "Dokumente", "Temp", "AblagePath.txt"),
                 Path.Combine(Ordner, "Daten", "Dokumente", "Temp", "AblagePath.txt"));
-            Directory.CreateDirectory(Path.Combine(Ordner, "Daten", "Vorlagen", "Word", "VorlagenGM"));
+            string vorlagen = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setup", "Vorlagen");
+            foreach (string datei in Directory.GetFiles(vorlagen, "*", SearchOption.AllDirectories))
+            {
+                string ziel = Path.Combine(Ordner, "Daten", "Vorlagen", datei.Substring(vorlagen.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(ziel));
+                File.Copy(datei, ziel);
+            }
             new ProgrammParameter().WriteParameter(new ProgrammParameterData { DatenbankPath = Ordner + "\\", DatenVerzeichnisAngelegt = true });
             return this;
         }

@@ -167,15 +167,16 @@ namespace Gutachter
             object FindText;
             object ReplaceText;
 
-            // With wildcards on, "$*>" matches from a dollar sign to the next ">", e.g. "$Name>".
-            FindText = "$*>";
-            ReplaceText = "";
-
             bool bFound = false;
             string strFindText;
 
             while (true == true)
             {
+                // With wildcards on, "$*>" matches from a dollar sign to the end of the word,
+                // e.g. "$Name"; each pass looks for the next placeholder.
+                FindText = "$*>";
+                ReplaceText = "";
+
                 if (rnd != null)
                 {
                     //2. Durchlauf Platzhalter (Platzhalter- und Testdatentexte) werden √ºberschrieben
@@ -194,7 +195,7 @@ namespace Gutachter
                                 NetOffice.WordApi.Enums.WdFindWrap.wdFindContinue,
                                 false, //Format,
                                 "", //Ersatztext
-                                NetOffice.WordApi.Enums.WdReplace.wdReplaceOne,  //Replace, ReplaceText
+                                NetOffice.WordApi.Enums.WdReplace.wdReplaceNone,  //only find, the text is read below
                                 false,
                                 false,
                                 false,

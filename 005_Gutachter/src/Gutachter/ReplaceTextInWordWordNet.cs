@@ -137,7 +137,8 @@ namespace Gutachter
                             
                             Logger.Error(string.Format("ReplaceText = {0}", ReplaceText));
                             // Values with carriage returns are split so that each line goes in as
-                            // its own run; for example "A\rB" gives the two runs "A" and "B".
+                            // its own run, each but the last ending in a line break; for example
+                            // "A\rB" gives the two runs "A" and "B".
                             string[] _Array = ReplaceText.Split('\r');
                             if (_Array.Length > 1)
                             {
@@ -145,6 +146,7 @@ namespace Gutachter
                                 foreach (string _String in _Array)
                                 {
                                     Run run1 = new Run(_String);
+                                    if (_ListRun.Count < _Array.Length - 1) run1.AddBreak();
                                     _ListRun.Add(run1);
                                 }
                                 _GMDoc.Replace(_Platz, _ListRun);

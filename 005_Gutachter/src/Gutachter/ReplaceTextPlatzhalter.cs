@@ -368,6 +368,8 @@ namespace Gutachter
                 string tmp = oWordApp.Caption;
                 oWordApp.Caption = "12345";
 
+                try
+                {
                 IntPtr zeroOnly = IntPtr.Zero;
                 IntPtr hWnd = FindWindowByCaption(zeroOnly, oWordApp.Caption);
                 uint ProcessID = 0;
@@ -375,6 +377,9 @@ namespace Gutachter
 
                 System.Threading.Thread th1 = new System.Threading.Thread(() => WatchProcessID(ProcessID));
                 th1.Start();
+                }
+                // user32.dll is Windows only; elsewhere Word's process is not watched.
+                catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException) { }
             }
 
             if (oWordApp== null)
