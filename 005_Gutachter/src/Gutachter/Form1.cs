@@ -647,6 +647,7 @@ namespace Gutachter
             buttonTool12.SharedPropsInternal.Caption = "Stammdaten eingeben";
             popupMenuTool7.SharedPropsInternal.Caption = "&Option";
             popupMenuTool7.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            new Infragistics.Win.UltraWinToolbars.ButtonTool("WordGrundDokument"),
             buttonTool13,
             buttonTool14,
             buttonTool15,
@@ -1817,6 +1818,17 @@ namespace Gutachter
                 LizenzkeyAnfordern dlg = new LizenzkeyAnfordern();
                 dlg.ShowDialog();
                 MessageBox.Show("Falls Sie Parameterdaten geändert haben, beenden Sie das Programm und starten es erneut");
+            }
+
+            if (strKey == "WordGrundDokument")
+            {
+                // The report's base document of the current case, in a dialog that closes with it.
+                Form dlg = new Form { Text = "Gutachtendokument erstellen", ClientSize = new Size(798, 473), StartPosition = FormStartPosition.CenterParent };
+                GutachtenStartupDokument startup = new GutachtenStartupDokument(this) { Dock = DockStyle.Fill };
+                startup.closeDialog += dlg.Close;
+                dlg.Controls.Add(startup);
+                startup.ControlEinblenden();
+                dlg.ShowDialog();
             }
 
             if (strKey == "WordTesten")

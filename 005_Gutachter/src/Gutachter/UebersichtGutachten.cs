@@ -41,6 +41,14 @@ namespace Gutachter
 				}
 			};
 			Controls.Add(dgAkten);
+			var knoepfe = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+			foreach (var knopf in new[] { new Button { Text = "Angebot" }, new Button { Text = "Auftragsbestätigung" } })
+			{
+				knopf.AutoSize = true;
+				knopf.Click += (s, e) => DokumentErstellen(((Button)s).Text);
+				knoepfe.Controls.Add(knopf);
+			}
+			Controls.Add(knoepfe);
 			Name = "UebersichtGutachten";
 		}
 
@@ -67,6 +75,24 @@ namespace Gutachter
 			foreach (DataGridViewRow zeile in dgAkten.Rows)
 				if ((string)zeile.Cells[0].Value == GlobalData.GutachtenID)
 					dgAkten.CurrentCell = zeile.Cells[0];
+		}
+
+		/// <summary>
+		/// "Angebot" öffnet das Angebot (ohne Akte); "Auftragsbestätigung" macht die gewählte Zeile
+		/// zur aktuellen Akte und öffnet ihre Bestätigung, bei gerichtlichen Akten die an das Gericht.
+		/// </summary>
+		private void DokumentErstellen(string knopf)
+		{
+			if (knopf == "Angebot")
+			{
+				new DlgAngebot().ShowDialog();
+				return;
+			}
+			if (dgAkten.CurrentRow == null) return;
+			AkteAuswaehlen(dgAkten.CurrentRow.Index);
+			Form dlg = new GutachtenIDManager().GetGutachtenTyp(GlobalData.GutachtenID) == GutachtenTyp.Gerichtlich
+				? new DlgAuftragBestaetigenGericht() : (Form)new DlgAuftragsbestätigung();
+			dlg.ShowDialog();
 		}
 
 		private void AkteAuswaehlen(int zeile)
