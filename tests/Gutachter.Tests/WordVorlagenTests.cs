@@ -48,8 +48,9 @@ namespace Gutachter.Tests
             GlobalData.Parameter.SaveParameter(2016, "Erika Muster");
             GlobalData.Parameter.SaveParameter(2017, "Hauptstraße 5");
             GlobalData.Parameter.SaveParameter(2018, "53111 Bonn");
-            // as Form1_Load sets it
+            // as Form1_Load and InitCtrls set them (parameter 2026 = 1: Outlook is there)
             AppDomain.CurrentDomain.SetData("WordDialogAbschalten", 0);
+            GlobalData.OutlookVorhanden = 1;
             GlobalData.WordDokumentMitWordInteropErstellen = false;
             GlobalData.BriefkopfVorlage = "";
             return u;
@@ -287,6 +288,10 @@ namespace Gutachter.Tests
             using (var u = Umgebung())
             {
                 GerichtsAkte("26-013");
+                new GutachterDBV60.GutachtenAdressen { GutachtenID = "26-013", Status = "Kläger", StatusNr = 1, An = "Herr", Vorname = "Karl", Name = "Meier",
+                    Strasse = "Am Markt 1", Plz = "53111", Stadt = "Bonn" }.Save();
+                new GM62Print.DatabaseInterface.EmpfaengerListe { GutachtenID = "26-013", Rolle = "1", Empfaenger = true }.Save();
+                new GM62Print.DatabaseInterface.EmpfaengerListe { GutachtenID = "26-013", Rolle = "0", Empfaenger = true }.Save();
                 var dialog = new DlgAuftragBestaetigenGericht();
                 dialog.Show();
                 var bestaetigung = Feld<BestaetigungGericht>(dialog, "bestaetigungGericht1");
@@ -300,6 +305,7 @@ namespace Gutachter.Tests
                 Assert.Contains("Beweisbeschluss vom 20.01.2026 und Ihren Auftrag vom 02.02.2026", text);
                 Assert.Contains("Sachgebiet: Bauwesen, Honorargruppe 6", text);
                 Assert.Contains("Ortstermin setze ich auf den 12.03.2026 um 10:00 Uhr an", text);
+                Assert.Contains("Verteiler\nStatus\nHerr Karl Meier, Am Markt 1, 53111 Bonn\nKläger\nLandgericht Bonn zur Sachstandsinformation", text);
                 OhnePlatzhalter(text);
             }
         }
@@ -369,14 +375,14 @@ namespace Gutachter.Tests
                 PrivatAkte("26-016");
                 var notiz = new NotizenCtrl(null);
                 notiz.ControlEinblenden();
-                Feld<TextBox>(notiz, "tbNotizen").Text = "Anruf von Frau Klein:\r\nTermin bestätigt.";
+                // a line break as the text box gives it (Mono: "\n")
+                Feld<TextBox>(notiz, "tbNotizen").Text = "Anruf von Frau Klein:" + Environment.NewLine + "Termin bestätigt.";
 
                 Klick(notiz, "ubVorschau_Click");
 
                 string text = Text(Dokument("\\26-016_Notizen.docx"));
                 Assert.Contains("Akte 26-016, Riss in der Fassade", text);
-                Assert.Contains("Anruf von Frau Klein:", text);
-                Assert.Contains("Termin bestätigt.", text);
+                Assert.Contains("Anruf von Frau Klein:\nTermin bestätigt.", text);
                 OhnePlatzhalter(text);
             }
         }

@@ -11,7 +11,7 @@ namespace Gutachter
     /// <summary>
     /// Anschriften einer Akte: Auftraggeber, Gericht und beteiligte Personen aus GutachtenAdressen
     /// und GerichtsAdressDaten, als Text für Briefkopf, Rechnung und Platzhalter.
-    /// Zeilen werden wie in den Textfeldern unter Windows mit "\r\n" getrennt (Zeilenwechsel).
+    /// Zeilen werden mit Environment.NewLine getrennt.
     /// </summary>
     public class AdressenAnschriftManager
     {
@@ -19,8 +19,6 @@ namespace Gutachter
         /// GutachtenID der Gerichtsadressen einer Akte, die noch nicht angelegt ist.
         /// </summary>
         public const string GutachtenIDNeu = "NEU";
-
-        private const string Zeilenwechsel = "\r\n";
 
         public AdressenAnschriftManager()
         {
@@ -126,7 +124,7 @@ namespace Gutachter
         /// </summary>
         private static string GetAnschriftText(GutachtenAdressen adr)
         {
-            return Verbinden(Zeilenwechsel, adr.An, GetName(adr), adr.Zusatz, adr.Strasse, Verbinden(" ", adr.Plz, adr.Stadt));
+            return Verbinden(Environment.NewLine, adr.An, GetName(adr), adr.Zusatz, adr.Strasse, Verbinden(" ", adr.Plz, adr.Stadt));
         }
         #endregion
 
@@ -178,7 +176,7 @@ namespace Gutachter
                 GutachtenAdressen adr = GetAuftragGeber(strGutachtenID);
                 if (adr != null) strMail = adr.EMail;
             }
-            return Verbinden(Zeilenwechsel, strDaten,
+            return Verbinden(Environment.NewLine, strDaten,
                 string.IsNullOrEmpty(strTel) ? "" : "Tel.: " + strTel,
                 string.IsNullOrEmpty(strFax) ? "" : "Fax: " + strFax,
                 string.IsNullOrEmpty(strMail) ? "" : "E-Mail: " + strMail);
@@ -261,7 +259,7 @@ namespace Gutachter
         {
             // Post box before street: letters to a court go to its post box when it has one.
             string strStrasse = string.IsNullOrEmpty(gda.Postfach) ? gda.Strasse : gda.Postfach;
-            return Verbinden(Zeilenwechsel, gda.GerichtAnschrift1, gda.GerichtAnschrift2, gda.GerichtAnschrift3,
+            return Verbinden(Environment.NewLine, gda.GerichtAnschrift1, gda.GerichtAnschrift2, gda.GerichtAnschrift3,
                 strStrasse, Verbinden(" ", gda.Plz, gda.Stadt));
         }
 
@@ -415,14 +413,14 @@ namespace Gutachter
             if (adr == null) return "";
             string strPerson = Verbinden(", ", Verbinden(" ", adr.An, GetName(adr)), adr.Zusatz);
             if (bAllInfo)
-                strPerson = Verbinden(Zeilenwechsel, strPerson, adr.Strasse, Verbinden(" ", adr.Plz, adr.Stadt));
+                strPerson = Verbinden(Environment.NewLine, strPerson, adr.Strasse, Verbinden(" ", adr.Plz, adr.Stadt));
             if (bPlusTelnr)
             {
                 string strTel = Verbinden(", ", adr.Telefon1, adr.Telefon2, adr.Handy);
-                if (strTel.Length > 0) strPerson += Zeilenwechsel + "Tel.: " + strTel;
+                if (strTel.Length > 0) strPerson += Environment.NewLine + "Tel.: " + strTel;
             }
             if (bIhrZeichen && !string.IsNullOrEmpty(adr.IhrZeichen))
-                strPerson += Zeilenwechsel + "Ihr Zeichen: " + adr.IhrZeichen;
+                strPerson += Environment.NewLine + "Ihr Zeichen: " + adr.IhrZeichen;
             return strPerson;
         }
 
@@ -436,7 +434,7 @@ namespace Gutachter
             foreach (GutachtenAdressen adr in new AdressenAnschriftManager().GetAllGutachtenAdressen(strGutachtenID))
             {
                 if (adr.Status == null || adr.Status.IndexOf("anwalt", StringComparison.OrdinalIgnoreCase) < 0) continue;
-                strErgebnis = Verbinden(Zeilenwechsel + Zeilenwechsel, strErgebnis, GetAnschriftText(adr));
+                strErgebnis = Verbinden(Environment.NewLine + Environment.NewLine, strErgebnis, GetAnschriftText(adr));
             }
             return strErgebnis;
         }

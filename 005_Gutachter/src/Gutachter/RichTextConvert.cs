@@ -37,11 +37,11 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Removes only "\n" and keeps "\r", so Windows line breaks become single "\r" characters.
+        /// Line breaks become single "\r" characters: "\r\n" (Windows) as well as "\n" (Mono's text boxes).
         /// </summary>
         public static string ConvertToWord(string strText)
         {
-            string strNew = strText.Replace("\n", "");
+            string strNew = strText.Replace("\r\n", "\r").Replace("\n", "\r");
             return strNew;
         }
         
@@ -74,7 +74,7 @@ namespace Gutachter
             else
             {
                 string strNew = strText;
-                strNew = strText.Replace("\n", "");
+                strNew = strText.Replace("\r\n", "\r").Replace("\n", "\r");
                 return strNew;
             }
         }

@@ -15,11 +15,12 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Removes "\n" but keeps "\r", matching RichTextConvert.ConvertToWord.
+        /// Line breaks become a single "\r", matching RichTextConvert.ConvertToWord: "\r\n" of the
+        /// Windows text boxes as well as the "\n" that Mono's text boxes give.
         /// </summary>
         public static string ConvertToWord(string strText)
         {
-            string strNew = strText.Replace("\n", "");
+            string strNew = strText.Replace("\r\n", "\r").Replace("\n", "\r");
             return strNew;
         }
     }
