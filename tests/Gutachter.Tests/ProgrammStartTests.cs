@@ -14,12 +14,12 @@ namespace Gutachter.Tests
     /// <summary>The start of the main program (005) and its jobs M1–M14, M21 and M95–M98.</summary>
     public class ProgrammStartTests
     {
-        static object Privat(object ziel, string name, params object[] argumente)
+        internal static object Privat(object ziel, string name, params object[] argumente)
         {
             return ziel.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ziel, argumente);
         }
 
-        static T Feld<T>(object ziel, string name)
+        internal static T Feld<T>(object ziel, string name)
         {
             return (T)ziel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
         }

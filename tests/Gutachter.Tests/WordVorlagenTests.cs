@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using Xunit;
+using static Gutachter.Tests.ProgrammStartTests;
 
 namespace Gutachter.Tests
 {
@@ -14,16 +14,6 @@ namespace Gutachter.Tests
     /// </summary>
     public class WordVorlagenTests
     {
-        static object Privat(object ziel, string name, params object[] argumente)
-        {
-            return ziel.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ziel, argumente);
-        }
-
-        static T Feld<T>(object ziel, string name)
-        {
-            return (T)ziel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
-        }
-
         static void Klick(object ziel, string name) => Privat(ziel, name, ziel, EventArgs.Empty);
 
         /// <summary>Answers the next message box that the program shows with the given button.</summary>

@@ -370,13 +370,13 @@ namespace Gutachter
 
                 try
                 {
-                IntPtr zeroOnly = IntPtr.Zero;
-                IntPtr hWnd = FindWindowByCaption(zeroOnly, oWordApp.Caption);
-                uint ProcessID = 0;
-                uint threadid = GetWindowThreadProcessId(hWnd, out ProcessID);
+                    IntPtr zeroOnly = IntPtr.Zero;
+                    IntPtr hWnd = FindWindowByCaption(zeroOnly, oWordApp.Caption);
+                    uint ProcessID = 0;
+                    uint threadid = GetWindowThreadProcessId(hWnd, out ProcessID);
 
-                System.Threading.Thread th1 = new System.Threading.Thread(() => WatchProcessID(ProcessID));
-                th1.Start();
+                    System.Threading.Thread th1 = new System.Threading.Thread(() => WatchProcessID(ProcessID));
+                    th1.Start();
                 }
                 // user32.dll is Windows only; elsewhere Word's process is not watched.
                 catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException) { }
