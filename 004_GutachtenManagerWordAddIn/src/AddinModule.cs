@@ -540,7 +540,7 @@ namespace GutachtenManagerWordAddIn
                     FendaRix.GlobalData.Logger.Logger.Debug(String.Format("Init SQLite Datenbank Begin"));
                     // SQLite paths are passed with a trailing backslash, while the Access path
                     // below is passed without one.
-                    DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.GMDatenbankTypSqlite, DatenbankPath + "\\", "");
+                    DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.SQLite, DatenbankPath + "\\", "");
                     FendaRix.GlobalData.Logger.Logger.Debug(String.Format("Init SQLite Datenbank Ende"));
                 }
                 
@@ -564,14 +564,14 @@ namespace GutachtenManagerWordAddIn
 
                         String strPath = gmWordAdinConfigData.DatenbankPath;
 
-                        DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.GMDatenbankTypOleDB, strPath, "");
+                        DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.MSAccess, strPath, "");
                         FendaRix.GlobalData.Logger.Logger.Debug(String.Format("Init Access Datenbank Ende"));
                     }
                     else
                     {
                         // SQLite ect.
                         FendaRix.GlobalData.Logger.Logger.Debug(String.Format("Init SQLite Datenbank Begin"));
-                        DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.GMDatenbankTypSqlite, AppDataPath + "\\", "");
+                        DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.SQLite, AppDataPath + "\\", "");
                         FendaRix.GlobalData.Logger.Logger.Debug(String.Format("Init SQLite Datenbank Ende"));
                     }
                 }
@@ -580,7 +580,7 @@ namespace GutachtenManagerWordAddIn
                     // MS-SQL-Server
                     FendaRix.GlobalData.Logger.Logger.Debug(String.Format("Init MSSql Server Begin"));
                     // For SQL Server only the server name is passed. The path argument is empty.
-                    DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.GMDatenbankTypSqlServer, "", gmWordAdinConfigData.DatenbankServerName);
+                    DraroNia.ConnectionData.Init(DraroNia.DatabaseOperation.enumDatabaseTyp.MSSql, "", gmWordAdinConfigData.DatenbankServerName);
                     FendaRix.GlobalData.Logger.Logger.Debug(String.Format("Init MSSql Server Ende"));
                 }
 

@@ -91,7 +91,7 @@ namespace GutachtenManagerWordAddIn
             if (strKey == "305") { WordInterop.WordFunc.InsertTextfeld(); } // Textfeld einfuegen
             if (strKey == "306") { WordInterop.WordFunc.SetColor(); } // Farbe setzen
 
-            if (strKey == "401") { Textbaustein.TextbausteinEinfuegen(); } // Textbaustein einfuegen
+            if (strKey == "401") { Function.Textbaustein.TextbausteinEinfuegen(); } // Textbaustein einfuegen
 
             if (strKey == "501") { ExcelFunction.ExcelTabellenAuswahl(); } // Excel Tabelle auswaehlen
             if (strKey == "503") { ExcelFunction.ExcelOeffnen(); } // Excel oeffnen

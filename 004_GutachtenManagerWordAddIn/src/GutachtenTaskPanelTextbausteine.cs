@@ -16,7 +16,7 @@ namespace GutachtenManagerWordAddIn
         /// <summary>
         /// Holds one entry per accepted file. It is filled once on load and never cleared.
         /// </summary>
-        List<TextbausteinV2> li = new List<TextbausteinV2>();
+        List<DataModels.TextbausteinV2> li = new List<DataModels.TextbausteinV2>();
         public GutachtenTaskPanelTextbausteine()
         {
             InitializeComponent();
@@ -46,7 +46,7 @@ namespace GutachtenManagerWordAddIn
                     // Names without a '-' are skipped silently.
                     if(name.Length == 2)
                     {
-                        TextbausteinV2 teb = new TextbausteinV2();
+                        DataModels.TextbausteinV2 teb = new DataModels.TextbausteinV2();
                         // A first part shorter than six characters is skipped. Exactly six
                         // characters gives an empty group name.
                         if (name[0].Length < 6)
@@ -78,18 +78,18 @@ namespace GutachtenManagerWordAddIn
 
                 // Keeps one entry per group, ordered by the first file seen, so groups appear in
                 // file enumeration order.
-                List<TextbausteinV2> liSelected = this.li.GroupBy(test => test.Gruppe).Select(grp => grp.First()).ToList();
+                List<DataModels.TextbausteinV2> liSelected = this.li.GroupBy(test => test.Gruppe).Select(grp => grp.First()).ToList();
 
                 Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup ultraExplorerBarGroup = null;
                 Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem ultraExplorerBarItem = null;
-                foreach (TextbausteinV2 teb in liSelected)
+                foreach (DataModels.TextbausteinV2 teb in liSelected)
                 {
                     ultraExplorerBarGroup = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup();
                     ultraExplorerBarGroup.Text = teb.Gruppe;
                     this.ultraExplorerBar1.Groups.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup[] {
                        ultraExplorerBarGroup});
 
-                    foreach (TextbausteinV2 tebItem in this.li)
+                    foreach (DataModels.TextbausteinV2 tebItem in this.li)
                     {
                         if (tebItem.Gruppe == teb.Gruppe)
                         {
@@ -115,7 +115,7 @@ namespace GutachtenManagerWordAddIn
 
         private void ultraExplorerBar1_ItemClick(object sender, Infragistics.Win.UltraWinExplorerBar.ItemEventArgs e)
         {
-            TextbausteinV2 teb = e.Item.Tag as TextbausteinV2;
+            DataModels.TextbausteinV2 teb = e.Item.Tag as DataModels.TextbausteinV2;
             if(teb != null)
             {
                 // Text holds the full file path, not the text content.

@@ -51,6 +51,7 @@ namespace NetOffice.WordApi
         readonly Application app;
         internal readonly List<Document> Liste = new List<Document>();
         internal Document Aktiv => Liste.LastOrDefault();
+        public int Count => Liste.Count;
 
         internal Documents(Application app) { this.app = app; }
 
@@ -108,6 +109,8 @@ namespace NetOffice.WordApi
         public string FullName { get; private set; }
         public bool Saved { get; internal set; }
 
+        /// <summary>The main text as a range.</summary>
+        public Range Content => new Range(Haupt, 0, Haupt.Text.Length);
         public Paragraphs Paragraphs => new Paragraphs(Haupt);
         public Sections Sections => new Sections(this);
         public Tables Tables => new Tables(Haupt.Tabellen);
