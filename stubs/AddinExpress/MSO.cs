@@ -27,8 +27,8 @@ namespace AddinExpress.MSO
         /// <summary>The host's application object, handed over at the connection.</summary>
         public object HostApplication { get; private set; }
 
-        /// <summary>The host's window, in which the task panes dock.</summary>
-        public Form HostWindow { get; private set; }
+        /// <summary>The host's document window, in which the task panes dock.</summary>
+        public Control HostWindow { get; private set; }
 
         public virtual IContainer GetContainer() => null;
         public virtual void UninstallControls() { }
@@ -36,8 +36,8 @@ namespace AddinExpress.MSO
         /// <summary>The components of the module of a kind (ribbon tabs, application events, pane managers).</summary>
         public IEnumerable<T> Components<T>() => GetContainer()?.Components.OfType<T>() ?? Enumerable.Empty<T>();
 
-        /// <summary>What the host does when it loads the add-in: it hands over its application and window.</summary>
-        public void OnConnection(object application, Form window)
+        /// <summary>What the host does when it loads the add-in: it hands over its application and document window.</summary>
+        public void OnConnection(object application, Control window)
         {
             HostApplication = application;
             HostWindow = window;

@@ -81,7 +81,7 @@ namespace AddinExpress.WD
                 TaskPaneInstance.Dock = Position == ADXWordTaskPanePosition.xwtp_Left ? DockStyle.Left
                     : Position == ADXWordTaskPanePosition.xwtp_Top ? DockStyle.Top
                     : Position == ADXWordTaskPanePosition.xwtp_Bottom ? DockStyle.Bottom : DockStyle.Right;
-                Form fenster = Manager.Owner.HostWindow;
+                Control fenster = Manager.Owner.HostWindow;
                 if (fenster != null)
                 {
                     fenster.Controls.Add(TaskPaneInstance);

@@ -63,6 +63,8 @@ namespace LogicNP.FolderViewControl
         /// <summary>Selects the folder with the given path below the root, expanding the way to it.</summary>
         public bool SelectNode(string path, bool expand)
         {
+            // No path (e.g. no folder chosen yet) selects nothing.
+            if (string.IsNullOrEmpty(path)) return false;
             string target = Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar);
             FolderNode node = Nodes.OfType<FolderNode>().FirstOrDefault();
             while (node != null && !string.Equals(node.Path.TrimEnd(Path.DirectorySeparatorChar), target, StringComparison.OrdinalIgnoreCase))

@@ -62,7 +62,7 @@ namespace GutachtenManagerWordAddIn.Textbaustein
             this.panelFileViewer = new System.Windows.Forms.Panel();
             this.ultraSplitter2 = new Infragistics.Win.Misc.UltraSplitter();
             this.panelWordCntrl = new System.Windows.Forms.Panel();
-            this.wpfWordContainer1 = new WpfWordContainer();
+            this.wpfWordContainer1 = WpfVorschau.Erzeugen();
             this.panelLeftBottom = new System.Windows.Forms.Panel();
             this.panelLeftTop = new System.Windows.Forms.Panel();
             this.panelLeftPanel.SuspendLayout();
@@ -193,11 +193,13 @@ namespace GutachtenManagerWordAddIn.Textbaustein
             // 
             // wpfWordContainer1
             // 
+            if (this.wpfWordContainer1 != null) {
             this.wpfWordContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.wpfWordContainer1.Location = new System.Drawing.Point(0, 0);
             this.wpfWordContainer1.Name = "wpfWordContainer1";
             this.wpfWordContainer1.Size = new System.Drawing.Size(1120, 476);
             this.wpfWordContainer1.TabIndex = 0;
+            }
             // 
             // panelLeftBottom
             // 

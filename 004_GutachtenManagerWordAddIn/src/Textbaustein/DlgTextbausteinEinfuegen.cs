@@ -55,7 +55,7 @@ namespace GutachtenManagerWordAddIn.Textbaustein
             SelectedFile = e.Item.Path;
             String strExtension = Path.GetExtension(SelectedFile);
             if (strExtension.ToLower() == ".docx")
-                wpfWordContainer1.LoadFile(SelectedFile);
+                WpfVorschau.Laden(wpfWordContainer1, SelectedFile);
             else
                 MessageBox.Show("Nur Worddateien können angezeigt werden !");
         }

@@ -56,6 +56,7 @@ namespace GutachtenManagerWordAddIn.TextbausteinV2
             this.lbSchnellbausteine.Location = new Point(12, 12);
             this.lbSchnellbausteine.Size = new Size(360, 160);
             this.lbSchnellbausteine.Name = "lbSchnellbausteine";
+            this.lbSchnellbausteine.FormattingEnabled = true;
             this.lbSchnellbausteine.Format += (s, e) => e.Value = "SB" + ((TextSchnellbausteine)e.ListItem).TextNr + "  " + ((TextSchnellbausteine)e.ListItem).KurzBeschreibung;
             this.lbSchnellbausteine.DoubleClick += new EventHandler(this.btOK_Click);
             this.btOK.Location = new Point(216, 182);

@@ -21,6 +21,8 @@ namespace WordHost
         readonly TextBox text = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both,
             WordWrap = true, Font = new Font(FontFamily.GenericSansSerif, 11), BackColor = Color.White };
         readonly ListBox protokoll = new ListBox { Dock = DockStyle.Bottom, Height = 90 };
+        /// <summary>The document window below the ribbon: the text, with the task panes docked at its sides.</summary>
+        readonly Panel dokumentFenster = new Panel { Dock = DockStyle.Fill };
         readonly Timer uhr = new Timer { Interval = 500 };
         string angezeigt;
 
@@ -33,25 +35,28 @@ namespace WordHost
             Word.Documents.Open(dokument);
             Text = Path.GetFileName(dokument) + " - Word";
             Size = new Size(1300, 900);
-            Controls.Add(text);
-            Controls.Add(protokoll);
+            dokumentFenster.Controls.Add(text);
+            dokumentFenster.Controls.Add(protokoll);
+            Controls.Add(dokumentFenster);
             Controls.Add(ribbon);
-            ControlAdded += (s, e) => ribbon.SendToBack();
 
             // The add-in as Word's registry names it: its DLL and the ProgId of its module.
             Assembly addin = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GutachtenManagerWordAddIn.dll"));
             Modul = (ADXAddinModule)Activator.CreateInstance(addin.GetType("GutachtenManagerWordAddIn.AddinModule", true));
-            Modul.OnConnection(Word, this);
+            Modul.OnConnection(Word, dokumentFenster);
 
             text.MouseUp += (s, e) => CursorSetzen();
             text.KeyUp += (s, e) => CursorSetzen();
             text.KeyPress += Tippen;
-            text.DoubleClick += (s, e) => Sicher(() =>
-            {
-                CursorSetzen();
-                if (Modul.OnWindowBeforeDoubleClick(Word.Selection)) Anzeigen();
-            });
+            text.MouseDown += (s, e) => { if (e.Clicks == 2) Doppelklick(StoryPosition(text.GetCharIndexFromPosition(e.Location))); };
             uhr.Tick += (s, e) => Anzeigen();
+        }
+
+        /// <summary>A double-click at a place of the text: the caret goes there, then WindowBeforeDoubleClick.</summary>
+        public void Doppelklick(int position)
+        {
+            Word.Selection.Start = Word.Selection.End = position;
+            Sicher(() => Modul.OnWindowBeforeDoubleClick(Word.Selection));
         }
 
         /// <summary>Word has started: Startup, then the ribbon as the add-in left it.</summary>
@@ -152,7 +157,9 @@ namespace WordHost
             if (Word.Documents.Count == 0) return;
             var doc = Word.ActiveDocument;
             string neu = Anzeige(doc.Content.Text);
-            var eintraege = doc.Protokoll.Concat(doc.Formatvorlagen.Select(f => "Formatvorlage " + f)).ToArray();
+            var eintraege = doc.Protokoll.Concat(doc.Formatvorlagen.Select(f => "Formatvorlage " + f))
+                .Concat(doc.Bookmarks.Select(b => "Textmarke " + b.Name + ": " + b.Range.Text))
+                .Concat(new[] { $"Felder aktualisiert: {doc.FelderAktualisiert}, Inhaltsverzeichnisse aktualisiert: {doc.VerzeichnisseAktualisiert}" }).ToArray();
             if (neu != angezeigt)
             {
                 angezeigt = neu;
@@ -160,7 +167,7 @@ namespace WordHost
                 text.SelectionStart = AnzeigePosition(Word.Selection.End);
                 text.SelectionLength = 0;
             }
-            if (eintraege.Length != protokoll.Items.Count)
+            if (!eintraege.SequenceEqual(protokoll.Items.Cast<string>()))
             {
                 protokoll.Items.Clear();
                 protokoll.Items.AddRange(eintraege);
