@@ -25,8 +25,8 @@ namespace GutachtenManagerWordAddIn
             WordAddInParameterBoundary _wordAddInParameter = new WordAddInParameterBoundary();
             string strFormat = "";
 
-            // Keys 105 to 109 map to stored style parameters 1100, 1110, 1120 and 1130; both 108
-            // and 109 read parameter 1130.
+            // Keys 105 to 109 map to stored style parameters 1100, 1110, 1120, 1130 and 1140, the
+            // parameters their captions come from.
             if (strNr == "105")
             {
                 strFormat = ParameterBoundary.GetParameterString(1100);
@@ -51,7 +51,7 @@ namespace GutachtenManagerWordAddIn
             }
             if (strNr == "109")
             {
-                strFormat = ParameterBoundary.GetParameterString(1130);
+                strFormat = ParameterBoundary.GetParameterString(1140);
                 if (strFormat != null && strFormat.Length > 0) { return strFormat; }
             }
             // Also returned for any key outside 105 to 109.

@@ -100,6 +100,7 @@ namespace Gutachter.Tests
         public void Hilfsleiste(string key) => Klick("GutachtenTaskPanel", i => i.Key == key);
 
         static Exception fehler;
+        static readonly System.Collections.Generic.List<Timer> wartend = new System.Collections.Generic.List<Timer>();
 
         /// <summary>
         /// Acts on the next window of the kind that opens while the code under test waits in it. A
@@ -109,12 +110,14 @@ namespace Gutachter.Tests
         {
             var uhr = new Timer { Interval = 50 };
             DateTime ende = DateTime.Now.AddSeconds(30);
+            wartend.Add(uhr);
             uhr.Tick += (s, e) =>
             {
                 T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && welches(x));
                 if (f == null && DateTime.Now < ende) return;
                 uhr.Stop();
                 uhr.Dispose();
+                wartend.Remove(uhr);
                 try
                 {
                     if (f == null) throw new TimeoutException("Kein Fenster " + typeof(T).Name);
@@ -152,6 +155,9 @@ namespace Gutachter.Tests
 
         public void Dispose()
         {
+            // A window the test waited for that never came fails the test.
+            foreach (Timer uhr in wartend.ToList()) { uhr.Dispose(); fehler = fehler ?? new TimeoutException("Ein erwartetes Fenster kam nicht."); }
+            wartend.Clear();
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Fenster).ToList()) f.Close();
             Fenster.Close();
             Fenster.Dispose();
@@ -248,15 +254,18 @@ namespace Gutachter.Tests
         [Fact]
         public void StylesApplyToTheSelection()
         {
-            // W3, W4: fixed styles, and the configurable style of parameter 1100 shown as item 105.
+            // W3, W4: fixed styles, and the configurable styles of parameters 1100 and 1140 shown as items 105 and 109.
             using (var w = new WordAddin("Überschrift"))
             {
                 w.Parameter(1100, "Listenabsatz");
+                w.Parameter(1130, "Einleitung");
+                w.Parameter(1140, "Zitat");
                 w.Starten().HauptprogrammLaeuft();
                 w.Fenster.Word.Selection.End = "Überschrift".Length;
                 w.Hilfsleiste("101");
                 w.Hilfsleiste("105");
-                Assert.Equal(new[] { "Überschrift 1: Überschrift", "Listenabsatz: Überschrift" }, w.Dokument.Formatvorlagen);
+                w.Hilfsleiste("109");
+                Assert.Equal(new[] { "Überschrift 1: Überschrift", "Listenabsatz: Überschrift", "Zitat: Überschrift" }, w.Dokument.Formatvorlagen);
             }
         }
 
