@@ -27,7 +27,8 @@ archiv("Dokumente.zip", ["Dokumente", "Dokumente/Temp", "Dokumente/AngebotsAblag
 vorlagen = ["Angebot", "AuftragBestaetigung_Vertrag", "Berichte", "Bilddokumentation", "Einladung", "GutachtenDokument",
             "Kalkulation", "KostenRahmenErhoehen", "KostenVorschussBeantragen", "Rechnung", "Mahnung", "Feststellungen"]
 archiv("VorlagenDocx.zip", ["Vorlagen", "Vorlagen/Word", "Vorlagen/Word/Briefkopf", "Vorlagen/Excel", "Vorlagen/Word/VorlagenGM"]
-       + ["Vorlagen/Word/VorlagenGM/" + v for v in vorlagen])
+       + ["Vorlagen/Word/VorlagenGM/" + v for v in vorlagen] + ["Vorlagen/Excel/Aktendaten"],
+       {"Vorlagen/Excel/Aktendaten/ZusatzAktendaten.xlsx": os.path.join(setup, "Vorlagen/Excel/Aktendaten/ZusatzAktendaten.xlsx")})
 PY
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then

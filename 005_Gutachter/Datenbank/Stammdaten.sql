@@ -13,3 +13,15 @@ INSERT INTO DokumentenAblagePath (Numbers, VerzeichnissText) VALUES (5, 'Rechnun
 INSERT INTO DokumentenAblagePath (Numbers, VerzeichnissText) VALUES (6, 'Serienbrief');
 -- Die nächste Rechnungsnummer: Präfix und ein dreistelliger Zähler (NextRechnungsNrUtil).
 INSERT INTO NextRechnungsNr (IDD, RechnungsNr, Numbers) VALUES (1, 'RE000', 1);
+-- Gerichtsakte: die Honorargruppen werden mit Nummer und Sachgebiet angezeigt (2086 = 0, Deutschland);
+-- Beispiele von Sachgebieten nach JVEG 2013, unter Einstellungen zu pflegen, und die Verfahrensarten.
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2086, 2086, '0', 'Honorartabelle: 0 Deutschland, 1 Österreich, 2 nur Sachgebiet');
+INSERT INTO HonorarTabelle (ID, HonorarGruppe, SachgebietsNr, Sachgebiet, Kosten, Aktivieren) VALUES (1, 4, '4.1', 'Bauwesen - Planung', 80, 1);
+INSERT INTO HonorarTabelle (ID, HonorarGruppe, SachgebietsNr, Sachgebiet, Kosten, Aktivieren) VALUES (2, 2, '4.2', 'Bauwesen - handwerklich-technische Ausführung', 70, 1);
+INSERT INTO HonorarTabelle (ID, HonorarGruppe, SachgebietsNr, Sachgebiet, Kosten, Aktivieren) VALUES (3, 5, '4.3', 'Bauwesen - Schadensfeststellung, -ursachenermittlung und -bewertung', 85, 1);
+INSERT INTO VerfahrensTyp (IDD, TypNr, TypText) VALUES (1, '1', 'Selbständiges Beweisverfahren');
+INSERT INTO VerfahrensTyp (IDD, TypNr, TypText) VALUES (2, '2', 'Rechtsstreit');
+-- Die Anreden der globalen Adressdatenbank.
+INSERT INTO AdressenGlobalAnrede (Nummer, EintragAuswahlAnrede) VALUES (1, 'Herr');
+INSERT INTO AdressenGlobalAnrede (Nummer, EintragAuswahlAnrede) VALUES (2, 'Frau');
+INSERT INTO AdressenGlobalAnrede (Nummer, EintragAuswahlAnrede) VALUES (3, 'Firma');

@@ -190,3 +190,24 @@ CREATE TABLE IF NOT EXISTS "VerzeichnisVorlagen" (
   "Typ" INTEGER,
   "VerzeichnisPathVorlagen" VARCHAR(255)
 );
+
+-- GerichtsAdressDatenPool is also a persistent class, but DlgGlobaleGerichtsAdresseBearbeiten reads its
+-- rows by column position, so the table stands in the column order of the Access table (the linq2db model).
+DROP TABLE IF EXISTS "GerichtsAdressDatenPool";
+CREATE TABLE "GerichtsAdressDatenPool" (
+  "ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "GerichtAnschrift1" VARCHAR(128),
+  "GerichtAnschrift2" VARCHAR(128),
+  "GerichtAnschrift3" VARCHAR(128),
+  "Strasse" VARCHAR(32),
+  "Plz" VARCHAR(9),
+  "Stadt" VARCHAR(64),
+  "Postfach" VARCHAR(128),
+  "Telefon" VARCHAR(32),
+  "Fax" VARCHAR(32),
+  "BezeichnungGericht" VARCHAR(64),
+  "KurzBezeichnungGericht" VARCHAR(64),
+  "EMail1" VARCHAR(255),
+  "EMail2" VARCHAR(255),
+  "EMail3" VARCHAR(255)
+);

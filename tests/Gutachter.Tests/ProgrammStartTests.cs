@@ -25,7 +25,7 @@ namespace Gutachter.Tests
         }
 
         /// <summary>Writes the licence file of the installation, with the demo end as CheckLicence stores it.</summary>
-        static void Lizenz(ProgrammUmgebung u, string name, string key, DateTime demoEnde, char status = '2')
+        internal static void Lizenz(ProgrammUmgebung u, string name, string key, DateTime demoEnde, char status = '2')
         {
             int jahr = demoEnde.Year - 2000;
             string info = string.Format("{0:D2}-{1:D2}{2:D2}05--{3:D2}-{4}", demoEnde.Month + jahr, demoEnde.Day, demoEnde.Month, jahr, status);

@@ -9,8 +9,8 @@ using GutachterDBV60;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M32. Eingabe der Adressen der beteiligten Personen der aktuellen
-    /// Akte (GutachtenAdressen), eine Zeile je Rolle (StatusNr).
+    /// Eingabe der Adressen der beteiligten Personen der aktuellen Akte (GutachtenAdressen), eine Zeile
+    /// je Rolle (StatusNr, ohne Eingabe die Zeilennummer); DlgAdressenAnlegen zeigt sie (M32).
     /// </summary>
     public class AdressEingabe : UserControlBase
     {
@@ -95,7 +95,8 @@ namespace Gutachter
                 {
                     if (row.IsNewRow) continue;
                     int iStatusNr;
-                    if (!int.TryParse(Convert.ToString(row.Cells[0].Value), out iStatusNr))
+                    string strStatusNr = Convert.ToString(row.Cells[0].Value);
+                    if (!int.TryParse(strStatusNr.Length == 0 ? (row.Index + 1).ToString() : strStatusNr, out iStatusNr))
                     {
                         MessageBox.Show("StatusNr bitte als Zahl eingeben");
                         return false;

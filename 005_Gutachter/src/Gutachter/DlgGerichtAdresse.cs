@@ -9,8 +9,9 @@ using GutachterDBV60;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M23. Anschrift des Gerichts einer Akte (GerichtsAdressDaten). Mit Typ.NeuAnlegen wird die Adresse
-    /// unter der GutachtenID "NEU" gespeichert; Gerichtsmaske ordnet sie beim Anlegen der Akte zu.
+    /// Anschrift des Gerichts einer Akte (GerichtsAdressDaten). Mit Typ.NeuAnlegen bietet der Dialog die
+    /// Adressen des Gerichts aus dem Adresspool (GerichtsAdressDatenPool) zur Übernahme an und speichert die
+    /// Adresse unter der GutachtenID "NEU"; Gerichtsmaske ordnet sie beim Anlegen der Akte zu.
     /// Mit Typ.Ändern wählt der Benutzer eine der gespeicherten Adressen des Gerichts aus.
     /// </summary>
     public class DlgGerichtAdresse : Form
@@ -22,7 +23,8 @@ namespace Gutachter
         }
 
         private readonly Typ m_Typ;
-        private readonly List<GerichtsAdressDaten> m_Adressen = new List<GerichtsAdressDaten>();
+        // Anschrift2, Anschrift3, Strasse, Postfach, Plz, Stadt, Telefon, Fax, EMail je angebotener Adresse
+        private readonly List<string[]> m_Adressen = new List<string[]>();
         private ListBox lbAdressen;
         public ComboBox cbGerichtsTyp;
         public TextBox tbGerichtAnschrift1;
@@ -51,7 +53,7 @@ namespace Gutachter
 
         private void InitializeComponent()
         {
-            lbAdressen = new ListBox { Location = new Point(12, 12), Size = new Size(460, 60), Visible = m_Typ == Typ.Ändern };
+            lbAdressen = new ListBox { Location = new Point(12, 12), Size = new Size(460, 60) };
             lbAdressen.SelectedIndexChanged += new EventHandler(lbAdressen_SelectedIndexChanged);
             Controls.Add(lbAdressen);
             int y = 80;
@@ -95,6 +97,30 @@ namespace Gutachter
             y += 28;
         }
 
+        /// <summary>
+        /// Beim Neuanlegen: die Adressen des Gerichts aus dem Pool, die erste ist gewählt.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (m_Typ != Typ.NeuAnlegen) return;
+            XPCollection<GerichtsAdressDatenPool> pool = new XPCollection<GerichtsAdressDatenPool>(Session.DefaultSession,
+                new BinaryOperator("GerichtAnschrift1", cbGerichtsTyp.Text + " " + tbGerichtAnschrift1.Text, BinaryOperatorType.Equal));
+            foreach (GerichtsAdressDatenPool p in pool)
+                AdresseAnbieten(new[] { p.GerichtAnschrift2, p.GerichtAnschrift3, p.Strasse, p.Postfach, p.Plz, p.Stadt, p.Telefon, p.Fax, p.EMail1 }, false);
+            if (lbAdressen.Items.Count > 0)
+                lbAdressen.SelectedIndex = 0;
+            if (GlobalData.DBCoseAfterUse) Session.DefaultSession.Disconnect();
+        }
+
+        private void AdresseAnbieten(string[] werte, bool bAuswaehlen)
+        {
+            m_Adressen.Add(werte);
+            lbAdressen.Items.Add(string.Format("{0}, {1}, {2} {3}", werte[0], werte[2], werte[4], werte[5]));
+            if (bAuswaehlen && lbAdressen.SelectedIndex < 0)
+                lbAdressen.SelectedIndex = lbAdressen.Items.Count - 1;
+        }
+
         public void SetFocusToPlz()
         {
             ActiveControl = tbPlz;
@@ -113,12 +139,8 @@ namespace Gutachter
                 XPCollection<GerichtsAdressDaten> coll = new XPCollection<GerichtsAdressDaten>(Session.DefaultSession,
                     new BinaryOperator("GerichtAnschrift1", strGerichtsName, BinaryOperatorType.Equal));
                 foreach (GerichtsAdressDaten gda in coll)
-                {
-                    m_Adressen.Add(gda);
-                    lbAdressen.Items.Add(string.Format("{0}, {1}, {2} {3}", gda.GerichtAnschrift2, gda.Strasse, gda.Plz, gda.Stadt));
-                    if (gda.GerichtAnschrift2 == strGerichtAnschrift2 && lbAdressen.SelectedIndex < 0)
-                        lbAdressen.SelectedIndex = lbAdressen.Items.Count - 1;
-                }
+                    AdresseAnbieten(new[] { gda.GerichtAnschrift2, gda.GerichtAnschrift3, gda.Strasse, gda.Postfach, gda.Plz, gda.Stadt, gda.Telefon, gda.Fax, gda.EMail1 },
+                        gda.GerichtAnschrift2 == strGerichtAnschrift2);
                 if (lbAdressen.SelectedIndex < 0 && lbAdressen.Items.Count > 0)
                     lbAdressen.SelectedIndex = 0;
             }
@@ -137,16 +159,9 @@ namespace Gutachter
         private void lbAdressen_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (lbAdressen.SelectedIndex < 0) return;
-            GerichtsAdressDaten gda = m_Adressen[lbAdressen.SelectedIndex];
-            tbGerichtAnschrift2.Text = gda.GerichtAnschrift2;
-            tbGerichtAnschrift3.Text = gda.GerichtAnschrift3;
-            tbStrasse.Text = gda.Strasse;
-            tbPostfach.Text = gda.Postfach;
-            tbPlz.Text = gda.Plz;
-            tbStadt.Text = gda.Stadt;
-            tbTelefon.Text = gda.Telefon;
-            tbFax.Text = gda.Fax;
-            tbEMail.Text = gda.EMail1;
+            TextBox[] felder = { tbGerichtAnschrift2, tbGerichtAnschrift3, tbStrasse, tbPostfach, tbPlz, tbStadt, tbTelefon, tbFax, tbEMail };
+            for (int i = 0; i < felder.Length; i++)
+                felder[i].Text = m_Adressen[lbAdressen.SelectedIndex][i];
         }
 
         private void btOK_Click(object sender, EventArgs e)

@@ -3,23 +3,50 @@ using System.Windows.Forms;
 namespace Gutachter
 {
 	/// <summary>
-	/// Arbeitsbereich "Mandanten-Adressdaten" (M69). Not yet joined (README): written with the members its
-	/// callers use, so the main window builds; the work area itself comes with its job.
+	/// Arbeitsbereich "Adressdaten anzeigen" (M69): die Adressen der beteiligten Personen aller Akten
+	/// (GutachtenAdressen) nach Akte und Rolle. "Adressen der Akte eingeben" öffnet für die aktuelle Akte
+	/// DlgAdressenAnlegen (M32) und zeigt danach den neuen Stand.
 	/// </summary>
 	public class MandantenAdressDatenVerwaltung : UserControlBase
 	{
+		private Form1 m_MainForm;
+		public DataGridView dgAdressen;
+		public Button btEingeben;
+
 		public MandantenAdressDatenVerwaltung(Form1 fm)
 		{
 			m_MainForm = fm;
 			InitializeComponent();
 		}
 
-		private Form1 m_MainForm;
-
 		private void InitializeComponent()
 		{
-			Controls.Add(new Label { Dock = DockStyle.Top, Text = "Mandanten-Adressdaten" });
+			dgAdressen = new DataGridView
+			{
+				Dock = DockStyle.Fill,
+				ReadOnly = true,
+				AllowUserToAddRows = false,
+				AllowUserToDeleteRows = false,
+				SelectionMode = DataGridViewSelectionMode.FullRowSelect
+			};
+			btEingeben = new Button { Text = "Adressen der Akte eingeben", Dock = DockStyle.Top, Height = 30 };
+			btEingeben.Click += (s, e) =>
+			{
+				if (GlobalData.GutachtenID.Length == 0)
+					MessageBox.Show("Bitte eine Akte auswählen");
+				else
+					new DlgAdressenAnlegen().ShowDialog();
+				ControlEinblenden();
+			};
+			Controls.Add(dgAdressen);
+			Controls.Add(btEingeben);
 			Name = "MandantenAdressDatenVerwaltung";
+		}
+
+		public override bool ControlEinblenden()
+		{
+			dgAdressen.DataSource = DatabaseUtilities.GetDataTable("Select GutachtenID,StatusNr,Status,An,Titel,Vorname,Name,Zusatz,Strasse,Plz,Stadt,Telefon1,Handy,EMail,IhrZeichen from GutachtenAdressen order by GutachtenID,StatusNr");
+			return true;
 		}
 	}
 }

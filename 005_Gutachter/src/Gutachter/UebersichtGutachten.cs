@@ -10,7 +10,8 @@ namespace Gutachter
 	/// <summary>
 	/// Arbeitsbereich "Akten Übersicht": listet alle Akten; ein Doppelklick (oder Enter) macht
 	/// die gewählte Akte zur aktuellen (GlobalData.GutachtenID), merkt sie als letzte Akte des
-	/// Arbeitsplatzes und zeigt sie in der Titelzeile.
+	/// Arbeitsplatzes und zeigt sie in der Titelzeile. Die Knöpfe darüber legen eine Akte an
+	/// (DlgAktenArtAuswaehlen), ändern, kopieren oder löschen die gewählte.
 	/// </summary>
 	public class UebersichtGutachten : UserControlBase
 	{
@@ -41,6 +42,15 @@ namespace Gutachter
 				}
 			};
 			Controls.Add(dgAkten);
+			var knoepfe = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+			foreach (var knopf in new[] { new Button { Text = "Neue Akte" }, new Button { Text = "Akte ändern" },
+				new Button { Text = "Akte kopieren" }, new Button { Text = "Akte löschen" } })
+			{
+				knopf.AutoSize = true;
+				knopf.Click += (s, e) => AkteBearbeiten(((Button)s).Text);
+				knoepfe.Controls.Add(knopf);
+			}
+			Controls.Add(knoepfe);
 			Name = "UebersichtGutachten";
 		}
 
@@ -67,6 +77,46 @@ namespace Gutachter
 			foreach (DataGridViewRow zeile in dgAkten.Rows)
 				if ((string)zeile.Cells[0].Value == GlobalData.GutachtenID)
 					dgAkten.CurrentCell = zeile.Cells[0];
+		}
+
+		/// <summary>
+		/// "Neue Akte" fragt die Aktenart ab und öffnet deren Dialog zum Anlegen; die anderen Knöpfe
+		/// machen die gewählte Zeile zur aktuellen Akte und ändern (Dialog ihrer Art), kopieren
+		/// oder löschen sie.
+		/// </summary>
+		private void AkteBearbeiten(string knopf)
+		{
+			string art = null;
+			if (knopf == "Neue Akte")
+			{
+				var dlgArt = new DlgAktenArtAuswaehlen();
+				if (dlgArt.ShowDialog() != DialogResult.OK) return;
+				art = dlgArt.GutachtenArt;
+			}
+			else
+			{
+				if (dgAkten.CurrentRow == null) return;
+				AkteAuswaehlen(dgAkten.CurrentRow.Index);
+				GutachtenTyp typ = new GutachtenIDManager().GetGutachtenTyp(GlobalData.GutachtenID);
+				art = typ == GutachtenTyp.Gerichtlich ? "GERICHT" : typ == GutachtenTyp.Versicherung ? "VERSICHERUNG" : "PRIVAT";
+			}
+			bool neu = knopf == "Neue Akte";
+			if (neu || knopf == "Akte ändern")
+			{
+				Form dlg = art == "GERICHT" ? new DlgGerichtsAkteNeu(neu) : art == "PRIVAT" ? (Form)new DlgPrivatAkteNeu(neu) : new DlgVersicherungsAkteNeu(neu);
+				if (dlg.ShowDialog() == DialogResult.OK && neu)
+					DBLetzeAkteBoundary.WriteLastGutachtenID(GlobalData.TerminalNo, GlobalData.GutachtenID);
+			}
+			if (knopf == "Akte kopieren")
+				new CopyGutachten().KopiereGutachten(GlobalData.GutachtenID);
+			if (knopf == "Akte löschen" && MessageBox.Show(string.Format("Akte {0} wirklich löschen ?", GlobalData.GutachtenID), "GM", MessageBoxButtons.YesNo) == DialogResult.Yes
+				&& GutachtenLoeschenUtility.LoescheGutachten(GlobalData.GutachtenID))
+			{
+				GlobalData.GutachtenID = "";
+				m_Form.Text = "Gutachten Manager";
+			}
+			UpdateWindowsZeile.ShowDataInWinZeile(m_Form);
+			RefreshShowData();
 		}
 
 		private void AkteAuswaehlen(int zeile)
