@@ -461,6 +461,7 @@ namespace Gutachter.Tests
                 Knopf(view, "Speichern").PerformClick();
                 var adresse = DraroNia.DatabaseOperation.AdressenGlobal.AdressenGlobalOP.GetAllGlobalAdress().Single();
                 Assert.Equal("Meier", adresse.SpeichernUnter);
+                Assert.Equal("Bauamt Bonn, Meier", view.lbAdressen.GetItemText(view.lbAdressen.Items[0]));
                 Assert.Equal("Bauamt Bonn", view.m_Eingaben[0].Text);
                 view.m_Eingaben[10].Text = "Bonn";
                 Knopf(view, "Speichern").PerformClick();

@@ -44,7 +44,7 @@ namespace Gutachter
 				knopf.Click += (s, e) => Bearbeiten(((Button)s).Text);
 				felder.Controls.Add(knopf);
 			}
-			lbAdressen = new ListBox { Dock = DockStyle.Left, Width = 300 };
+			lbAdressen = new ListBox { Dock = DockStyle.Left, Width = 300, FormattingEnabled = true };
 			lbAdressen.SelectedIndexChanged += (s, e) => Anzeigen(lbAdressen.SelectedItem as DataModels.AdressenGlobal);
 			lbAdressen.Format += (s, e) =>
 			{
