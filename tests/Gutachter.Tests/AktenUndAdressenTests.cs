@@ -146,6 +146,11 @@ namespace Gutachter.Tests
                 Assert.Equal("Rechtsstreit", gericht.VerfahrensTyp);
                 Assert.Equal(80, gericht.HonorarKosten);
                 Assert.Equal("Wilhelmstr. 21", Finde<GerichtsAdressDaten>(Nr1).Strasse);
+                using (var wahl = new DlgGerichtAdresse("Adresse zuordnen", DlgGerichtAdresse.Typ.Ändern))
+                {
+                    wahl.SetValues("Amtsgericht Bonn", "");
+                    Assert.Equal("53111", wahl.tbPlz.Text);
+                }
                 Assert.True(Directory.Exists(Path.Combine(Ordner(u, Nr1), "Feststellungen")));
                 Assert.Equal(1, form1.m_TerminPlaner.ultraCalendarInfo1.Appointments.Count);
                 Assert.Equal(outlookVorher + 1, outlook.Count);
@@ -189,23 +194,34 @@ namespace Gutachter.Tests
         [Fact]
         public void PrivateCaseIsCreatedAndChangedFromTheOverview()
         {
-            // M24: a private case through "Neue Akte", then "Akte ändern" opens it again and saves the change.
+            // M24: a private case through "Neue Akte" with the data of an offer, then "Akte ändern" opens it
+            // again and saves the change.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
             {
+                new AngebotDaten { AngebotNr = "A-12", Objekt = "Gartenweg 3", ZweckDesGutachtens = "Kaufberatung" }.Save();
                 var uebersicht = form1.m_GutachtenUebersicht;
                 fenster
+                    .Bei<DlgAngeboteAnsehen>(d =>
+                    {
+                        ((DataGridView)Feld<Infragistics.Win.UltraWinGrid.UltraGrid>(d, "ultraGrid1")).Rows[0].Selected = true;
+                        Klick(d, "ubÜbernehmen");
+                    })
                     .Bei<DlgAktenArtAuswaehlen>(d => { Feld<RadioButton>(d, "rbPrivat").Checked = true; Klick(d, "ubWeiter"); })
                     .Bei<DlgPrivatAkteNeu>(d =>
                     {
                         var m = Feld<Privatemask>(d, "privatemask1");
                         Feld<TextBox>(m, "tbKundenzeichen").Text = "Familie Beispiel";
                         Feld<TextBox>(m, "tbSache").Text = "Risse im Putz";
+                        Klick(m, "ubHoleDatenAusAngebot");
                         Klick(d, "ubSpeichern");
                     });
                 Knopf(uebersicht, "Neue Akte").PerformClick();
-                Assert.Equal("Familie Beispiel", Finde<GutachtenPrivatDaten>(Nr1).Kundenzeichen);
+                var privat = Finde<GutachtenPrivatDaten>(Nr1);
+                Assert.Equal("Familie Beispiel", privat.Kundenzeichen);
+                Assert.Equal("Gartenweg 3", privat.BesichtigungsObjekt);
+                Assert.Equal("Kaufberatung", privat.ZweckDesGutachtens);
                 Assert.Equal(GutachtenTyp.PrivatSchriftlich, new GutachtenIDManager().GetGutachtenTyp(Nr1));
 
                 string geladen = null;
