@@ -24,3 +24,28 @@ INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerw
 -- Die Arten eines Gutachtendokuments (die erste ohne Zusatz im Dateinamen).
 INSERT INTO GutachtenTypen (Number, Art) VALUES (1, 'Hauptgutachten');
 INSERT INTO GutachtenTypen (Number, Art) VALUES (2, 'Ergaenzung');
+-- Die Einleitungen, die "Fragen zum Gutachten" und "Fragen beantworten" mit ihrer Nummer ins Dokument schreiben.
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2095, 2095, 'Frage', 'Einleitung einer Frage');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2096, 2096, 'Antwort zu Frage', 'Einleitung einer Antwort');
+-- Die 16 Reiter von "Feststellungen erfassen": Bezeichnung, Platzhalter im Gutachten (# und Dateiname), Vorlage;
+-- Reiter ohne Bezeichnung werden nicht angezeigt (Einstellungen, Stammdaten).
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (1, '1', 'Feststellungen', '#Feststellungen', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (2, '2', 'Beurteilung', '#Beurteilung', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (3, '3', 'Zusammenfassung', '#Zusammenfassung', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (4, '4', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (5, '5', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (6, '6', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (7, '7', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (8, '8', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (9, '9', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (10, '10', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (11, '11', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (12, '12', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (13, '13', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (14, '14', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (15, '15', '', '', 'Feststellungen', '');
+INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungReiter, Platzhalter, VorlageDateiname, Kommentar) VALUES (16, '16', '', '', 'Feststellungen', '');
+-- Die Fotodokumentation des Arbeitsplatzes 1: ein Bild je Tabelle, lange Kante 13 cm, 220 dpi, Qualität 89,
+-- Nummer und Beschreibung unter dem Bild; der zuletzt gewählte Bilderordner.
+INSERT INTO BildDokumentationsParameter (Number, TerminaID, TableTyp, AnzahlLeerzeichenZwischen2Bildern, LangeKante, RahmenStaerke, TabelleNachRechtsSchieben, DPI, Quality, SeitenUmbruchNachXBildern, BildNummerierunginBold, DateinameAusgeben, VortextDateiname, AufnahmeDatumAusgeben, VortextAufnahmeDatum, FotoNrBeschreibung, BilderAufGleicheHoehe, BeschreibungAusgeben, FelderAktualisieren) VALUES (1, 1, 0, 2, 13, 1, 0, 220, 89, 0, 1, 0, 'Datei: ', 0, 'Aufnahme vom ', 'Bild', 0, 1, 0);
+INSERT INTO BildDokumentationLetzterPath (TerminalID, LetzterPath) VALUES (1, '');

@@ -1,6 +1,7 @@
 // Stands in for the Edraw Office Viewer control (AxEDOfficeLib.AxEDOffice), which embeds Word.
 // This plain stand-in holds the .docx it is handed: it opens, shows its text, takes inserted text,
-// saves and closes it. It does not render Word.
+// saves and closes it. It does not render Word. The shown text can be edited where the document has no
+// tables: the edited lines become the document's paragraphs (unchanged ones keep their formatting).
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -18,8 +19,13 @@ namespace AxEDOfficeLib
         private string fileName;
         private byte[] document;
         private bool dirty;
+        private bool edited, showing;
 
-        public AxEDOffice() { Controls.Add(view); }
+        public AxEDOffice()
+        {
+            Controls.Add(view);
+            view.TextChanged += (s, e) => edited |= !showing;
+        }
 
         public AxHost.State OcxState { get; set; }
         public bool Toolbars { get; set; }
@@ -56,26 +62,37 @@ namespace AxEDOfficeLib
             return true;
         }
 
-        /// <summary>Appends the text as a new paragraph of the held document.</summary>
+        /// <summary>
+        /// Inserts the text where the cursor stands, as Word does; "\r" ends a paragraph. A document with tables,
+        /// whose text is not editable here, gets the text appended at its end.
+        /// </summary>
         public void WordInsertText(string text)
         {
             if (document == null) return;
-            Edit(body =>
+            if (view.ReadOnly)
             {
-                var paragraph = new XElement(W + "p", new XElement(W + "r", new XElement(W + "t", new XAttribute(XNamespace.Xml + "space", "preserve"), text)));
-                XElement sectPr = body.Element(W + "sectPr");
-                if (sectPr != null) sectPr.AddBeforeSelf(paragraph); else body.Add(paragraph);
-            });
-            dirty = true;
+                Edit(body =>
+                {
+                    foreach (string line in text.Split('\r', '\n')) Append(body, Paragraph(line));
+                });
+                dirty = true;
+                ShowText();
+                return;
+            }
+            view.SelectedText = text.Replace("\r\n", "\n").Replace('\r', '\n').Replace("\n", Environment.NewLine);
+            int cursor = view.SelectionStart;
+            TakeEditedText();
             ShowText();
+            view.Select(cursor, 0);
         }
 
-        public bool IsDirty() => dirty;
+        public bool IsDirty() => dirty || edited;
 
         /// <summary>Writes the held document back to the file it was opened from.</summary>
         public bool Save()
         {
             if (document == null || fileName == null) return false;
+            TakeEditedText();
             File.WriteAllBytes(fileName, document);
             dirty = false;
             return true;
@@ -95,8 +112,10 @@ namespace AxEDOfficeLib
             if (save) Save();
             document = null;
             fileName = null;
-            dirty = false;
+            dirty = edited = false;
+            showing = true;
             view.Text = "";
+            showing = false;
         }
 
         public void SetAppFocus() => view.Focus();
@@ -109,10 +128,62 @@ namespace AxEDOfficeLib
 
         private void ShowText()
         {
+            XElement body;
             using (var zip = new ZipArchive(new MemoryStream(document), ZipArchiveMode.Read))
             using (Stream part = zip.GetEntry("word/document.xml").Open())
-                view.Text = string.Join(Environment.NewLine, XDocument.Load(part).Descendants(W + "p")
-                    .Select(p => string.Concat(p.Descendants(W + "t").Select(t => t.Value))));
+                body = XDocument.Load(part).Root.Element(W + "body");
+            showing = true;
+            view.Text = string.Join("\n", body.Descendants(W + "p").Select(TextOf)).Replace("\n", Environment.NewLine);
+            view.ReadOnly = body.Descendants(W + "tbl").Any();
+            view.Select(0, 0);
+            showing = edited = false;
+        }
+
+        /// <summary>
+        /// The edited lines become the paragraphs: a paragraph whose lines stand unchanged at their place is kept
+        /// with its formatting, one that is gone is dropped, and every other line becomes a plain paragraph.
+        /// </summary>
+        private void TakeEditedText()
+        {
+            if (!edited) return;
+            string[] lines = view.Text.Replace("\r\n", "\n").Split('\n');
+            Edit(body =>
+            {
+                var old = body.Elements(W + "p").ToList();
+                body.Elements().Where(e => e.Name != W + "sectPr").Remove();
+                int k = 0, i = 0;
+                while (i < lines.Length)
+                {
+                    int n = k < old.Count ? Matches(old[k], lines, i) : 0;
+                    if (n > 0) { Append(body, old[k++]); i += n; }
+                    else if (k + 1 < old.Count && Matches(old[k + 1], lines, i) > 0) k++;
+                    else Append(body, Paragraph(lines[i++]));
+                }
+            });
+            edited = false;
+            dirty = true;
+        }
+
+        /// <summary>How many lines the paragraph's text fills where it stands unchanged at line i, else 0.</summary>
+        private static int Matches(XElement paragraph, string[] lines, int i)
+        {
+            string[] own = TextOf(paragraph).Split('\n');
+            for (int j = 0; j < own.Length; j++)
+                if (i + j >= lines.Length || lines[i + j] != own[j]) return 0;
+            return own.Length;
+        }
+
+        /// <summary>The paragraph's text; a line break is a new line, a tab a tab.</summary>
+        private static string TextOf(XElement paragraph) => string.Concat(paragraph.Descendants()
+            .Select(e => e.Name == W + "t" ? e.Value : e.Name == W + "br" ? "\n" : e.Name == W + "tab" ? "\t" : ""));
+
+        private static XElement Paragraph(string text) =>
+            new XElement(W + "p", new XElement(W + "r", new XElement(W + "t", new XAttribute(XNamespace.Xml + "space", "preserve"), text)));
+
+        private static void Append(XElement body, XElement paragraph)
+        {
+            XElement sectPr = body.Element(W + "sectPr");
+            if (sectPr != null) sectPr.AddBeforeSelf(paragraph); else body.Add(paragraph);
         }
 
         private void Edit(Action<XElement> change)

@@ -1,5 +1,6 @@
 // Stands in for LogicNP.FileViewControl.FileView: a ListView of the files and folders of the
-// current folder of the real file system, with selection, events and custom context-menu items.
+// current folder of the real file system, with selection, events and custom context-menu items
+// (shown after the control's own ContextMenuStrip, which stands for the shell's commands).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -102,12 +103,25 @@ namespace LogicNP.FileViewControl
             set => View = value == ViewStyles.Detail ? View.Details : (View)value;
         }
 
-        /// <summary>The listed folder; setting it fills the list with its folders and files.</summary>
+        /// <summary>The listed folder; setting it fills the list with its folders and files, which follows their changes.</summary>
         public string CurrentFolder
         {
             get => currentFolder;
-            set { currentFolder = value; Fill(); }
+            set
+            {
+                currentFolder = value;
+                Fill();
+                watcher?.Dispose();
+                watcher = null;
+                if (!Directory.Exists(value)) return;
+                watcher = new FileSystemWatcher(value.Replace('\\', Path.DirectorySeparatorChar)) { EnableRaisingEvents = true };
+                FileSystemEventHandler changed = (s, e) => { if (IsHandleCreated) BeginInvoke(new Action(Fill)); };
+                watcher.Created += changed;
+                watcher.Deleted += changed;
+                watcher.Renamed += (s, e) => changed(s, e);
+            }
         }
+        private FileSystemWatcher watcher;
 
         public event AfterSelectionChangeEventHandler AfterSelectionChange;
         public event AfterFillEventHandler AfterFill;
@@ -161,17 +175,36 @@ namespace LogicNP.FileViewControl
             else if (AllowFileExecution) System.Diagnostics.Process.Start(path);
         }
 
+        /// <summary>The context menu opens on the mouse's release (below), as the shell menu does, not on its own.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg != 0x007B) base.WndProc(ref m); // WM_CONTEXTMENU
+        }
+
+        /// <summary>
+        /// The shell's context menu: the control's own ContextMenuStrip stands for the shell's commands, the
+        /// custom items of PopupContextMenu follow it.
+        /// </summary>
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
             if (e.Button != MouseButtons.Right) return;
             var args = new PopupContextMenuEventArgs(GetItemAt(e.X, e.Y) == null);
             PopupContextMenu?.Invoke(this, args);
-            if (args.ShellMenu.Items.Count == 0) return;
-            var menu = new ContextMenuStrip();
+            ContextMenuStrip menu = ContextMenuStrip ?? new ContextMenuStrip();
+            var custom = new List<ToolStripItem>();
             foreach (ShellMenuItem item in args.ShellMenu.Items)
-                if (item.Separator) menu.Items.Add(new ToolStripSeparator());
-                else menu.Items.Add(item.Caption, null, (s, a) => CustomContextMenuItemSelect?.Invoke(this, new CustomContextMenuItemSelectEventArgs(item.Caption)));
+                custom.Add(item.Separator ? (ToolStripItem)new ToolStripSeparator()
+                    : new ToolStripMenuItem(item.Caption, null, (s, a) => CustomContextMenuItemSelect?.Invoke(this, new CustomContextMenuItemSelectEventArgs(item.Caption))));
+            menu.Items.AddRange(custom.ToArray());
+            if (menu.Items.Count == 0) return;
+            ToolStripDropDownClosedEventHandler closed = null;
+            closed = (s, a) =>
+            {
+                menu.Closed -= closed;
+                BeginInvoke(new Action(() => { foreach (ToolStripItem item in custom) menu.Items.Remove(item); }));
+            };
+            menu.Closed += closed;
             menu.Show(this, e.Location);
         }
     }

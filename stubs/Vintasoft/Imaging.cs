@@ -1,5 +1,6 @@
 // Stands in for Vintasoft.Imaging, .ImageProcessing and .Codecs.Encoders: load, resize, resample,
-// rotate and save as JPEG with a quality, on System.Drawing.
+// rotate and save as JPEG with a quality, on System.Drawing. The EXIF tags of a JPEG go with the image
+// into the saved file.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -15,13 +16,16 @@ namespace Vintasoft.Imaging
         public static void RegisterImaging(string user, string email, string key) { }
     }
 
-    /// <summary>An image held in memory; the file it came from is not kept open.</summary>
+    /// <summary>An image held in memory with the EXIF tags of its JPEG file; the file it came from is not kept open.</summary>
     public class VintasoftImage : IDisposable
     {
         internal Bitmap Bitmap;
+        readonly Codecs.ImageFiles.Jpeg.ExifData exif;
         public VintasoftImage(string fileName)
         {
-            using (var s = new MemoryStream(File.ReadAllBytes(Codecs.ImageFiles.Jpeg.JpegFile.Local(fileName))))
+            byte[] data = File.ReadAllBytes(Codecs.ImageFiles.Jpeg.JpegFile.Local(fileName));
+            if (data.Length > 2 && data[0] == 0xFF && data[1] == 0xD8) exif = Codecs.ImageFiles.Jpeg.Exif.Read(data);
+            using (var s = new MemoryStream(data))
             using (var img = Image.FromStream(s))
             {
                 Bitmap = new Bitmap(img);
@@ -37,9 +41,15 @@ namespace Vintasoft.Imaging
             var t = degrees == 90 ? RotateFlipType.Rotate90FlipNone : degrees == 180 ? RotateFlipType.Rotate180FlipNone
                 : degrees == 270 ? RotateFlipType.Rotate270FlipNone : RotateFlipType.RotateNoneFlipNone;
             Bitmap.RotateFlip(t);
+            exif?.ImageFileDirectory.Tags.List.RemoveAll(tag => tag.Id == 274); // upright now
         }
 
-        public void Save(string fileName, Codecs.Encoders.EncoderBase encoder) => encoder.Write(Bitmap, Codecs.ImageFiles.Jpeg.JpegFile.Local(fileName));
+        public void Save(string fileName, Codecs.Encoders.EncoderBase encoder)
+        {
+            string file = Codecs.ImageFiles.Jpeg.JpegFile.Local(fileName);
+            encoder.Write(Bitmap, file);
+            if (exif != null) File.WriteAllBytes(file, Codecs.ImageFiles.Jpeg.Exif.Write(File.ReadAllBytes(file), exif));
+        }
 
         internal void Replace(Bitmap b) { Bitmap.Dispose(); Bitmap = b; }
         public void Dispose() => Bitmap?.Dispose();

@@ -634,6 +634,124 @@ namespace Gutachter
             }
         }
 
+        /// <summary>
+        /// "Öffnen": as a double click does; with WordSerienbriefFunktion 0 the control opens the file
+        /// with its program, otherwise Word files open as serial letter documents.
+        /// </summary>
+        private void OeffnenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (GlobalData.WordSerienbriefFunktion != 0)
+                    fileView1_DoubleClick(sender, e);
+                else if (_SelectedFile.Length > 0)
+                    Process.Start(_SelectedFile);
+            }
+            catch (Exception ex)
+            {
+                MeldeFehler("Fehler beim öffnen der Datei", ex);
+            }
+        }
+
+        /// <summary>The selected spreadsheet goes into the case's report document at its placeholder #Excel.</summary>
+        private void ExcelInsGutachtenMenuToolStrip_Click(object sender, EventArgs e)
+        {
+            List<string> files = GetSelectFiles();
+            if (files.Count > 0)
+                ObjectInWordEinfuegen.ObjectEinfuegen(files[0]);
+        }
+
+        private void dateiKopierenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            List<string> files = GetSelectFiles();
+            if (files.Count > 0)
+                Clipboard.SetDataObject(new DataObject(DataFormats.FileDrop, files.ToArray()), true);
+        }
+
+        /// <summary>Copies the files of the clipboard into the listed folder; a file that is there already stays.</summary>
+        private void DateiEinfuegenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string[] files = Clipboard.GetData(DataFormats.FileDrop) as string[];
+                if (files == null) return;
+                foreach (string file in files)
+                {
+                    string ziel = Path.Combine(fileView1.CurrentFolder, Path.GetFileName(file));
+                    if (File.Exists(ziel))
+                        MessageBox.Show(string.Format("Die Datei {0} ist bereits vorhanden", Path.GetFileName(file)));
+                    else
+                        File.Copy(file, ziel);
+                }
+                fileView1.CurrentFolder = fileView1.CurrentFolder;
+            }
+            catch (Exception ex)
+            {
+                MeldeFehler("Fehler beim Einfügen der Dateien", ex);
+            }
+        }
+
+        /// <summary>The name of the selected file is edited in the list; the new name renames the file.</summary>
+        private void DateiUmbenennenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (fileView1.SelectedItems.Count == 0) return;
+            fileView1.LabelEdit = true;
+            fileView1.SelectedItems[0].BeginEdit();
+        }
+
+        private void fileView1_AfterLabelEdit(object sender, LabelEditEventArgs e)
+        {
+            fileView1.LabelEdit = false;
+            if (string.IsNullOrEmpty(e.Label)) return;
+            string alt = ((LogicNP.FileViewControl.ListItem)fileView1.Items[e.Item].Tag).Path;
+            try
+            {
+                string neu = Path.Combine(Path.GetDirectoryName(alt), e.Label);
+                if (Directory.Exists(alt)) Directory.Move(alt, neu); else File.Move(alt, neu);
+                BeginInvoke(new Action(() => fileView1.CurrentFolder = fileView1.CurrentFolder));
+            }
+            catch (Exception ex)
+            {
+                e.CancelEdit = true;
+                MeldeFehler("Fehler beim Umbenennen der Datei", ex);
+            }
+        }
+
+        /// <summary>The selected files go to the recycle bin.</summary>
+        private void DateiLoeschenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            List<string> files = GetSelectFiles();
+            if (files.Count == 0 || MessageBox.Show(string.Format("{0} Datei(en) in den Papierkorb verschieben ?", files.Count), "GM", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            try
+            {
+                foreach (string file in files)
+                    FileToPapierkorb.MoveToBin(file);
+            }
+            catch (Exception ex)
+            {
+                MeldeFehler("Fehler beim Löschen der Datei", ex);
+            }
+            fileView1.CurrentFolder = fileView1.CurrentFolder;
+        }
+
+        private void VerzeichnisWechselnToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            folderBrowserDialog1.SelectedPath = fileView1.CurrentFolder;
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                fileView1.CurrentFolder = folderBrowserDialog1.SelectedPath;
+                lbPath.Text = folderBrowserDialog1.SelectedPath;
+            }
+        }
+
+        private static void MeldeFehler(string text, Exception ex)
+        {
+            string error = string.Format("{0} Grund = {1}", text, ex.Message);
+            FendaRix.GlobalData.Logger.Logger.Debug(error);
+            MessageBox.Show(error);
+        }
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
@@ -750,6 +868,8 @@ namespace Gutachter
             this.fileView1.PopupContextMenu += new LogicNP.FileViewControl.PopupContextMenuEventHandler(this.fileView1_PopupContextMenu);
             this.fileView1.Click += new System.EventHandler(this.fileView1_Click);
             this.fileView1.DoubleClick += new System.EventHandler(this.fileView1_DoubleClick);
+            this.fileView1.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.fileView1_AfterLabelEdit);
+            this.fileView1.ContextMenuStrip = this.contextMenuStrip1;
             // 
             // imageList1
             // 
@@ -788,12 +908,14 @@ namespace Gutachter
             this.OeffnenToolStripMenuItem.Name = "OeffnenToolStripMenuItem";
             this.OeffnenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.OeffnenToolStripMenuItem.Text = "Öffnen";
+            this.OeffnenToolStripMenuItem.Click += new System.EventHandler(this.OeffnenToolStripMenuItem_Click);
             // 
             // ExcelInsGutachtenMenuToolStrip
             // 
             this.ExcelInsGutachtenMenuToolStrip.Name = "ExcelInsGutachtenMenuToolStrip";
             this.ExcelInsGutachtenMenuToolStrip.Size = new System.Drawing.Size(350, 22);
             this.ExcelInsGutachtenMenuToolStrip.Text = "Exceldokument ins Gutachten übertragen Platzhalter";
+            this.ExcelInsGutachtenMenuToolStrip.Click += new System.EventHandler(this.ExcelInsGutachtenMenuToolStrip_Click);
             this.ExcelInsGutachtenMenuToolStrip.ToolTipText = "Exceldokument ins Gutachten übertragen Platzhalter #Excel";
             // 
             // toolStripSeparator1
@@ -806,12 +928,14 @@ namespace Gutachter
             this.dateiKopierenToolStripMenuItem.Name = "dateiKopierenToolStripMenuItem";
             this.dateiKopierenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.dateiKopierenToolStripMenuItem.Text = "Kopieren";
+            this.dateiKopierenToolStripMenuItem.Click += new System.EventHandler(this.dateiKopierenToolStripMenuItem_Click);
             // 
             // DateiEinfuegenToolStripMenuItem
             // 
             this.DateiEinfuegenToolStripMenuItem.Name = "DateiEinfuegenToolStripMenuItem";
             this.DateiEinfuegenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.DateiEinfuegenToolStripMenuItem.Text = "Einfügen";
+            this.DateiEinfuegenToolStripMenuItem.Click += new System.EventHandler(this.DateiEinfuegenToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -823,12 +947,14 @@ namespace Gutachter
             this.DateiUmbenennenToolStripMenuItem.Name = "DateiUmbenennenToolStripMenuItem";
             this.DateiUmbenennenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.DateiUmbenennenToolStripMenuItem.Text = "Umbenennen";
+            this.DateiUmbenennenToolStripMenuItem.Click += new System.EventHandler(this.DateiUmbenennenToolStripMenuItem_Click);
             // 
             // DateiLoeschenToolStripMenuItem
             // 
             this.DateiLoeschenToolStripMenuItem.Name = "DateiLoeschenToolStripMenuItem";
             this.DateiLoeschenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.DateiLoeschenToolStripMenuItem.Text = "Löschen";
+            this.DateiLoeschenToolStripMenuItem.Click += new System.EventHandler(this.DateiLoeschenToolStripMenuItem_Click);
             // 
             // toolStripSeparator3
             // 
@@ -840,12 +966,14 @@ namespace Gutachter
             this.DateiMailenToolStripMenuItem.Name = "DateiMailenToolStripMenuItem";
             this.DateiMailenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.DateiMailenToolStripMenuItem.Text = "Als EMail versenden";
+            this.DateiMailenToolStripMenuItem.Click += (s, e) => EMailVersenden();
             // 
             // DateiNachPDFKonvertierenToolStripMenuItem
             // 
             this.DateiNachPDFKonvertierenToolStripMenuItem.Name = "DateiNachPDFKonvertierenToolStripMenuItem";
             this.DateiNachPDFKonvertierenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.DateiNachPDFKonvertierenToolStripMenuItem.Text = "Nach PDF konvertieren";
+            this.DateiNachPDFKonvertierenToolStripMenuItem.Click += (s, e) => CreatePDFmitWord();
             // 
             // toolStripSeparator4
             // 
@@ -857,12 +985,14 @@ namespace Gutachter
             this.VerzeichnisWechselnToolStripMenuItem.Name = "VerzeichnisWechselnToolStripMenuItem";
             this.VerzeichnisWechselnToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.VerzeichnisWechselnToolStripMenuItem.Text = "Verzeichnis wechseln ";
+            this.VerzeichnisWechselnToolStripMenuItem.Click += new System.EventHandler(this.VerzeichnisWechselnToolStripMenuItem_Click);
             // 
             // ExplorerStartenToolStripMenuItem
             // 
             this.ExplorerStartenToolStripMenuItem.Name = "ExplorerStartenToolStripMenuItem";
             this.ExplorerStartenToolStripMenuItem.Size = new System.Drawing.Size(350, 22);
             this.ExplorerStartenToolStripMenuItem.Text = "Explorer starten";
+            this.ExplorerStartenToolStripMenuItem.Click += (s, e) => StartExplorer();
             // 
             // lbPath
             // 

@@ -29,8 +29,8 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Shows the active tab's control first, and loads its document only when a case ID is set,
-        /// so with no case the tab stays empty. The method returns true even when an exception was
+        /// Loads the active tab's document, only when a case ID is set, so with no case the tab stays
+        /// empty; then shows the tab's control. The method returns true even when an exception was
         /// caught and reported.
         /// </summary>
         public override Boolean ControlEinblenden()
@@ -38,6 +38,13 @@ namespace Gutachter
 
             try
             {
+                // The file is loaded first: it sets the control's OTNr, which its ControlEinblenden
+                // reads the inspection data with (as on a tab change).
+                if (GlobalData.GutachtenID != null && GlobalData.GutachtenID.Length > 0)
+                {
+                    LoadData();
+                    m_strGutachtenID = GlobalData.GutachtenID;
+                }
                 var tab = tabControl1.ActiveTab;
 
                 if (tab != null)
@@ -71,12 +78,6 @@ namespace Gutachter
                 }
 
 
-                Application.DoEvents();
-                if (GlobalData.GutachtenID != null && GlobalData.GutachtenID.Length > 0)
-                {
-                    LoadData();
-                    m_strGutachtenID = GlobalData.GutachtenID;
-                }
                 Application.DoEvents();
             }
             catch (Exception ex)

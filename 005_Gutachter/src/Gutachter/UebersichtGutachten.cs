@@ -16,6 +16,7 @@ namespace Gutachter
 	{
 		private readonly Form1 m_Form;
 		public DataGridView dgAkten;
+		private readonly DateiViewer dateiViewer;
 
 		public UebersichtGutachten(Form1 fm)
 		{
@@ -49,12 +50,16 @@ namespace Gutachter
 				knoepfe.Controls.Add(knopf);
 			}
 			Controls.Add(knoepfe);
+			// the documents of the current case, below the list
+			dateiViewer = new DateiViewer { Dock = DockStyle.Bottom, Height = 250 };
+			Controls.Add(dateiViewer);
 			Name = "UebersichtGutachten";
 		}
 
 		public override bool ControlEinblenden()
 		{
 			RefreshShowData();
+			dateiViewer.UpdatePath();
 			return true;
 		}
 
@@ -102,6 +107,7 @@ namespace Gutachter
 			GutachtenIDManager.GetGutachtenIDs(gutachtenID);
 			DBLetzeAkteBoundary.WriteLastGutachtenID(GlobalData.TerminalNo, gutachtenID);
 			UpdateWindowsZeile.ShowDataInWinZeile(m_Form);
+			dateiViewer.UpdatePath();
 		}
 	}
 }
