@@ -165,14 +165,19 @@ namespace LogicNP.FileViewControl
             if (item != null) AfterSelectionChange?.Invoke(this, new FileViewEventArgs((ListItem)item.Tag));
         }
 
-        /// <summary>A double click enters a folder, or opens a file when file execution is allowed.</summary>
+        /// <summary>A double click enters a folder, or opens a file with its program when file execution is allowed.</summary>
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
             if (SelectedItems.Count == 0) return;
             string path = ((ListItem)SelectedItems[0].Tag).Path;
             if (Directory.Exists(path)) CurrentFolder = path;
-            else if (AllowFileExecution) System.Diagnostics.Process.Start(path);
+            else if (AllowFileExecution)
+            {
+                // the shell reports a file it cannot open itself, as here
+                try { System.Diagnostics.Process.Start(path); }
+                catch (Exception ex) { MessageBox.Show(ex.Message, Path.GetFileName(path)); }
+            }
         }
 
         /// <summary>The context menu opens on the mouse's release (below), as the shell menu does, not on its own.</summary>

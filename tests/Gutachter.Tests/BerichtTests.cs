@@ -32,12 +32,12 @@ namespace Gutachter.Tests
         static string Feststellung(string name) => (DokumentenAblagePathUtility.GetDokumentenPath() + DokumentenAblagePathUtility.GetOrdnerBezeichnung(GlobalData.GutachtenID)
             + "\\Feststellungen\\" + name).Replace('\\', '/');
 
-        /// <summary>Three pictures in the case's picture folder, in its list of pictures.</summary>
+        /// <summary>Three pictures (of different widths) in the case's picture folder, in its list of pictures.</summary>
         static string[] Bilder()
         {
             string ordner = DokumentenAblagePathUtility.GetBilderAblagePath("").Replace('\\', '/');
             Directory.CreateDirectory(ordner);
-            string[] bilder = Enumerable.Range(1, 3).Select(i => DokumenteBilderTests.Jpeg(ordner + "foto" + i + ".jpg", 800, 600)).ToArray();
+            string[] bilder = Enumerable.Range(1, 3).Select(i => DokumenteBilderTests.Jpeg(ordner + "foto" + i + ".jpg", 780 + 10 * i, 600)).ToArray();
             new BilddatenBoundary().BilderInDBEintragen(bilder, false, "");
             return bilder;
         }
@@ -243,6 +243,30 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void PictureMovedBackSwapsFileAndDataWithItsNeighbourInTheCase()
+        {
+            // M46 in the photo workspace: "Nach hinten" swaps the picture with the next one by name, file and
+            // data; another case's picture of the same name keeps its data.
+            using (Umgebung())
+            {
+                GerichtsAkte("26-110");
+                Bilder();
+                new BilddatenBoundary().SaveBilddatenBeschreibung("26-110", "", "foto1.jpg", "andere Akte");
+                GerichtsAkte("26-111");
+                string[] bilder = Bilder();
+                new BilddatenBoundary().SaveBilddatenBeschreibung("26-111", "", "foto1.jpg", "Dach");
+                byte[] erstes = File.ReadAllBytes(bilder[0]);
+
+                BildTauschen.TauscheBild(true, "foto1.jpg", "");
+
+                Assert.Equal(erstes, File.ReadAllBytes(bilder[1]));
+                Assert.Equal("Dach", new BilddatenBoundary().GetBilddaten("foto2.jpg", "").Beschreibung);
+                GlobalData.GutachtenID = "26-110";
+                Assert.Equal("andere Akte", new BilddatenBoundary().GetBilddaten("foto1.jpg", "").Beschreibung);
+            }
+        }
+
+        [Fact]
         public void PicturesAreCompressedToTheEdgeLength()
         {
             // M47: 5 cm long edge at 100 dpi give 196 pixels.
@@ -256,7 +280,7 @@ namespace Gutachter.Tests
                 dlg.BilderKomprimieren();
                 foreach (string bild in bilder)
                     using (var img = Image.FromStream(new MemoryStream(File.ReadAllBytes(bild))))
-                        Assert.Equal(new Size(196, 147), img.Size);
+                        Assert.Equal(196, img.Width);
             }
         }
 

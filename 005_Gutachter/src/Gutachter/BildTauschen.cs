@@ -26,7 +26,7 @@ namespace Gutachter
 
             try
             {
-                string strBildPath = DokumentenAblagePathUtility.GetBilderAblagePath();
+                string strBildPath = DokumentenAblagePathUtility.GetBilderAblagePath(ObjectName);
            
                 // A missing folder ends the swap without any message.
                 if (!System.IO.Directory.Exists(strBildPath))
@@ -34,9 +34,11 @@ namespace Gutachter
                     return;
                 }
               
-                // The neighbour is whichever file comes next in the order GetFiles returns, so the
-                // file kinds in the folder decide what gets swapped.
+                // The neighbour is the next file by name, so the file kinds in the folder decide
+                // what gets swapped.
                 string[] files = System.IO.Directory.GetFiles(strBildPath);
+                // in name order, as NTFS lists them; other file systems list in no order
+                System.Array.Sort(files, System.StringComparer.OrdinalIgnoreCase);
         
 
                 int i = 0;

@@ -422,9 +422,9 @@ namespace Gutachter {
 	    Bilddaten bd2 = null;
 	    try {
 	        GroupOperator groupOp = new GroupOperator();
-	        // Unlike the other lookups, this one does not filter on GutachtenID. FindObject
-	        // returns the first row with this Bildname (and ObjectName, if given), which may
-	        // belong to another report.
+	        // As the other lookups, scoped to the current report: another report's picture may
+	        // have the same name.
+	        groupOp.Operands.Add(new BinaryOperator("GutachtenID", GlobalData.GutachtenID, BinaryOperatorType.Equal));
 	        groupOp.Operands.Add(new BinaryOperator("Bildname", strBildname1, BinaryOperatorType.Equal));
 	        if (ObjectName.Length > 0)
 	          groupOp.Operands.Add(new BinaryOperator("ObjectName", ObjectName, BinaryOperatorType.Equal));
@@ -441,6 +441,7 @@ namespace Gutachter {
 			}
 		try {
         GroupOperator groupOp = new GroupOperator();
+        groupOp.Operands.Add(new BinaryOperator("GutachtenID", GlobalData.GutachtenID, BinaryOperatorType.Equal));
         groupOp.Operands.Add(new BinaryOperator("Bildname", strBildname2, BinaryOperatorType.Equal));
         if (ObjectName.Length > 0)
           groupOp.Operands.Add(new BinaryOperator("ObjectName", ObjectName, BinaryOperatorType.Equal));
