@@ -65,10 +65,8 @@ namespace Gutachter
                 FragenOhneAntworten = null;
 
 
-            // Built from GutachtenID and appended to GetDokumentenPath without a separator, while
-            // LoadFile copies into the folder named by GetOrdnerBezeichnung. Both must resolve to
-            // the same folder for the opened file to be the copied one.
-            String strDir = DokumentenAblagePathUtility.GetDokumentenPath() + GlobalData.GutachtenID + String.Format("\\Feststellungen\\", new object[0]);
+            // The case's folder, as LoadFile copies into it (GetOrdnerBezeichnung).
+            String strDir = DokumentenAblagePathUtility.GetDokumentenPath() + DokumentenAblagePathUtility.GetOrdnerBezeichnung(GlobalData.GutachtenID) + String.Format("\\Feststellungen\\", new object[0]);
             string archivName = String.Format("FragenUndAntworten{0}", GlobalData.WordExtention);
              Filename = strDir + archivName;
 
