@@ -1,5 +1,7 @@
 // Stands in for Infragistics.Win.UltraWinSchedule: the calendar info holds appointments and owners
-// (bound to DataSet tables), the day, week, month and timeline views list the appointments.
+// (bound to DataSet tables), the day, week, month and timeline views list the appointments, the
+// multi-month view is a month calendar that picks the active day, and a plain appointment dialog
+// edits an appointment when no handler of BeforeDisplayAppointmentDialog shows its own.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,10 +54,13 @@ namespace Infragistics.Win.UltraWinSchedule
 
     public class Owner
     {
+        private bool visible = true;
+        internal UltraCalendarInfo Info;
         internal Owner(string key, string name) { Key = key; Name = name; }
         public string Key { get; }
         public string Name { get; }
-        public bool Visible { get; set; } = true;
+        /// <summary>Hidden owners' appointments are left out of the views.</summary>
+        public bool Visible { get => visible; set { visible = value; Info?.OnChanged(); } }
     }
 
     public class OwnersCollection : IEnumerable<Owner>
@@ -200,14 +205,20 @@ namespace Infragistics.Win.UltraWinSchedule
         {
             if (table == null) return;
             DataRow row = table.NewRow();
-            void Set(string member, object value) { if (!string.IsNullOrEmpty(member) && table.Columns.Contains(member)) row[member] = value ?? DBNull.Value; }
+            WriteRow(a, row);
+            table.Rows.Add(row);
+            a.BindingListObject = table.DefaultView.Cast<DataRowView>().FirstOrDefault(v => v.Row == row);
+        }
+
+        /// <summary>Writes the bound members of the appointment into its row.</summary>
+        internal void WriteRow(Appointment a, DataRow row)
+        {
+            void Set(string member, object value) { if (!string.IsNullOrEmpty(member) && row.Table.Columns.Contains(member)) row[member] = value ?? DBNull.Value; }
             Set(StartDateTimeMember, a.StartDateTime);
             Set(EndDateTimeMember, a.EndDateTime);
             Set(SubjectMember, a.Subject);
             Set(OwnerKeyMember, a.OwnerKey);
             Set(AllDayEventMember, a.AllDayEvent);
-            table.Rows.Add(row);
-            a.BindingListObject = table.DefaultView.Cast<DataRowView>().FirstOrDefault(v => v.Row == row);
         }
     }
 
@@ -232,7 +243,7 @@ namespace Infragistics.Win.UltraWinSchedule
                 foreach (DataRow row in table.Rows)
                 {
                     if (row.RowState == DataRowState.Deleted) continue;
-                    var owner = new Owner(row[KeyMember].ToString(), row[NameMember].ToString());
+                    var owner = new Owner(row[KeyMember].ToString(), row[NameMember].ToString()) { Info = info };
                     if (!string.IsNullOrEmpty(VisibleMember) && table.Columns.Contains(VisibleMember) && row[VisibleMember] is bool visible) owner.Visible = visible;
                     info.Owners.List.Add(owner);
                 }
@@ -279,18 +290,41 @@ namespace Infragistics.Win.UltraWinSchedule
 
         public Day GetDay(DateTime date, bool create) => new Day(this, date);
 
-        /// <summary>Raises BeforeDisplayAppointmentDialog; the handler shows its own dialog and cancels.</summary>
+        /// <summary>
+        /// Raises BeforeDisplayAppointmentDialog; unless a handler cancels (and shows its own dialog),
+        /// the appointment dialog edits the appointment and its bound row.
+        /// </summary>
         public void DisplayAppointmentDialog(Appointment appointment, bool isExisting = true)
         {
-            BeforeDisplayAppointmentDialog?.Invoke(this, new DisplayAppointmentDialogEventArgs(appointment, isExisting));
+            var e = new DisplayAppointmentDialogEventArgs(appointment, isExisting);
+            BeforeDisplayAppointmentDialog?.Invoke(this, e);
+            if (e.Cancel) return;
+            using (var dialog = new AppointmentDialog(this, appointment))
+                if (dialog.ShowDialog() != DialogResult.OK) return;
+            if (appointment.BindingListObject is DataRowView view) DataBindingsForAppointments.WriteRow(appointment, view.Row);
+            OnChanged();
         }
 
-        public void DisplayAppointmentDialog(DateTime start, DateTime end, bool allDay)
+        /// <summary>A new appointment: after the dialog it is added to the appointments.</summary>
+        public void DisplayAppointmentDialog(DateTime start, DateTime end, bool allDay) =>
+            DisplayNewAppointmentDialog(new Appointment(start, end) { AllDayEvent = allDay });
+
+        internal void DisplayNewAppointmentDialog(Appointment appointment)
         {
-            var appointment = new Appointment(start, end) { AllDayEvent = allDay };
             var e = new DisplayAppointmentDialogEventArgs(appointment, false);
             BeforeDisplayAppointmentDialog?.Invoke(this, e);
-            if (!e.Cancel) Appointments.Add(appointment);
+            if (e.Cancel) return;
+            using (var dialog = new AppointmentDialog(this, appointment))
+                if (dialog.ShowDialog() == DialogResult.OK) Appointments.Add(appointment);
+        }
+
+        /// <summary>Makes the date the active and only selected day.</summary>
+        internal void Activate(DateTime date)
+        {
+            SelectedDays.Clear();
+            SelectedDays.Add(date.Date);
+            ActiveDate = date.Date;
+            OnChanged();
         }
 
         internal void OnChanged() => Changed?.Invoke();
@@ -357,7 +391,11 @@ namespace Infragistics.Win.UltraWinSchedule
             {
                 (DateTime from, DateTime to) = Range(info.ActiveDay.Date);
                 foreach (Appointment a in info.Appointments.Where(a => a.EndDateTime >= from && a.StartDateTime < to).OrderBy(a => a.StartDateTime))
-                    Items.Add(new ListViewItem(new[] { a.StartDateTime.ToString("g"), a.EndDateTime.ToString("g"), a.Subject ?? "", a.OwnerKey ?? "" }) { Tag = a });
+                {
+                    Owner owner = info.Owners.FirstOrDefault(o => o.Key == a.OwnerKey);
+                    if (owner != null && !owner.Visible) continue;
+                    Items.Add(new ListViewItem(new[] { a.StartDateTime.ToString("g"), a.EndDateTime.ToString("g"), a.Subject ?? "", owner?.Name ?? a.OwnerKey ?? "" }) { Tag = a });
+                }
             }
             EndUpdate();
         }
@@ -374,6 +412,18 @@ namespace Infragistics.Win.UltraWinSchedule
             if (info != null && SelectedItems.Count > 0) info.DisplayAppointmentDialog((Appointment)SelectedItems[0].Tag);
         }
 
+        /// <summary>
+        /// A double click on free space creates an appointment on the active day (08:00 to 09:00),
+        /// for the first visible owner, as a double click into a free time slot does.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (info == null || e.Clicks != 2 || GetItemAt(e.X, e.Y) != null) return;
+            DateTime start = info.ActiveDay.Date.AddHours(8);
+            info.DisplayNewAppointmentDialog(new Appointment(start, start.AddHours(1)) { OwnerKey = info.Owners.FirstOrDefault(o => o.Visible)?.Key });
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -385,7 +435,9 @@ namespace Infragistics.Win.UltraWinSchedule
         public DayViewGroupingStyle GroupingStyle { get; set; }
         public DefaultableBoolean ShowClickToAddIndicator { get; set; }
         public DefaultableBoolean ShowOwnerHeader { get; set; }
-        protected override (DateTime, DateTime) Range(DateTime day) => (day, day.AddDays(1));
+        /// <summary>The selected days (the work week, for example), else the active day.</summary>
+        protected override (DateTime, DateTime) Range(DateTime day) =>
+            CalendarInfo.SelectedDays.Count > 0 ? (CalendarInfo.SelectedDays.Min(), CalendarInfo.SelectedDays.Max().AddDays(1)) : (day, day.AddDays(1));
     }
 
     public class UltraWeekView : UltraScheduleControlBase
@@ -406,11 +458,27 @@ namespace Infragistics.Win.UltraWinSchedule
         }
     }
 
-    public class UltraMonthViewMulti : UltraMonthViewSingle
+    /// <summary>A month calendar (one month, as the narrow panels hold it); the day picked in it becomes the calendar's active day.</summary>
+    public class UltraMonthViewMulti : MonthCalendar, ISupportInitialize
     {
+        private UltraCalendarInfo info;
+
+        public UltraMonthViewMulti() { MaxSelectionCount = 1; }
+
+        public UltraCalendarLook CalendarLook { get; set; }
+        public UltraCalendarInfo CalendarInfo { get => info; set { info = value; if (info != null) SetDate(info.ActiveDay.Date); } }
         public Size MonthDimensions { get; set; }
         public MonthOrientation MonthOrientation { get; set; }
         public bool WeekNumbersVisible { get; set; }
+
+        protected override void OnDateSelected(DateRangeEventArgs e)
+        {
+            base.OnDateSelected(e);
+            info?.Activate(e.Start);
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     public class DateInterval { }
@@ -419,5 +487,75 @@ namespace Infragistics.Win.UltraWinSchedule
     {
         public List<DateInterval> AdditionalIntervals { get; } = new List<DateInterval>();
         protected override (DateTime, DateTime) Range(DateTime day) => (DateTime.MinValue, DateTime.MaxValue);
+    }
+}
+
+namespace Infragistics.Win.UltraWinSchedule
+{
+    /// <summary>
+    /// The appointment dialog of the calendar: subject, start, end, all day, owner and description.
+    /// OK writes the fields into the appointment.
+    /// </summary>
+    internal class AppointmentDialog : Form
+    {
+        private readonly Appointment appointment;
+        private readonly TextBox subject = new TextBox { Name = "subject" };
+        private readonly DateTimePicker start = new DateTimePicker { Name = "start", Format = DateTimePickerFormat.Custom, CustomFormat = "dd.MM.yyyy HH:mm" };
+        private readonly DateTimePicker end = new DateTimePicker { Name = "end", Format = DateTimePickerFormat.Custom, CustomFormat = "dd.MM.yyyy HH:mm" };
+        private readonly CheckBox allDay = new CheckBox { Name = "allDay", Text = "Ganztägig" };
+        private readonly ComboBox owner = new ComboBox { Name = "owner", DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name" };
+        private readonly TextBox description = new TextBox { Name = "description", Multiline = true, Height = 60 };
+
+        internal AppointmentDialog(UltraCalendarInfo info, Appointment appointment)
+        {
+            this.appointment = appointment;
+            Text = "Termin";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
+            int y = 12;
+            foreach ((string label, Control field) in new (string, Control)[] { ("Betreff:", subject), ("Beginn:", start), ("Ende:", end), ("", allDay), ("Besitzer:", owner), ("Beschreibung:", description) })
+            {
+                Controls.Add(new Label { Text = label, Location = new Point(12, y + 3), AutoSize = true });
+                field.Location = new Point(110, y);
+                field.Width = 260;
+                Controls.Add(field);
+                y += field.Height + 8;
+            }
+            var ok = new Button { Text = "OK", Location = new Point(190, y + 4), DialogResult = DialogResult.OK };
+            var cancel = new Button { Text = "Abbrechen", Location = new Point(290, y + 4), DialogResult = DialogResult.Cancel };
+            ok.Click += (s, e) => Save();
+            Controls.Add(ok);
+            Controls.Add(cancel);
+            AcceptButton = ok;
+            CancelButton = cancel;
+            ClientSize = new Size(390, y + 40);
+
+            subject.Text = appointment.Subject ?? "";
+            start.Value = appointment.StartDateTime;
+            end.Value = appointment.EndDateTime;
+            allDay.Checked = appointment.AllDayEvent;
+            description.Text = appointment.Description ?? "";
+            owner.Items.Add(info.Owners.UnassignedOwner);
+            foreach (Owner o in info.Owners) owner.Items.Add(o);
+            owner.SelectedItem = info.Owners.FirstOrDefault(o => o.Key == appointment.OwnerKey) ?? info.Owners.UnassignedOwner;
+        }
+
+        private void Save()
+        {
+            if (end.Value < start.Value)
+            {
+                MessageBox.Show("Das Ende liegt vor dem Beginn.");
+                DialogResult = DialogResult.None;
+                return;
+            }
+            appointment.Subject = subject.Text;
+            appointment.StartDateTime = start.Value;
+            appointment.EndDateTime = end.Value;
+            appointment.AllDayEvent = allDay.Checked;
+            appointment.Description = description.Text;
+            string key = ((Owner)owner.SelectedItem).Key;
+            appointment.OwnerKey = key.Length > 0 ? key : null;
+        }
     }
 }

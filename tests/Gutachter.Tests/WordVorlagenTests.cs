@@ -14,10 +14,10 @@ namespace Gutachter.Tests
     /// </summary>
     public class WordVorlagenTests
     {
-        static void Klick(object ziel, string name) => Privat(ziel, name, ziel, EventArgs.Empty);
+        internal static void Klick(object ziel, string name) => Privat(ziel, name, ziel, EventArgs.Empty);
 
         /// <summary>Answers the next message box that the program shows with the given button.</summary>
-        static void Antwort(DialogResult antwort)
+        internal static void Antwort(DialogResult antwort)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -31,7 +31,7 @@ namespace Gutachter.Tests
         }
 
         /// <summary>An installation with its templates, opened as the program starts it, with the expert's data.</summary>
-        static ProgrammUmgebung Umgebung()
+        internal static ProgrammUmgebung Umgebung()
         {
             var u = new ProgrammUmgebung().MitArbeitsordner();
             Assert.True(u.Init());
@@ -47,7 +47,7 @@ namespace Gutachter.Tests
         }
 
         /// <summary>A case of the given type with its folders, made the current case as the overview does.</summary>
-        static void Akte(string id, GutachtenTyp typ, string sache)
+        internal static void Akte(string id, GutachtenTyp typ, string sache)
         {
             new GutachterDBV60.GutachtenIDs { GutachtenID = id, Nummer = 7, Jahr = 2026, Aktenzeichen = "AZ " + id, Sache = sache, GutachtenTyp = (int)typ, Auftraggeber = "Eva Klein" }.Save();
             DirectoryHelp.CreateDokumentenAblage(id);
@@ -60,14 +60,14 @@ namespace Gutachter.Tests
                 Strasse = "Lindenstraße 2", Plz = "50667", Stadt = "Köln", Anrede = "Sehr geehrte Frau Klein" }.Save();
         }
 
-        static void PrivatAkte(string id)
+        internal static void PrivatAkte(string id)
         {
             Akte(id, GutachtenTyp.PrivatSchriftlich, "Riss in der Fassade");
             new GutachterDBV60.GutachtenPrivatDaten { GutachtenID = id, Sache = "Riss in der Fassade", Kundenzeichen = "K-12", GutachtenAuftragDatum = "01.03.2026",
                 BesichtigungsObjekt = "Fassade Nordseite", Stundensatz = "95", Kosten = "1000", ZweckDesGutachtens = "Beweissicherung", Fertigstellung = "30.04.2026" }.Save();
         }
 
-        static void GerichtsAkte(string id)
+        internal static void GerichtsAkte(string id)
         {
             Akte(id, GutachtenTyp.Gerichtlich, "Meier ./. Schulz");
             new GutachterDBV60.GutachtenGerichtsDaten { GutachtenID = id, GerichtTyp = "Landgericht", GerichtOrt = "Bonn", Aktenzeichen = "3 O 12/26", Sache = "Meier ./. Schulz",
@@ -77,10 +77,10 @@ namespace Gutachter.Tests
                 KurzBezeichnungGericht = "LG Bonn" }.Save();
         }
 
-        static string Dokument(string name) => (DokumentenAblagePathUtility.GetDokumentenAblagePath() + name).Replace('\\', '/');
+        internal static string Dokument(string name) => (DokumentenAblagePathUtility.GetDokumentenAblagePath() + name).Replace('\\', '/');
 
         /// <summary>All text of the document: body, headers and footers; paragraphs and line breaks as newlines.</summary>
-        static string Text(string datei)
+        internal static string Text(string datei)
         {
             Assert.True(File.Exists(datei), datei);
             using (var d = WordprocessingDocument.Open(datei, false))
@@ -94,7 +94,7 @@ namespace Gutachter.Tests
             }
         }
 
-        static void OhnePlatzhalter(string text)
+        internal static void OhnePlatzhalter(string text)
         {
             Assert.DoesNotMatch(@"\$\w", text);
             Assert.DoesNotContain("????", text);

@@ -82,7 +82,7 @@ namespace Gutachter
 			appointmentsDataBinding.AllDayEventMember   = "AllDayEvent";
 			appointmentsDataBinding.OwnerKeyMember      = "OwnerKey";
             appointmentsDataBinding.SetDataBinding(this.DatabaseSupport.DataSet,
-                "Appointments");
+                WinScheduleDatabaseSupportBase.APPOINTMENTS_TABLE_NAME);
 
             // To ensure that any data binding cues are displayed, associate the            
             // data binding with this form.      
@@ -104,6 +104,8 @@ namespace Gutachter
 		public override void ControlAusblenden()
 		{
 			Console.WriteLine( "TerminPlaner Ausblenden::ControlAusblenden");
+			DatabaseSupport.UpdateOwnersTable();
+			DatabaseSupport.UpdateAppointmentsTable();
 		}
 
 		private void ShowScheduleControl(UltraScheduleControlBase scheduleControl)

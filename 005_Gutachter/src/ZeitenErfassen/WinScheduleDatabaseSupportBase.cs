@@ -241,8 +241,9 @@ namespace ZeitenErfassen
         public int LastInsertAppointmentID { get; set; }
 
         /// <summary>
-        /// Only the changed rows are sent to the database. They are merged back so fetched IDs
-        /// reach the table, and AcceptChanges then clears the row states.
+        /// Only the changed rows are sent to the database. The table itself is updated, so the
+        /// identity fetched in Adapter_RowUpdated reaches the bound row (a merged copy would add the
+        /// inserted rows a second time), and AcceptChanges then clears the row states.
         /// </summary>
         public void UpdateAppointmentsTable()
         {
@@ -263,8 +264,7 @@ namespace ZeitenErfassen
                 if (activity != null)
                 {
                     // Perform the update
-                    DataAdapterForAppointments.Update(activity);
-                    dt.Merge(activity);
+                    DataAdapterForAppointments.Update(dt);
                     dt.AcceptChanges();
                     
 
