@@ -24,3 +24,20 @@ INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerw
 -- Die Arten eines Gutachtendokuments (die erste ohne Zusatz im Dateinamen).
 INSERT INTO GutachtenTypen (Number, Art) VALUES (1, 'Hauptgutachten');
 INSERT INTO GutachtenTypen (Number, Art) VALUES (2, 'Ergaenzung');
+-- Zeiterfassung: die Tätigkeiten mit ihren Rechnungsgruppen nach JVEG, die Auswertung zeigt die
+-- Zeiten der gewählten Akte (2144 = 2), und die Kosten gehen in den Kostenstand der Akte (2167 = 1).
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (1, 1, 'Aktenstudium', 'Aktenstudium und Vorbereitung');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (2, 2, 'Ladung Ortstermin', 'Ladung zum Ortstermin');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (3, 3, 'Durchführung Ortstermin', 'Ortstermin mit Fahrzeit');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (4, 4, 'Gutachten erstellen', 'Ausarbeitung des Gutachtens');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (5, 5, 'Sonstiges', 'Sonstiges');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (1, 'Aktenstudium', 'Aktenstudium');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (2, 'Ladung zum Ortstermin', 'Ladung Ortstermin');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (3, 'Ortstermin', 'Durchführung Ortstermin');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (4, 'Fahrzeit', 'Durchführung Ortstermin');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (5, 'Gutachten schreiben', 'Gutachten erstellen');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (6, 'Telefonat', 'Sonstiges');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2144, 2144, '2', 'Zeiten auswerten: 1 alle Einträge, 2 die der gewählten Akte');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2167, 2167, '1', 'Kostenkontrolle: Zeiten und Auslagen in den Kostenstand der Akte');
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'LeistungsNachweis', 'Briefkopf', 0);
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'LeistungsNachweisStartUndEndeZeit', 'Briefkopf', 0);

@@ -55,6 +55,7 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
 
     public class AfterRowFilterChangedEventArgs : EventArgs { }
+    public delegate void AfterRowFilterChangedEventHandler(object sender, AfterRowFilterChangedEventArgs e);
 
     /// <summary>Settings of all bands: which ones change the grid's behaviour is said in UltraGrid.ApplyLayout.</summary>
     public class UltraGridOverride
@@ -390,6 +391,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event InitializeLayoutEventHandler InitializeLayout;
         public event InitializeRowEventHandler InitializeRow;
         public event DoubleClickRowEventHandler DoubleClickRow;
+        public event AfterRowFilterChangedEventHandler AfterRowFilterChanged;
 
         private void Bind()
         {
@@ -494,6 +496,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
             }
             view.RowFilter = string.Join(" AND ", parts);
+            AfterRowFilterChanged?.Invoke(this, new AfterRowFilterChangedEventArgs());
         }
 
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e) { base.OnColumnWidthChanged(e); PlaceFilterBoxes(); }
@@ -516,7 +519,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 namespace Infragistics.Win.UltraWinGrid.ExcelExport
 {
-    /// <summary>Writes the grid's visible columns and rows to an .xlsx file through ClosedXML.</summary>
+    /// <summary>Writes the grid's visible columns and rows to an Excel workbook (.xlsx format) through ClosedXML.</summary>
     public class UltraGridExcelExporter : Component
     {
         public UltraGridExcelExporter(IContainer container) { container?.Add(this); }
@@ -536,7 +539,9 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                         sheet.Cell(rowNr, i + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(row.Cells[columns[i].Index].Value is DBNull ? null : row.Cells[columns[i].Index].Value);
                     rowNr++;
                 }
-                book.SaveAs(fileName);
+                // The workbook goes into the file under the name asked for, also an .xls name
+                // (ClosedXML names only .xlsx files; the spreadsheet programs read it by its content).
+                using (var file = System.IO.File.Create(fileName)) book.SaveAs(file);
             }
         }
     }

@@ -1,6 +1,6 @@
 // Stands in for Infragistics.Win.UltraWinSchedule: the calendar info holds appointments and owners
 // (bound to DataSet tables), the day, week, month and timeline views list the appointments, the
-// multi-month view is a month calendar that picks the active day, and a plain appointment dialog
+// multi-month view is a date picker that picks the active day, and a plain appointment dialog
 // edits an appointment when no handler of BeforeDisplayAppointmentDialog shows its own.
 using System;
 using System.Collections;
@@ -412,6 +412,14 @@ namespace Infragistics.Win.UltraWinSchedule
             if (info != null && SelectedItems.Count > 0) info.DisplayAppointmentDialog((Appointment)SelectedItems[0].Tag);
         }
 
+        /// <summary>The Delete key removes the selected appointments.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (info == null || e.KeyCode != Keys.Delete) return;
+            foreach (ListViewItem item in SelectedItems.Cast<ListViewItem>().ToList()) info.Appointments.Remove((Appointment)item.Tag);
+        }
+
         /// <summary>
         /// A double click on free space creates an appointment on the active day (08:00 to 09:00),
         /// for the first visible owner, as a double click into a free time slot does.
@@ -458,23 +466,26 @@ namespace Infragistics.Win.UltraWinSchedule
         }
     }
 
-    /// <summary>A month calendar (one month, as the narrow panels hold it); the day picked in it becomes the calendar's active day.</summary>
-    public class UltraMonthViewMulti : MonthCalendar, ISupportInitialize
+    /// <summary>
+    /// The date picker of the calendar (a date field with its drop-down; Mono's MonthCalendar draws no
+    /// days): the date picked becomes the calendar's active day.
+    /// </summary>
+    public class UltraMonthViewMulti : DateTimePicker, ISupportInitialize
     {
         private UltraCalendarInfo info;
 
-        public UltraMonthViewMulti() { MaxSelectionCount = 1; }
+        public UltraMonthViewMulti() { Format = DateTimePickerFormat.Short; }
 
         public UltraCalendarLook CalendarLook { get; set; }
-        public UltraCalendarInfo CalendarInfo { get => info; set { info = value; if (info != null) SetDate(info.ActiveDay.Date); } }
+        public UltraCalendarInfo CalendarInfo { get => info; set { info = value; if (info != null) Value = info.ActiveDay.Date; } }
         public Size MonthDimensions { get; set; }
         public MonthOrientation MonthOrientation { get; set; }
         public bool WeekNumbersVisible { get; set; }
 
-        protected override void OnDateSelected(DateRangeEventArgs e)
+        protected override void OnValueChanged(EventArgs e)
         {
-            base.OnDateSelected(e);
-            info?.Activate(e.Start);
+            base.OnValueChanged(e);
+            info?.Activate(Value);
         }
 
         void ISupportInitialize.BeginInit() { }

@@ -1,8 +1,11 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
 using Infragistics.Win.UltraWinSchedule;
 using Xunit;
+using ZeitenErfassen;
 using static Gutachter.Tests.ProgrammStartTests;
 using static Gutachter.Tests.WordVorlagenTests;
 
@@ -31,6 +34,64 @@ namespace Gutachter.Tests
             foreach (ListViewItem item in ansicht.Items) item.Selected = ((Appointment)item.Tag).Subject == betreff;
         }
 
+        /// <summary>Fills the next dialog of type T that the program shows, as the user would.</summary>
+        static void Dialog<T>(Action<T> ausfuellen) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                ausfuellen(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>The work area shown in a window, as the main window shows it.</summary>
+        static T Bereich<T>(T bereich) where T : UserControlBase
+        {
+            var form = new Form { Width = 1100, Height = 700 };
+            bereich.Dock = DockStyle.Fill;
+            form.Controls.Add(bereich);
+            form.Show();
+            bereich.ControlEinblenden();
+            return bereich;
+        }
+
+        /// <summary>A new time entry of the employee M1 in the time recording's calendar, through its entry dialog.</summary>
+        static void Zeit(Zeiterfassung erfassung, DateTime von, DateTime bis, string taetigkeit, Action<DlgZeitEingabe> fehler = null)
+        {
+            Dialog<DlgZeitEingabe>(d =>
+            {
+                Feld<DateTimePicker>(d, "dtDatum").Value = von.Date;
+                Feld<DateTimePicker>(d, "dtVon").Value = von;
+                Feld<DateTimePicker>(d, "dtBis").Value = bis;
+                Feld<ComboBox>(d, "cbTaetigkeit").Text = taetigkeit;
+                if (fehler != null) { fehler(d); d.Close(); }
+                else Klick(d, "btOK_Click");
+            });
+            Feld<UltraCalendarInfo>(erfassung, "ultraCalendarInfo1").DisplayAppointmentDialog(new Appointment(von, von) { OwnerKey = "M1" }, false);
+        }
+
+        static XPCollection<GutachterDBV60.ZeitenAppointments> Zeiten(string id) =>
+            new XPCollection<GutachterDBV60.ZeitenAppointments>(new Session { ConnectionString = Session.DefaultSession.ConnectionString }, new BinaryOperator("GutachtenID", id));
+
+        /// <summary>A stored time entry of a case.</summary>
+        static void Eintrag(string id, DateTime von, double stunden, string taetigkeit, string status = "Abrechnen", string mitarbeiter = "Erika Muster", string kommentar = "")
+        {
+            new GutachterDBV60.ZeitenAppointments { GutachtenID = id, StartDateTime = von, EndDateTime = von.AddHours(stunden), Subject = id + ": " + taetigkeit, Datum = von,
+                Von = von, Bis = von.AddHours(stunden), TotalStunden = stunden, Taetigkeit = taetigkeit, Kommentar = kommentar, Stundensatz = 95, Gesamtkosten = stunden * 95,
+                Status = status, Mitarbeiter = mitarbeiter }.Save();
+        }
+
+        /// <summary>Selects the grid's rows whose cell has the given value, as clicks on the rows do.</summary>
+        static void Zeilen(DataGridView raster, string spalte, params string[] werte)
+        {
+            raster.ClearSelection();
+            foreach (DataGridViewRow zeile in raster.Rows) zeile.Selected = werte.Contains(zeile.Cells[spalte].Value.ToString());
+        }
+
         [Fact]
         public void CalendarAppointmentIsStoredWithItsOwnerAndDeleted()
         {
@@ -39,6 +100,8 @@ namespace Gutachter.Tests
             using (var u = Umgebung())
             {
                 Sql(u, "INSERT INTO Owners (OwnerKey, Name, Visible) VALUES ('EM', 'Erika Muster', 1)");
+                // the main window makes the calendar at the start, before the time recording names its owners' table
+                WinScheduleDatabaseSupportBase.OWNERS_TABLE_NAME = "Owners";
                 using (var form1 = new Form1())
                 {
                     var planer = new TerminPlaner(form1);
@@ -95,6 +158,213 @@ namespace Gutachter.Tests
                 var outlook = Enumerable.Range(1, kalender.Count).Select(i => (NetOffice.OutlookApi.AppointmentItem)kalender[i]).Where(t => t.Subject.StartsWith("26-020:->")).Single();
                 Assert.Equal(new DateTime(2026, 6, 8, 14, 0, 0), outlook.Start);
                 Assert.Contains("Ort\t\t   : Fassade Nordseite", outlook.Body);
+            }
+        }
+
+        [Fact]
+        public void WorkingTimeOfTheCaseGoesIntoItsCostTotal()
+        {
+            // M51: time entries of a case, with the case's hourly rate; leaving the time recording
+            // writes the sum of their costs into the case's cost total.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                PrivatAkte("26-021");
+                var bereich = Bereich(new ZeiterfassungContainer(form1));
+                var erfassung = Feld<Zeiterfassung>(bereich, "zeiterfassung1");
+                Zeit(erfassung, new DateTime(2026, 3, 2, 9, 0, 0), new DateTime(2026, 3, 2, 11, 0, 0), "Aktenstudium");
+                Zeit(erfassung, new DateTime(2026, 3, 3, 14, 0, 0), new DateTime(2026, 3, 3, 15, 30, 0), "Ortstermin");
+                bereich.ControlAusblenden();
+
+                var zeit = Zeiten("26-021").Single(z => z.Taetigkeit == "Ortstermin");
+                Assert.Equal(1.5, zeit.TotalStunden);
+                Assert.Equal(95, zeit.Stundensatz);
+                Assert.Equal("Mitarbeiter 1", zeit.Mitarbeiter);
+                Assert.Equal("Abrechnen", zeit.Status);
+                Assert.Equal((332.5).ToString("F"), Session.DefaultSession.FindObject<GutachterDBV60.GutachtenIDs>(new BinaryOperator("GutachtenID", "26-021")).KostenStand);
+            }
+        }
+
+        [Fact]
+        public void TimeEntryNeedsAnEndAfterItsStartAnActivityAndACase()
+        {
+            // M51, the checks of the entry dialog: each refuses the entry with a message.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                PrivatAkte("26-022");
+                var erfassung = Feld<Zeiterfassung>(Bereich(new ZeiterfassungContainer(form1)), "zeiterfassung1");
+                var tag = new DateTime(2026, 3, 2);
+                Zeit(erfassung, tag.AddHours(11), tag.AddHours(9), "Aktenstudium", d => { Antwort(DialogResult.OK); Klick(d, "btOK_Click"); });
+                Zeit(erfassung, tag.AddHours(9), tag.AddHours(11), "", d => { Antwort(DialogResult.OK); Klick(d, "btOK_Click"); });
+                GlobalData.GutachtenID = "";
+                Zeit(erfassung, tag.AddHours(9), tag.AddHours(11), "Aktenstudium", d => { Antwort(DialogResult.OK); Klick(d, "btOK_Click"); });
+
+                Assert.Empty(Feld<UltraCalendarInfo>(erfassung, "ultraCalendarInfo1").Appointments);
+                Assert.Empty(Zeiten("26-022"));
+            }
+        }
+
+        [Fact]
+        public void ProofOfHoursListsTheEntriesToBillWithTheirGroups()
+        {
+            // M52: the proof of hours of the case in Word: the entries to bill with date, activity
+            // and hours, and the hours per invoice group; billed entries are left out.
+            using (var u = Umgebung())
+            {
+                GerichtsAkte("26-023");
+                Eintrag("26-023", new DateTime(2026, 3, 2, 9, 0, 0), 2, "Aktenstudium", kommentar: "Band I");
+                Eintrag("26-023", new DateTime(2026, 3, 4, 10, 0, 0), 1.5, "Ortstermin");
+                Eintrag("26-023", new DateTime(2026, 3, 5, 10, 0, 0), 0.5, "Fahrzeit");
+                Eintrag("26-023", new DateTime(2026, 2, 1, 10, 0, 0), 3, "Gutachten schreiben", "Abgerechnet");
+                var auswerten = Bereich(new ZeitenAuswerten());
+                Assert.Equal("LeistungsNachweis.docx", Feld<Label>(auswerten, "lbDateiname").Text);
+                Assert.Equal(4.0.ToString("F"), Feld<Label>(auswerten, "lbAbrechenbareStunden").Text);
+
+                // Mono cannot hand the document to Word by its type, which the program reports.
+                Antwort(DialogResult.OK);
+                Klick(auswerten, "ubSpeichern_Click");
+
+                string text = Text(Dokument("LeistungsNachweis.docx"));
+                Assert.Contains("Landgericht Bonn", text);
+                Assert.Contains("Gutachten Nr. 26-023, Aktenzeichen: 3 O 12/26", text);
+                Assert.Contains(new DateTime(2026, 3, 2).ToShortDateString() + "\nAktenstudium\nBand I\n" + 2.0.ToString("F"), text);
+                Assert.DoesNotContain("Gutachten schreiben", text);
+                Assert.Contains("Aktenstudium\n" + 2.0.ToString("n2") + "\nDurchführung Ortstermin\n" + 2.0.ToString("n2"), text);
+                Assert.Contains("Gesamtstunden\n" + 4.0.ToString("n2"), text);
+                OhnePlatzhalter(text);
+            }
+        }
+
+        [Fact]
+        public void EvaluationFiltersByPeriodEmployeeAndCase()
+        {
+            // M52: the list of times by period and employee, of the case or of all cases (filter
+            // setting), and by the filter row; the totals follow the rows shown.
+            using (var u = Umgebung())
+            {
+                Sql(u, "UPDATE Owners1 SET Name = 'Erika Muster'; INSERT INTO Owners1 (OwnerKey, Name, Visible) VALUES ('M2', 'Max Berg', 1)");
+                PrivatAkte("26-024");
+                Eintrag("26-024", new DateTime(2026, 3, 2, 9, 0, 0), 2, "Aktenstudium");
+                Eintrag("26-024", new DateTime(2026, 4, 10, 9, 0, 0), 1, "Ortstermin", mitarbeiter: "Max Berg");
+                Eintrag("26-025", new DateTime(2026, 3, 3, 9, 0, 0), 4, "Aktenstudium");
+                var auswerten = Bereich(new ZeitenAuswerten());
+                var raster = Feld<DataGridView>(auswerten, "ultraGrid1");
+                string[] Taetigkeiten() => raster.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["Tätigkeit"].Value + " " + r.Cells["GutachtenNr"].Value).ToArray();
+                Assert.Equal(new[] { "Ortstermin 26-024", "Aktenstudium 26-024" }, Taetigkeiten());
+
+                Feld<DateTimePicker>(auswerten, "dtEndTime").Value = new DateTime(2026, 3, 31);
+                Assert.Equal(new[] { "Aktenstudium 26-024" }, Taetigkeiten());
+                Feld<DateTimePicker>(auswerten, "dtEndTime").Value = new DateTime(2026, 12, 31);
+                Feld<ComboBox>(auswerten, "cbMitarbeiter").SelectedItem = "Max Berg";
+                Assert.Equal(new[] { "Ortstermin 26-024" }, Taetigkeiten());
+                Feld<ComboBox>(auswerten, "cbMitarbeiter").SelectedItem = "Alle";
+
+                Dialog<DlgFilterEinstellung>(d => { Feld<RadioButton>(d, "rbAlle").Checked = true; Klick(d, "btOK_Click"); d.Close(); });
+                Klick(auswerten, "ubFilterEinstellen_Click");
+                Assert.Equal(3, Taetigkeiten().Length);
+                Assert.Equal(7.0.ToString("F"), Feld<Label>(auswerten, "lbGesamtStunden").Text);
+
+                raster.Controls.OfType<TextBox>().Single(t => (string)t.Tag == "Tätigkeit").Text = "Akten";
+                Assert.Equal(new[] { "Aktenstudium 26-025", "Aktenstudium 26-024" }, Taetigkeiten());
+                Assert.Equal(6.0.ToString("F"), Feld<Label>(auswerten, "lbGesamtStunden").Text);
+            }
+        }
+
+        [Fact]
+        public void SelectedEntriesAreMarkedBilledWithTheInvoiceNumberAndBack()
+        {
+            // M52: the selected entries become billed under the invoice number asked for; cancelling
+            // that question changes nothing; an entry can be set back to be billed.
+            using (var u = Umgebung())
+            {
+                PrivatAkte("26-026");
+                Eintrag("26-026", new DateTime(2026, 3, 2, 9, 0, 0), 2, "Aktenstudium");
+                Eintrag("26-026", new DateTime(2026, 3, 3, 9, 0, 0), 1, "Telefonat");
+                Eintrag("26-026", new DateTime(2026, 3, 4, 9, 0, 0), 1.5, "Ortstermin");
+                var auswerten = Bereich(new ZeitenAuswerten());
+                var raster = Feld<DataGridView>(auswerten, "ultraGrid1");
+                string Stand(string taetigkeit) { var z = Zeiten("26-026").Single(e => e.Taetigkeit == taetigkeit); return z.Status + " " + z.RechnungsNummer; }
+
+                Zeilen(raster, "Tätigkeit", "Aktenstudium", "Telefonat");
+                Dialog<DlgRgNr>(d => { Feld<TextBox>(d, "tbRechnungsNr").Text = "RE001"; d.DialogResult = DialogResult.OK; });
+                Klick(auswerten, "menuItem4_Click");
+                Assert.Equal("Abgerechnet RE001", Stand("Telefonat"));
+                Assert.Equal("Abgerechnet RE001", Stand("Aktenstudium"));
+                Assert.Equal("Abrechnen ", Stand("Ortstermin"));
+                Assert.Equal(1.5.ToString("F"), Feld<Label>(auswerten, "lbAbrechenbareStunden").Text);
+
+                Zeilen(raster, "Tätigkeit", "Ortstermin");
+                Dialog<DlgRgNr>(d => d.DialogResult = DialogResult.Abort);
+                Klick(auswerten, "menuItem4_Click");
+                Assert.Equal("Abrechnen ", Stand("Ortstermin"));
+
+                Zeilen(raster, "Tätigkeit", "Telefonat");
+                Klick(auswerten, "menuItem7_Click");
+                Assert.Equal("Abrechnen ", Stand("Telefonat"));
+            }
+        }
+
+        [Fact]
+        public void HourlyRateChangesOnTheSelectedEntryOrOnAllEntriesOfItsRate()
+        {
+            // M52: the new rate goes into the selected entry, or into all entries of the case with
+            // the selected entry's rate; the costs and the case's cost total follow.
+            using (var u = Umgebung())
+            {
+                PrivatAkte("26-027");
+                Eintrag("26-027", new DateTime(2026, 3, 2, 9, 0, 0), 2, "Aktenstudium");
+                Eintrag("26-027", new DateTime(2026, 3, 3, 9, 0, 0), 1, "Telefonat");
+                Eintrag("26-027", new DateTime(2026, 3, 4, 9, 0, 0), 1, "Fahrzeit");
+                var auswerten = Bereich(new ZeitenAuswerten());
+                var raster = Feld<DataGridView>(auswerten, "ultraGrid1");
+                double Satz(string taetigkeit) => Zeiten("26-027").Single(e => e.Taetigkeit == taetigkeit).Stundensatz;
+
+                Zeilen(raster, "Tätigkeit", "Telefonat");
+                Dialog<DlgZeitenStundensatzAendernMultiRecord>(d =>
+                {
+                    Assert.Equal("95", Feld<TextBox>(d, "tbAktStundensatz").Text);
+                    Feld<TextBox>(d, "tbNeuerStundensatz").Text = "120";
+                    Klick(d, "btAendernInSelektierterPosition_Click");
+                });
+                Klick(auswerten, "stundenSaetzeAendern_Click");
+                Assert.Equal(120, Zeiten("26-027").Single(e => e.Taetigkeit == "Telefonat").Gesamtkosten);
+                Assert.Equal(95, Satz("Aktenstudium"));
+                Assert.Equal((2 * 95 + 120 + 95.0).ToString("F"), Session.DefaultSession.FindObject<GutachterDBV60.GutachtenIDs>(new BinaryOperator("GutachtenID", "26-027")).KostenStand);
+
+                Zeilen(raster, "Tätigkeit", "Fahrzeit");
+                Dialog<DlgZeitenStundensatzAendernMultiRecord>(d => { Feld<TextBox>(d, "tbNeuerStundensatz").Text = "100"; Klick(d, "btAendernAlle_Click"); });
+                Klick(auswerten, "stundenSaetzeAendern_Click");
+                Assert.Equal(new[] { 100.0, 120, 100 }, new[] { "Aktenstudium", "Telefonat", "Fahrzeit" }.Select(Satz));
+                Assert.Equal(200, Zeiten("26-027").Single(e => e.Taetigkeit == "Aktenstudium").Gesamtkosten);
+            }
+        }
+
+        [Fact]
+        public void ServiceRecordsAreTakenOverIntoTheTimeCalendar()
+        {
+            // M53: the service records become entries of the time calendar with the case's hourly
+            // rate and the terminal's first employee; billed records stay billed.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                GerichtsAkte("26-028");
+                new GutachterDBV60.LeistungsNachweisDaten { GutachtenID = "26-028", Datum = new DateTime(2026, 3, 2), Von = "09:00", Bis = "11:30", Leistung = "Aktenstudium", Kommentar = "Band II" }.Save();
+                new GutachterDBV60.LeistungsNachweisDaten { GutachtenID = "26-028", Datum = new DateTime(2026, 3, 9), Von = "14:00", Bis = "15:00", Leistung = "Ortstermin", Abgerechnet = true, RechnungsNummer = "RE007" }.Save();
+                var erfassung = Feld<Zeiterfassung>(Bereich(new ZeiterfassungContainer(form1)), "zeiterfassung1");
+
+                Antwort(DialogResult.OK);
+                Klick(erfassung, "LeistungsnachweiseUebernehmen_Click");
+
+                Assert.Equal(2, Feld<UltraCalendarInfo>(erfassung, "ultraCalendarInfo1").Appointments.Count);
+                var zeit = Zeiten("26-028").Single(z => z.Taetigkeit == "Aktenstudium");
+                Assert.Equal(new DateTime(2026, 3, 2, 11, 30, 0), zeit.EndDateTime);
+                Assert.Equal(2.5, zeit.TotalStunden);
+                Assert.Equal(262.5, zeit.Gesamtkosten);
+                Assert.Equal("Band II", zeit.Kommentar);
+                Assert.Equal("Mitarbeiter 1", zeit.Mitarbeiter);
+                Assert.Equal("Abrechnen", zeit.Status);
+                Assert.Equal("Abgerechnet", Zeiten("26-028").Single(z => z.Taetigkeit == "Ortstermin").Status);
             }
         }
     }

@@ -29,6 +29,7 @@ namespace Gutachter
             GutID = GutachtenID;
             AppID = appID;
             StundenSatz = stundensatz;
+            tbAktStundensatz.Text = stundensatz.ToString();
         }
 
         #endregion

@@ -10,9 +10,9 @@ namespace ZeitenErfassen
 {
 	/// <summary>
 	/// Eingabe und Änderung eines Zeiteintrags (Tag, von, bis, Tätigkeit,
-	/// Kommentar, Stundensatz, Status) für das aktuelle Gutachten. Ein neuer Eintrag wird in den
-	/// Kalender aufgenommen; die Felder gehen in die gebundene Zeile der Tabelle ZeitenAppointments und
-	/// werden über den DatabaseSupport gespeichert.
+	/// Kommentar, Stundensatz, Status). Ein neuer Eintrag gehört zum aktuellen Gutachten und wird in
+	/// den Kalender aufgenommen; ein vorhandener behält sein Gutachten. Die Felder gehen in die
+	/// gebundene Zeile der Tabelle ZeitenAppointments und werden über den DatabaseSupport gespeichert.
 	/// </summary>
 	public class DlgZeitEingabe : Form
 	{
@@ -109,7 +109,7 @@ namespace ZeitenErfassen
 
 		/// <summary>
 		/// Tätigkeiten aus den Stammdaten; Werte aus der gebundenen Zeile, bei einem neuen Eintrag der
-		/// Stundensatz der Privatakte.
+		/// Stundensatz des Gutachtens (wie beim Übernehmen der Leistungsnachweise).
 		/// </summary>
 		private void LadeWerte()
 		{
@@ -132,10 +132,9 @@ namespace ZeitenErfassen
 					tbStundensatz.Text = row["Stundensatz"].ToString();
 					if (row["Status"].ToString().Length > 0) cbStatus.Text = row["Status"].ToString();
 				}
-				else
+				else if (GutachtenID().Length > 0)
 				{
-					GutachtenPrivatDaten privat = Session.DefaultSession.FindObject<GutachtenPrivatDaten>(new BinaryOperator("GutachtenID", Gutachter.GlobalData.GutachtenID));
-					if (privat != null) tbStundensatz.Text = privat.Stundensatz;
+					tbStundensatz.Text = ZeitenImportieren.LoadRGDaten(GutachtenID()).ToString();
 				}
 			}
 			catch (Exception ex)
@@ -152,6 +151,17 @@ namespace ZeitenErfassen
 			return view == null ? null : view.Row;
 		}
 
+		/// <summary>
+		/// Das Gutachten der gebundenen Zeile, sonst das aktuelle.
+		/// </summary>
+		private string GutachtenID()
+		{
+			DataRow row = Zeile();
+			if (row != null && row.Table.Columns.Contains("GutachtenID") && row["GutachtenID"].ToString().Length > 0)
+				return row["GutachtenID"].ToString();
+			return Gutachter.GlobalData.GutachtenID;
+		}
+
 		private void btOK_Click(object sender, EventArgs e)
 		{
 			DateTime von = dtDatum.Value.Date + dtVon.Value.TimeOfDay;
@@ -166,13 +176,19 @@ namespace ZeitenErfassen
 				MessageBox.Show("Bitte eine Tätigkeit auswählen");
 				return;
 			}
+			string strGutachtenID = GutachtenID();
+			if (strGutachtenID.Length == 0)
+			{
+				MessageBox.Show("Bitte eine Akte auswählen");
+				return;
+			}
 			double stundensatz = 0;
 			double.TryParse(tbStundensatz.Text, out stundensatz);
 			double stunden = (bis - von).TotalHours;
 
 			m_Appointment.StartDateTime = von;
 			m_Appointment.EndDateTime = bis;
-			m_Appointment.Subject = string.Format("{0}: {1}", Gutachter.GlobalData.GutachtenID, cbTaetigkeit.Text);
+			m_Appointment.Subject = string.Format("{0}: {1}", strGutachtenID, cbTaetigkeit.Text);
 			if (!m_bVorhanden)
 				m_CalendarInfo.Appointments.Add(m_Appointment);
 
@@ -182,7 +198,7 @@ namespace ZeitenErfassen
 				Setze(row, "StartDateTime", von);
 				Setze(row, "EndDateTime", bis);
 				Setze(row, "Subject", m_Appointment.Subject);
-				Setze(row, "GutachtenID", Gutachter.GlobalData.GutachtenID);
+				Setze(row, "GutachtenID", strGutachtenID);
 				Setze(row, "Datum", von);
 				Setze(row, "Von", von);
 				Setze(row, "Bis", bis);

@@ -1580,6 +1580,7 @@ namespace ZeitenErfassen
             this.ultraGrid1.TabIndex = 1;
             this.ultraGrid1.Text = "ultraGrid1";
             this.ultraGrid1.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.ultraGrid1_InitializeRow);
+            this.ultraGrid1.AfterRowFilterChanged += new Infragistics.Win.UltraWinGrid.AfterRowFilterChangedEventHandler(this.ultraGrid1_AfterRowFilterChanged);
             // 
             // ZeitenAuswerten
             // 

@@ -155,7 +155,7 @@ namespace ZeitenErfassen
 		/// Returns the hourly rate for the report's type, or 0 when the type is none of those
 		/// handled, no data row exists, or the stored rate text does not parse.
 		/// </summary>
-		private Double LoadRGDaten(string strGutachtenID)
+		internal static Double LoadRGDaten(string strGutachtenID)
 		{
 			Gutachter.GutachtenIDManager myGutachtenIDManager = new Gutachter.GutachtenIDManager();
 			Gutachter.GutachtenTyp gutachtenTyp = myGutachtenIDManager.GetGutachtenTyp(strGutachtenID);

@@ -43,6 +43,7 @@ namespace ZeitenErfassen
         private ToolStripButton Speichern;
         private ToolStripButton btRefresh;
         private ToolStripTextBox tbGutachtenNr;
+        private ToolStripButton btLeistungsnachweiseUebernehmen;
         private System.ComponentModel.IContainer components = null;
         //---------------------------------------------------------------------------------
 
@@ -495,6 +496,14 @@ namespace ZeitenErfassen
         }
         #endregion Refresh
 
+        /// <summary>
+        /// Übernimmt die Leistungsnachweise als Zeiten in diesen Kalender.
+        /// </summary>
+        private void LeistungsnachweiseUebernehmen_Click(object sender, System.EventArgs e)
+        {
+            new ZeitenImportieren().StartConvert(ultraCalendarInfo1, DatabaseSupport);
+        }
+
 
         //-------------------------------------------------------------------
 
@@ -527,6 +536,7 @@ namespace ZeitenErfassen
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.btRefresh = new System.Windows.Forms.ToolStripButton();
             this.tbGutachtenNr = new System.Windows.Forms.ToolStripTextBox();
+            this.btLeistungsnachweiseUebernehmen = new System.Windows.Forms.ToolStripButton();
             this.panelLinks = new System.Windows.Forms.Panel();
             this.pnlOwners = new System.Windows.Forms.Panel();
             this.panelLinksOben = new System.Windows.Forms.Panel();
@@ -563,6 +573,7 @@ namespace ZeitenErfassen
             this.WeekView,
             this.MonthView,
             this.Speichern,
+            this.btLeistungsnachweiseUebernehmen,
             this.toolStripSeparator1,
             this.btRefresh,
             this.tbGutachtenNr});
@@ -620,6 +631,13 @@ namespace ZeitenErfassen
             this.Speichern.Text = "Zeiteingaben speichern";
             this.Speichern.ToolTipText = "Zeiteingane speichern";
             this.Speichern.Click += new System.EventHandler(this.Speichern_Click);
+            // 
+            // btLeistungsnachweiseUebernehmen
+            // 
+            this.btLeistungsnachweiseUebernehmen.Name = "btLeistungsnachweiseUebernehmen";
+            this.btLeistungsnachweiseUebernehmen.Text = "Leistungsnachweise übernehmen";
+            this.btLeistungsnachweiseUebernehmen.ToolTipText = "Die Leistungsnachweise als Zeiten übernehmen";
+            this.btLeistungsnachweiseUebernehmen.Click += new System.EventHandler(this.LeistungsnachweiseUebernehmen_Click);
             // 
             // toolStripSeparator1
             // 
