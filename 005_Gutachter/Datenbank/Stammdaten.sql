@@ -41,3 +41,24 @@ INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2144, 2144,
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2167, 2167, '1', 'Kostenkontrolle: Zeiten und Auslagen in den Kostenstand der Akte');
 INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'LeistungsNachweis', 'Briefkopf', 0);
 INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'LeistungsNachweisStartUndEndeZeit', 'Briefkopf', 0);
+-- Auslagen: die Rechnungsgruppen nach JVEG (die Rechnung ordnet die Auslagen über sie zu) und erste
+-- Auslagen der Stammdaten, mit Beträgen in deutscher Schreibweise; der Auslagennachweis mit Briefkopf.
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (1, 'Hilfskräfte');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (2, 'Sonstige Hilfaufwendungen');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (3, 'Fahrt Ortstermin');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (4, 'Tagegeld 8-14 h');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (5, 'Tagegeld 14-24 h');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (6, 'Tagegeld 24 h');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (7, 'Digitalaufnahmen Original');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (8, 'Digitalaufnahmen Abzüge');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (9, 'Fotokopien bis 50 Stück');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (10, 'Fotokopien ab 50 Stück');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (11, 'Farb Fotokopien');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (12, 'Schreibkosten');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (13, 'Porto');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (14, 'Sonstiges');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (1, 'Fahrt Ortstermin', 'Fahrtkosten zum Ortstermin', 'Km', '0,42');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (2, 'Digitalaufnahmen Original', 'Lichtbilder', 'Stück', '2,00');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (3, 'Fotokopien bis 50 Stück', 'Kopien', 'Stück', '0,50');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (4, 'Porto', 'Porto', 'Stück', '0,85');
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'KostenNachweis', 'Briefkopf', 0);

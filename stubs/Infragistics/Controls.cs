@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
@@ -383,30 +384,56 @@ namespace Infragistics.Win.UltraWinDataSource
         internal DataRow Row { get; }
         public object this[string key] { get => Row[key]; set => Row[key] = value ?? DBNull.Value; }
         public object this[int index] { get => Row[index]; set => Row[index] = value ?? DBNull.Value; }
+        public override bool Equals(object obj) => obj is UltraDataRow r && r.Row == Row;
+        public override int GetHashCode() => Row.GetHashCode();
     }
 
-    public class UltraDataRowsCollection
+    public class UltraDataRowsCollection : IEnumerable<UltraDataRow>
     {
         private readonly DataTable table;
         internal UltraDataRowsCollection(DataTable table) { this.table = table; }
+        public int Count => table.Rows.Count;
+        public UltraDataRow this[int index] => new UltraDataRow(table.Rows[index]);
         public UltraDataRow Add()
         {
             DataRow row = table.NewRow();
             table.Rows.Add(row);
             return new UltraDataRow(row);
         }
+        public void Remove(UltraDataRow row) => table.Rows.Remove(row.Row);
+        public void Clear() => table.Rows.Clear();
+        public IEnumerator<UltraDataRow> GetEnumerator() => table.Rows.Cast<DataRow>().Select(r => new UltraDataRow(r)).ToList().GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>An in-memory table with the band's columns; bound controls see its rows.</summary>
+    public class CellDataUpdatedEventArgs : EventArgs
+    {
+        public CellDataUpdatedEventArgs(UltraDataRow row, UltraDataColumn column) { Row = row; Column = column; }
+        public UltraDataRow Row { get; }
+        public UltraDataColumn Column { get; }
+    }
+    public delegate void CellDataUpdatedEventHandler(object sender, CellDataUpdatedEventArgs e);
+
+    /// <summary>
+    /// An in-memory table with the band's columns; bound controls see its rows. A value written
+    /// into a row (by code or in a bound grid) raises CellDataUpdated.
+    /// </summary>
     public class UltraDataSource : Component, IListSource, ISupportInitialize
     {
-        private readonly DataTable table = new DataTable("Band 0");
+        internal class Table : DataTable { internal Table() : base("Band 0") { } }
+        private readonly DataTable table = new Table();
 
-        public UltraDataSource() { Band = new UltraDataBand(table); Rows = new UltraDataRowsCollection(table); }
+        public UltraDataSource()
+        {
+            Band = new UltraDataBand(table);
+            Rows = new UltraDataRowsCollection(table);
+            table.ColumnChanged += (s, e) => CellDataUpdated?.Invoke(this, new CellDataUpdatedEventArgs(new UltraDataRow(e.Row), Band.Columns.First(c => c.Key == e.Column.ColumnName)));
+        }
         public UltraDataSource(IContainer container) : this() { container?.Add(this); }
 
         public UltraDataBand Band { get; }
         public UltraDataRowsCollection Rows { get; }
+        public event CellDataUpdatedEventHandler CellDataUpdated;
 
         bool IListSource.ContainsListCollection => false;
         System.Collections.IList IListSource.GetList() => table.DefaultView;

@@ -299,6 +299,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public CellsCollection Cells => new CellsCollection(row);
         public bool Selected => row.Selected;
+        /// <summary>The bound object of the row: the UltraDataRow of a data source, else the bound item.</summary>
+        public object ListObject => row.DataBoundItem is DataRowView v && v.Row.Table is UltraWinDataSource.UltraDataSource.Table
+            ? new UltraWinDataSource.UltraDataRow(v.Row) : row.DataBoundItem;
         public bool HiddenResolved => !row.Visible;
 
         public Appearance Appearance
@@ -377,6 +380,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Selected Selected { get; }
         public new RowsCollection Rows { get; }
         public RowScrollRegion ActiveRowScrollRegion { get; }
+        public UltraGridRow ActiveRow => CurrentRow == null || CurrentRow.IsNewRow ? null : new UltraGridRow(CurrentRow);
 
         public new object DataSource
         {

@@ -488,6 +488,13 @@ namespace Infragistics.Win.UltraWinSchedule
             info?.Activate(Value);
         }
 
+        /// <summary>Mono's date picker gets no keys inside a user control unless a click selects it.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Select();
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

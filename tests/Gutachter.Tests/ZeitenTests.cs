@@ -367,5 +367,167 @@ namespace Gutachter.Tests
                 Assert.Equal("Abgerechnet", Zeiten("26-028").Single(z => z.Taetigkeit == "Ortstermin").Status);
             }
         }
+
+        /// <summary>An expense of the master data, at a price in the culture's own notation.</summary>
+        static void Stammauslage(string text, string gruppe, string einheit, double preis) =>
+            new GutachterDBV60.AuslagenStammdaten { Sortierung = 10 + text.Length, RechnungGruppe = gruppe, RechnungsText = text, Einheit = einheit, PreisProEinheit = preis.ToString() }.Save();
+
+        static void Auslage(Auslagen auslagen, string text, string menge)
+        {
+            Feld<ComboBox>(auslagen, "cbAuslage").SelectedItem = text;
+            Feld<TextBox>(auslagen, "tbMenge").Text = menge;
+            Klick(auslagen, "ubHinzufuegen_Click");
+        }
+
+        static XPCollection<GutachterDBV60.Auslagen> AuslagenDerAkte(string id) =>
+            new XPCollection<GutachterDBV60.Auslagen>(new Session { ConnectionString = Session.DefaultSession.ConnectionString }, new BinaryOperator("GutachtenID", id));
+
+        static string Kostenstand(string id) => new Session { ConnectionString = Session.DefaultSession.ConnectionString }
+            .FindObject<GutachterDBV60.GutachtenIDs>(new BinaryOperator("GutachtenID", id)).KostenStand;
+
+        [Fact]
+        public void ExpensesAreEnteredEditedAndDeletedWithTheCaseCostTotal()
+        {
+            // M54: an expense of the master data with its quantity; edited in its dialog, billed and
+            // deleted; the case's cost total holds the expenses not yet billed.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                PrivatAkte("26-030");
+                Stammauslage("Einschreiben", "Porto", "Stück", 2.5);
+                var auslagen = Bereich(new Auslagen(form1));
+                Auslage(auslagen, "Einschreiben", "4");
+                var auslage = AuslagenDerAkte("26-030").Single();
+                Assert.Equal(new[] { "1", "4", "Stück", "Einschreiben", 10.0.ToString("F"), "Porto" }, new[] { auslage.Position, auslage.Menge, auslage.MengenEinheit, auslage.Text, auslage.Kosten, auslage.Kurzbezeichnung });
+                Assert.Equal(10.0.ToString("F"), Kostenstand("26-030"));
+
+                var raster = Feld<DataGridView>(auslagen, "ultraGrid1");
+                raster.CurrentCell = raster.Rows[0].Cells["Menge"];
+                Dialog<AuslagenDialog>(d => { Feld<TextBox>(d, "tbMenge").Text = "6"; Klick(d, "btUebernehmen_Click"); d.Close(); });
+                Klick(auslagen, "ubBearbeiten_Click");
+                Assert.Equal(15.0.ToString("F"), AuslagenDerAkte("26-030").Single().Kosten);
+                Assert.Equal(15.0.ToString("F"), Kostenstand("26-030"));
+                Assert.Equal("6", raster.Rows[0].Cells["Menge"].Value);
+
+                raster.CurrentCell = raster.Rows[0].Cells["Menge"];
+                Dialog<AuslagenDialog>(d => { Feld<CheckBox>(d, "cbAbgerechnet").Checked = true; Feld<TextBox>(d, "tbRgNr").Text = "RE002"; Klick(d, "btUebernehmen_Click"); d.Close(); });
+                Klick(auslagen, "ubBearbeiten_Click");
+                Assert.Equal("RE002", AuslagenDerAkte("26-030").Single().RechnungsNr);
+                Assert.Equal(0.0.ToString("F"), Kostenstand("26-030"));
+
+                raster.CurrentCell = raster.Rows[0].Cells["Menge"];
+                Antwort(DialogResult.Yes);
+                Klick(auslagen, "ubLoeschen_Click");
+                Assert.Empty(AuslagenDerAkte("26-030"));
+                Assert.Equal(0, raster.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ExpenseNeedsACaseAnExpenseOfTheMasterDataAndAQuantity()
+        {
+            // M54, the checks before an expense is taken: each refuses it with a message.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                PrivatAkte("26-031");
+                Stammauslage("Einschreiben", "Porto", "Stück", 2.5);
+                var auslagen = Bereich(new Auslagen(form1));
+                foreach (var (text, menge) in new[] { ("Einschreiben", ""), ("Einschreiben", "null"), (null, "2") })
+                {
+                    Antwort(DialogResult.OK);
+                    Auslage(auslagen, text, menge);
+                }
+                GlobalData.GutachtenID = "";
+                Antwort(DialogResult.OK);
+                Auslage(auslagen, "Einschreiben", "2");
+                Assert.Empty(AuslagenDerAkte("26-031"));
+                Assert.Empty(AuslagenDerAkte(""));
+            }
+        }
+
+        [Fact]
+        public void ExpenseStatementListsTheExpensesToBillWithTheirSum()
+        {
+            // M55: the expense statement in Word from the expense view: the expenses not yet billed
+            // with date, quantity, unit, text, price and cost, and their sum.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                PrivatAkte("26-032");
+                Stammauslage("Einschreiben", "Porto", "Stück", 2.5);
+                Stammauslage("Fahrtkosten", "Fahrt Ortstermin", "Km", 0.5);
+                new GutachterDBV60.Auslagen { GutachtenID = "26-032", Position = "1", Menge = "1", MengenEinheit = "Stück", Text = "Gutachten binden", PreisME = "30", Kosten = "30", Abgerechnet = true, Datum = new DateTime(2026, 2, 1) }.Save();
+                var auslagen = Bereich(new Auslagen(form1));
+                Feld<DateTimePicker>(auslagen, "dtDatum").Value = new DateTime(2026, 3, 10);
+                Auslage(auslagen, "Einschreiben", "2");
+                Auslage(auslagen, "Fahrtkosten", "40");
+                Assert.Equal("KostenNachweis.docx", Feld<Label>(auslagen, "lbDateiname").Text);
+                Feld<CheckBox>(auslagen, "cbDatumAusgeben").Checked = true;
+
+                // Mono cannot hand the document to Word by its type, which the program reports.
+                Antwort(DialogResult.OK);
+                Klick(auslagen, "ubErstellen_Click");
+
+                string text = Text(Dokument("AuslagenNachweis.docx"));
+                Assert.Contains("Auslagennachweis\nGutachten Nr. 26-032, Aktenzeichen: K-12", text);
+                Assert.Contains("2\n2\nStück\n" + new DateTime(2026, 3, 10).ToShortDateString() + ":\nEinschreiben\n" + 2.5 + "\n" + 5.0.ToString("F"), text);
+                Assert.Contains("3\n40\nKm\n", text);
+                Assert.DoesNotContain("Gutachten binden", text);
+                Assert.Contains("Summe der Auslagen\n" + 25m.ToString("C"), text);
+                OhnePlatzhalter(text);
+            }
+        }
+
+        /// <summary>A position as the repair-cost dialog takes it.</summary>
+        static void Position(Kalkulation kalkulation, string knopf, string menge, string einheit, string arbeitsgang, string preis)
+        {
+            Dialog<DlgKostenDerNachbesserung>(d =>
+            {
+                Feld<TextBox>(d, "tbMenge").Text = menge;
+                Feld<ComboBox>(d, "cbMengenEinheit").Text = einheit;
+                Feld<RichTextBox>(d, "rtArbeitsgang").Text = arbeitsgang;
+                Feld<TextBox>(d, "tbPreis").Text = preis;
+                Klick(d, "ubUebernehmen_Click");
+            });
+            Klick(kalkulation, knopf);
+        }
+
+        [Fact]
+        public void RepairCostsAreCalculatedAndWrittenAsAnAnnex()
+        {
+            // M56: positions of the repair costs with quantity and unit price, their totals, and the
+            // annex in Word with the sum, the VAT and the gross amount; a quantity that is no number
+            // leaves the position without a total.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                GerichtsAkte("26-033");
+                var kalkulation = Bereich(new Kalkulation(form1));
+                Position(kalkulation, "ubNeuePosition_Click", "12", "qm", "Putz erneuern", "40");
+                Position(kalkulation, "ubNeuePosition_Click", "1", "pauschal", "Gerüst stellen", "300");
+                Position(kalkulation, "ubNeuePosition_Click", "viel", "Stück", "Fliesen", "20");
+                var raster = Feld<DataGridView>(kalkulation, "ultraGrid1");
+                raster.CurrentCell = raster.Rows[0].Cells[1];
+                Position(kalkulation, "ubPositionAendern_Click", "10", "qm", "Putz erneuern", "40");
+                Dialog<DlgKostenDerNachbesserung>(d => Klick(d, "ubAbbrechen_Click"));
+                Klick(kalkulation, "ubNeuePosition_Click");
+
+                var positionen = new XPCollection<GutachterDBV60.KostenErhoehung>(new Session { ConnectionString = Session.DefaultSession.ConnectionString }, new BinaryOperator("GutachtenID", "26-033"));
+                Assert.Equal(new[] { "1 " + 400.0.ToString("#.#0"), "2 " + 300.0.ToString("#.#0"), "3 " }, positionen.Select(p => p.Pos + " " + p.PreisGesamt));
+                Assert.Equal(700.0.ToString("n2"), Feld<Label>(kalkulation, "lbSumme").Text);
+
+                Feld<TextBox>(kalkulation, "tbAnlage").Text = "3";
+                // Mono cannot hand the document to Word by its type, which the program reports.
+                Antwort(DialogResult.OK);
+                Klick(kalkulation, "ubWordErstellen_Click");
+
+                string text = Text(Dokument("Kostenbeseitigung.docx"));
+                Assert.Contains("Anlage 3\nKosten der Beseitigung\nGutachten Nr. 26-033\nIn der Sache: Meier ./. Schulz", text);
+                Assert.Contains("1\n10\nqm\nPutz erneuern\n" + 40.0.ToString("n2") + "\n" + 400.0.ToString("n2"), text);
+                Assert.Contains("Summe netto\n" + 700.0.ToString("n2") + "\nMehrwertsteuer\n" + 133.0.ToString("n2") + "\nSumme brutto\n" + 833.0.ToString("n2"), text);
+                OhnePlatzhalter(text);
+            }
+        }
     }
 }
