@@ -186,6 +186,37 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void TimeEntryIsEditedInTheTimeCalendar()
+        {
+            // M52, edit an entry: opened again in the time calendar, an entry keeps its case while
+            // another case is current; its new end and comment are stored with hours and cost.
+            using (var u = Umgebung())
+            using (var form1 = new Form1())
+            {
+                PrivatAkte("26-029");
+                var erfassung = Feld<Zeiterfassung>(Bereich(new ZeiterfassungContainer(form1)), "zeiterfassung1");
+                var von = new DateTime(2026, 3, 2, 9, 0, 0);
+                Zeit(erfassung, von, von.AddHours(1), "Telefonat");
+                GlobalData.GutachtenID = "26-099";
+                var info = Feld<UltraCalendarInfo>(erfassung, "ultraCalendarInfo1");
+                Dialog<DlgZeitEingabe>(d =>
+                {
+                    Assert.Equal("Telefonat", Feld<ComboBox>(d, "cbTaetigkeit").Text);
+                    Feld<DateTimePicker>(d, "dtBis").Value = von.AddHours(2);
+                    Feld<TextBox>(d, "tbKommentar").Text = "Rückruf";
+                    Klick(d, "btOK_Click");
+                });
+                info.DisplayAppointmentDialog(info.Appointments.Single());
+                // the calendar's worker that brings the stored entry in step with it
+                System.Threading.Thread.Sleep(1500);
+
+                var zeit = Zeiten("26-029").Single();
+                Assert.Equal(new[] { "2", "190", "Rückruf" }, new[] { zeit.TotalStunden.ToString(), zeit.Gesamtkosten.ToString(), zeit.Kommentar });
+                Assert.Equal("26-029: Telefonat", info.Appointments.Single().Subject);
+            }
+        }
+
+        [Fact]
         public void TimeEntryNeedsAnEndAfterItsStartAnActivityAndACase()
         {
             // M51, the checks of the entry dialog: each refuses the entry with a message.
