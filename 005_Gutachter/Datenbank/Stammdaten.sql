@@ -61,3 +61,41 @@ INSERT INTO DatenFeststellungenReiterBezeichnung (IDD, TabNummer, BezeichnungRei
 -- Nummer und Beschreibung unter dem Bild; der zuletzt gewählte Bilderordner.
 INSERT INTO BildDokumentationsParameter (Number, TerminaID, TableTyp, AnzahlLeerzeichenZwischen2Bildern, LangeKante, RahmenStaerke, TabelleNachRechtsSchieben, DPI, Quality, SeitenUmbruchNachXBildern, BildNummerierunginBold, DateinameAusgeben, VortextDateiname, AufnahmeDatumAusgeben, VortextAufnahmeDatum, FotoNrBeschreibung, BilderAufGleicheHoehe, BeschreibungAusgeben, FelderAktualisieren) VALUES (1, 1, 0, 2, 13, 1, 0, 220, 89, 0, 1, 0, 'Datei: ', 0, 'Aufnahme vom ', 'Bild', 0, 1, 0);
 INSERT INTO BildDokumentationLetzterPath (TerminalID, LetzterPath) VALUES (1, '');
+-- Zeiterfassung: die Tätigkeiten mit ihren Rechnungsgruppen nach JVEG, die Auswertung zeigt die
+-- Zeiten der gewählten Akte (2144 = 2), und die Kosten gehen in den Kostenstand der Akte (2167 = 1).
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (1, 1, 'Aktenstudium', 'Aktenstudium und Vorbereitung');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (2, 2, 'Ladung Ortstermin', 'Ladung zum Ortstermin');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (3, 3, 'Durchführung Ortstermin', 'Ortstermin mit Fahrzeit');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (4, 4, 'Gutachten erstellen', 'Ausarbeitung des Gutachtens');
+INSERT INTO TaetigkeitenRechnungsGruppe (Sortierung, JVEG_RechnungsPosition, RechnungGruppe, RechnungsText) VALUES (5, 5, 'Sonstiges', 'Sonstiges');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (1, 'Aktenstudium', 'Aktenstudium');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (2, 'Ladung zum Ortstermin', 'Ladung Ortstermin');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (3, 'Ortstermin', 'Durchführung Ortstermin');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (4, 'Fahrzeit', 'Durchführung Ortstermin');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (5, 'Gutachten schreiben', 'Gutachten erstellen');
+INSERT INTO Taetigkeiten (Sortierung, Taetigkeit, RechnungGruppe) VALUES (6, 'Telefonat', 'Sonstiges');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2144, 2144, '2', 'Zeiten auswerten: 1 alle Einträge, 2 die der gewählten Akte');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2167, 2167, '1', 'Kostenkontrolle: Zeiten und Auslagen in den Kostenstand der Akte');
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'LeistungsNachweis', 'Briefkopf', 0);
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'LeistungsNachweisStartUndEndeZeit', 'Briefkopf', 0);
+-- Auslagen: die Rechnungsgruppen nach JVEG (die Rechnung ordnet die Auslagen über sie zu) und erste
+-- Auslagen der Stammdaten, mit Beträgen in deutscher Schreibweise; der Auslagennachweis mit Briefkopf.
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (1, 'Hilfskräfte');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (2, 'Sonstige Hilfaufwendungen');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (3, 'Fahrt Ortstermin');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (4, 'Tagegeld 8-14 h');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (5, 'Tagegeld 14-24 h');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (6, 'Tagegeld 24 h');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (7, 'Digitalaufnahmen Original');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (8, 'Digitalaufnahmen Abzüge');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (9, 'Fotokopien bis 50 Stück');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (10, 'Fotokopien ab 50 Stück');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (11, 'Farb Fotokopien');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (12, 'Schreibkosten');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (13, 'Porto');
+INSERT INTO AuslagenRechnungsGruppe (IDD, AuslagenRechnungsGruppe) VALUES (14, 'Sonstiges');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (1, 'Fahrt Ortstermin', 'Fahrtkosten zum Ortstermin', 'Km', '0,42');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (2, 'Digitalaufnahmen Original', 'Lichtbilder', 'Stück', '2,00');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (3, 'Fotokopien bis 50 Stück', 'Kopien', 'Stück', '0,50');
+INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (4, 'Porto', 'Porto', 'Stück', '0,85');
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'KostenNachweis', 'Briefkopf', 0);
