@@ -42,7 +42,6 @@ namespace Gutachter.Tests
             Fenster = new WordHost.WordFenster(dokument);
             Privat(Fenster.Modul, "InitLogger");
             Privat(Fenster.Modul, "SetupGMData");
-            HauptprogrammBeendet();
         }
 
         /// <summary>Word has started: the window with the ribbon and Startup (the task panes as parameter 1292 says).</summary>
@@ -71,19 +70,22 @@ namespace Gutachter.Tests
         public string Parameter(int id) => new WordAddInParameterBoundary().GetParameter(id);
         public void Parameter(int id, string wert) => new WordAddInParameterBoundary().WriteParameter(id, wert);
 
-        static void Karte(string inhalt)
+        LormeTia.Mapfiles.MemoryMapfileInterface karte;
+
+        /// <summary>The map file as the main program's timer writes it while it runs with a case open; it stays open until the program ends.</summary>
+        public void HauptprogrammLaeuft()
         {
-            var map = new LormeTia.Mapfiles.MemoryMapfileInterface();
-            map.Open("GutachtenManagerGlobalInfo", 2048, 5000);
-            map.WriteMapfile(inhalt, inhalt.Length);
-            map.CloseMapfile();
+            string inhalt = "26-007#" + Convert.ToBase64String(Encoding.Unicode.GetBytes(Ordner + "/")) + "#" + Ordner + "#" + Ordner + "#";
+            karte = new LormeTia.Mapfiles.MemoryMapfileInterface();
+            karte.Open("GutachtenManagerGlobalInfo", 2048, 5000);
+            karte.WriteMapfile(inhalt, inhalt.Length);
         }
 
-        /// <summary>The map file as the main program's timer writes it while it runs with a case open.</summary>
-        public void HauptprogrammLaeuft() =>
-            Karte("26-007#" + Convert.ToBase64String(Encoding.Unicode.GetBytes(Ordner + "/")) + "#" + Ordner + "#" + Ordner + "#");
-
-        public void HauptprogrammBeendet() => Karte("");
+        public void HauptprogrammBeendet()
+        {
+            karte?.CloseMapfile();
+            karte = null;
+        }
 
         public ADXWordTaskPanesCollectionItem Leiste(string klasse) =>
             Fenster.Modul.Components<ADXWordTaskPanesCollectionItem>().Single(i => i.TaskPaneClassName == "GutachtenManagerWordAddIn." + klasse);

@@ -9,14 +9,16 @@ namespace LormeTia.Mapfiles
     /// <summary>
     /// A named shared memory that another process (the Word add-in, a progress display) reads.
     /// Mono maps only files, so the memory is a file named after the map in a folder of the
-    /// temp path that all processes share. Layout: the length in characters (4 bytes), then the
-    /// text as UTF-16.
+    /// temp path that all processes share. Layout: the length in characters (4 bytes), the id of
+    /// the writing process (4 bytes), then the text as UTF-16. As with a named memory, the text
+    /// is gone when its writer has closed it or has ended.
     /// </summary>
     public class MemoryMapfileInterface
     {
         private MemoryMappedFile map;
         private MemoryMappedViewAccessor view;
         private int size;
+        private bool written;
 
         /// <summary>
         /// Folder of the mapfiles
@@ -32,7 +34,7 @@ namespace LormeTia.Mapfiles
             this.size = size;
             Directory.CreateDirectory(MapfileFolder);
             string file = Path.Combine(MapfileFolder, name + ".map");
-            long capacity = 4 + 2L * size;
+            long capacity = 8 + 2L * size;
             DateTime end = DateTime.Now.AddMilliseconds(timeout);
             while (true)
             {
@@ -60,9 +62,11 @@ namespace LormeTia.Mapfiles
             if (view == null) return false;
             length = Math.Min(Math.Min(length, text.Length), size);
             byte[] b = Encoding.Unicode.GetBytes(text.Substring(0, length));
-            view.WriteArray(4, b, 0, b.Length);
+            view.WriteArray(8, b, 0, b.Length);
+            view.Write(4, System.Diagnostics.Process.GetCurrentProcess().Id);
             view.Write(0, length);
             view.Flush();
+            written = true;
             return true;
         }
 
@@ -73,15 +77,28 @@ namespace LormeTia.Mapfiles
         {
             if (view == null) return false;
             int length = Math.Min(Math.Min(view.ReadInt32(0), size), maxLength);
-            if (length <= 0) return false;
+            if (length <= 0 || !WriterRuns(view.ReadInt32(4))) return false;
             byte[] b = new byte[2 * length];
-            view.ReadArray(4, b, 0, b.Length);
+            view.ReadArray(8, b, 0, b.Length);
             text = Encoding.Unicode.GetString(b);
             return true;
         }
 
+        private static bool WriterRuns(int processId)
+        {
+            try
+            {
+                return !System.Diagnostics.Process.GetProcessById(processId).HasExited;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+
         public void CloseMapfile()
         {
+            if (written) view?.Write(0, 0);
             view?.Dispose();
             map?.Dispose();
             view = null;
