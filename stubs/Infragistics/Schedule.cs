@@ -1,5 +1,6 @@
 // Stands in for Infragistics.Win.UltraWinSchedule: the calendar info holds appointments and owners
-// (bound to DataSet tables), the day, week, month and timeline views list the appointments.
+// (bound to DataSet tables) and shows due reminders; the day, week, month and timeline views list
+// the appointments.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -262,6 +263,40 @@ namespace Infragistics.Win.UltraWinSchedule
             SelectedDateRanges = new SelectedDateRanges(this);
             DataBindingsForAppointments = new AppointmentsDataBinding(this);
             DataBindingsForOwners = new OwnersDataBinding(this);
+            reminderTimer.Tick += (s, e) => ShowDueReminders();
+            reminderTimer.Start();
+        }
+
+        // Reminders: every second, each appointment whose reminder is enabled and whose display
+        // interval before the start has come is shown once in a reminder window.
+        private readonly Timer reminderTimer = new Timer { Interval = 1000 };
+        private readonly HashSet<Appointment> reminded = new HashSet<Appointment>();
+
+        private void ShowDueReminders()
+        {
+            foreach (Appointment a in Appointments.List.ToList())
+            {
+                if (!a.HasReminder || reminded.Contains(a)) continue;
+                int n = a.Reminder.DisplayInterval;
+                TimeSpan vorlauf = a.Reminder.DisplayIntervalUnits == DisplayIntervalUnits.Minutes ? TimeSpan.FromMinutes(n)
+                    : a.Reminder.DisplayIntervalUnits == DisplayIntervalUnits.Hours ? TimeSpan.FromHours(n)
+                    : TimeSpan.FromDays(a.Reminder.DisplayIntervalUnits == DisplayIntervalUnits.Weeks ? 7 * n : n);
+                if (DateTime.Now < a.StartDateTime - vorlauf) continue;
+                reminded.Add(a);
+                var text = new Label { Dock = DockStyle.Fill, Text = a.StartDateTime.ToString("g") + "\n" + a.Subject + "\n\n" + a.Description };
+                var form = new Form { Text = "Erinnerung", ClientSize = new Size(420, 160), TopMost = true, StartPosition = FormStartPosition.CenterScreen };
+                var ok = new Button { Text = "Schließen", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                ok.Click += (s, e) => form.Close();
+                form.Controls.Add(text);
+                form.Controls.Add(ok);
+                form.Show();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) reminderTimer.Dispose();
+            base.Dispose(disposing);
         }
 
         public AppointmentsCollection Appointments { get; }

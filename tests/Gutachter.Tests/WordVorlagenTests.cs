@@ -17,7 +17,7 @@ namespace Gutachter.Tests
         static void Klick(object ziel, string name) => Privat(ziel, name, ziel, EventArgs.Empty);
 
         /// <summary>Answers the next message box that the program shows with the given button.</summary>
-        static void Antwort(DialogResult antwort)
+        internal static void Antwort(DialogResult antwort)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M18. Mehrwertsteuer-Einstellungen: Steuersatz in Prozent
+    /// Mehrwertsteuer-Einstellungen: Steuersatz in Prozent
     /// (Parameter 2010) und "keine Mehrwertsteuer" (Parameter 2077 = "1"), die die Rechnungen lesen.
     /// </summary>
     public class DlgMehrwertsteuerOption : Form

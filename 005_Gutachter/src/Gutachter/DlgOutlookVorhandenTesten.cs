@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M17. Testet, ob Outlook vorhanden ist: meldet sich am MAPI-Namensraum
+    /// Testet, ob Outlook vorhanden ist: meldet sich am MAPI-Namensraum
     /// an und liest den Standardkalender.
     /// </summary>
     public class DlgOutlookVorhandenTesten : Form

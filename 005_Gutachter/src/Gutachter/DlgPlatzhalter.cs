@@ -6,7 +6,7 @@ using DevExpress.Xpo;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M19. Liste der Platzhalter (Tabelle Platzhalter) mit Bemerkung; ein
+    /// Liste der Platzhalter (Tabelle Platzhalter) mit Bemerkung; ein
     /// Doppelklick kopiert den Platzhalter in die Zwischenablage, zum Einfügen in eine Vorlage.
     /// </summary>
     public class DlgPlatzhalter : Form

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M72. Textbausteine der Version 1 (Tabelle TextbausteinV2) über
+    /// Textbausteine der Version 1 (Tabelle TextbausteinV2) über
     /// Hauptgruppe, Gruppe, Untergruppe und Name, gelesen und geschrieben mit
     /// TextbausteinDatenBoundaryV2. Solange das Fenster offen ist, ist GlobalData.TextbausteinAktiv
     /// gesetzt.

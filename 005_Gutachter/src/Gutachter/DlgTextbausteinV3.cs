@@ -7,7 +7,7 @@ using DevExpress.Xpo;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M72. Textbausteine der Version 2 (Schnellbausteine, Tabelle
+    /// Textbausteine der Version 2 und 3 (Schnellbausteine, Tabelle
     /// TextSchnellbausteine): links "Gruppe: Kurzbeschreibung", rechts der Text. Solange das
     /// Fenster offen ist, ist GlobalData.TextbausteinAktiv gesetzt.
     /// </summary>
@@ -24,8 +24,15 @@ namespace Gutachter
             Text = "Textbausteine";
             lbBausteine = new ListBox { Dock = DockStyle.Left, Width = 220 };
             lbBausteine.SelectedIndexChanged += new EventHandler(lbBausteine_SelectedIndexChanged);
-            tbGruppe = new TextBox { Dock = DockStyle.Top };
-            tbBezeichnung = new TextBox { Dock = DockStyle.Top };
+            TableLayoutPanel felder = new TableLayoutPanel { Dock = DockStyle.Top, Height = 56, ColumnCount = 2 };
+            felder.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
+            felder.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            felder.Controls.Add(new Label { Text = "Gruppe", AutoSize = true, Anchor = AnchorStyles.Left });
+            tbGruppe = new TextBox { Dock = DockStyle.Fill };
+            felder.Controls.Add(tbGruppe);
+            felder.Controls.Add(new Label { Text = "Kurzbeschreibung", AutoSize = true, Anchor = AnchorStyles.Left });
+            tbBezeichnung = new TextBox { Dock = DockStyle.Fill };
+            felder.Controls.Add(tbBezeichnung);
             tbText = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical };
             FlowLayoutPanel knoepfe = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34 };
             knoepfe.Controls.Add(NeuerKnopf("Neu", delegate { lbBausteine.ClearSelected(); tbGruppe.Text = ""; tbBezeichnung.Text = ""; tbText.Text = ""; }));
@@ -34,8 +41,7 @@ namespace Gutachter
             knoepfe.Controls.Add(NeuerKnopf("Kopieren", delegate { if (tbText.Text.Length > 0) Clipboard.SetText(tbText.Text); }));
             knoepfe.Controls.Add(NeuerKnopf("Schließen", delegate { Close(); }));
             Controls.Add(tbText);
-            Controls.Add(tbBezeichnung);
-            Controls.Add(tbGruppe);
+            Controls.Add(felder);
             Controls.Add(lbBausteine);
             Controls.Add(knoepfe);
             ClientSize = new Size(700, 450);

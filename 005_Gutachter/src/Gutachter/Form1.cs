@@ -668,7 +668,8 @@ namespace Gutachter
             popupMenuTool8.SharedPropsInternal.Caption = "&Extras";
             popupMenuTool8.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             buttonTool28,
-            buttonTool29});
+            buttonTool29,
+            new Infragistics.Win.UltraWinToolbars.ButtonTool("Textbausteine")});
             buttonTool30.SharedPropsInternal.Caption = "Textbausteine";
             buttonTool31.SharedPropsInternal.Caption = "Mehrwertsteuer Option";
             buttonTool32.SharedPropsInternal.Caption = "Demo Lizenzcode eingeben";
@@ -1863,8 +1864,8 @@ namespace Gutachter
             }
             if (strKey == "Textbausteine")
             {
-                // Only one Textbaustein dialog at a time. TextbausteinVersion "0", "1" or "2"
-                // picks the dialog, and any other value opens nothing.
+                // Only one Textbaustein dialog at a time. TextbausteinVersion "0", "1", "2" or
+                // "3" (the default) picks the dialog, and any other value opens nothing.
                 if (!GlobalData.TextbausteinAktiv)
                 {
                     if (GlobalData.TextbausteinVersion == "0")
@@ -1877,7 +1878,7 @@ namespace Gutachter
                         DlgTextbausteinV2 dlg = new DlgTextbausteinV2();
                         dlg.Show();
                     }
-                    if (GlobalData.TextbausteinVersion == "2")
+                    if (GlobalData.TextbausteinVersion == "2" || GlobalData.TextbausteinVersion == "3")
                     {
                         DlgTextbausteinV3 dlg = new DlgTextbausteinV3();
                         dlg.Show();
