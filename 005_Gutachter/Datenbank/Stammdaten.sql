@@ -88,3 +88,72 @@ INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (56, '$AngFragenZum
 INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (57, '$AngKostenVon', 'Angebot: Kosten');
 INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (58, '$AngVorschuss', 'Angebot: Vorschuss');
 INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (59, '$AngZusatz', 'Angebot: Zusatztext');
+-- Einstellungen, die unter "Stammdaten ändern" geändert werden: Bankverbindungen, Fotodokumentation,
+-- Mehrwertsteuer, Honorarliste, Kundenerweiterung, Aktenstatus und Gebührentabelle.
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2013, 2013, '', 'Aktive Bankverbindung: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2014, 2014, '', 'Aktive Bankverbindung: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2015, 2015, '', 'Aktive Bankverbindung: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2051, 2051, '', 'Bank 1: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2052, 2052, '', 'Bank 1: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2053, 2053, '', 'Bank 1: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2054, 2054, '', 'Bank 2: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2055, 2055, '', 'Bank 2: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2056, 2056, '', 'Bank 2: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2057, 2057, '', 'Bank 3: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2058, 2058, '', 'Bank 3: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2059, 2059, '', 'Bank 3: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2070, 2070, '8', 'Fotodokumentation: Bildhöhe in cm');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2071, 2071, '0', 'Fotodokumentation: Beschriftung 0 = unter dem Bild, 1 = rechts neben dem Bild');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2072, 2072, '0', 'Fotodokumentation: Bild verschieben');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2073, 2073, '0', 'Fotodokumentation: 0 = Bild ins Dokument einfügen, 1 = nur einen Verweis setzen');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2074, 2074, '1', 'Fotodokumentation: Leerzeilen zwischen den Fotos');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2077, 2077, '0', 'Keine Mehrwertsteuer berechnen (1 = ja)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2086, 2086, '0', 'Honorarliste: 0 = Deutschland mit Sachgebietsnummer, 1 = Österreich, 2 = Deutschland ohne Nummer');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2121, 2121, '0', 'Kundenerweiterung: 0 = keine, 1 = DallelinCtrl, 2 = BrimezaCtrl mit Sachverständigen und Sachbearbeitern');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2131, 2131, '0', 'Aktenstatus verwenden (1 = ja)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2148, 2148, '1', 'Gebührentabelle verwenden (0 = nein)');
+-- Die Honorargruppen nach JVEG (Stundensätze in Euro), als Sachgebiete der Honorarliste.
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (1, '1', 'Honorargruppe 1', 65, 1, 1);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (2, '2', 'Honorargruppe 2', 70, 1, 2);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (3, '3', 'Honorargruppe 3', 75, 1, 3);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (4, '4', 'Honorargruppe 4', 80, 1, 4);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (5, '5', 'Honorargruppe 5', 85, 1, 5);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (6, '6', 'Honorargruppe 6', 90, 1, 6);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (7, '7', 'Honorargruppe 7', 95, 1, 7);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (8, '8', 'Honorargruppe 8', 100, 1, 8);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (9, '9', 'Honorargruppe 9', 105, 1, 9);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (10, '10', 'Honorargruppe 10', 110, 1, 10);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (11, '11', 'Honorargruppe 11', 115, 1, 11);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (12, '12', 'Honorargruppe 12', 120, 1, 12);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (13, '13', 'Honorargruppe 13', 125, 1, 13);
+-- Das Tagegeld für Reisen (Verpflegungspauschalen).
+INSERT INTO ReiseKostenTabelle (Nummer, Text, Reisekosten) VALUES (1, 'Abwesenheit mehr als 8 Stunden', '14,00');
+INSERT INTO ReiseKostenTabelle (Nummer, Text, Reisekosten) VALUES (2, 'Abwesenheit 24 Stunden', '28,00');
+INSERT INTO ReiseKostenTabelle (Nummer, Text, Reisekosten) VALUES (3, 'An- und Abreisetag', '14,00');
+-- Zehn Aktenstatus ohne Text; unter "Aktenstatus" bekommen sie Text und Farbe.
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (1, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (2, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (3, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (4, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (5, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (6, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (7, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (8, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (9, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (10, '', -1, 0);
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2221, 2221, '0;', 'Programmfunktionen: Passwortschutz, "1;passwort" = ein');
+-- Die Programmfunktionen der Arbeitsplätze 1 bis 9: jede Stelle "1" schaltet die Funktion mit dieser Nummer ein.
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (1, 1, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 1');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (2, 2, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 2');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (3, 3, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 3');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (4, 4, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 4');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (5, 5, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 5');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (6, 6, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 6');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (7, 7, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 7');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (8, 8, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 8');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (9, 9, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 9');
+-- Die einzeln eingestellten Datenpfade (Gutachter.exe.config DatenPathEinzelnEinstellen = 1): 1 Vorlagen, 2 Dokumente, 3 Angebote, 4 Temp.
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (1, 1, '', 'Vorlagen');
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (2, 2, '', 'Dokumente');
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (3, 3, '', 'Angebote');
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (4, 4, '', 'Temp');

@@ -402,6 +402,8 @@ namespace Infragistics.Win.UltraWinGrid
             ApplyLayout();
             if (InitializeRow != null)
                 foreach (UltraGridRow r in Rows) InitializeRow(this, new InitializeRowEventArgs(r));
+            // A newly bound grid has no selected rows until the user selects one.
+            ClearSelection();
         }
 
         internal void ApplyLayout()

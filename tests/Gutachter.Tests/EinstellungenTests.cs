@@ -142,5 +142,454 @@ namespace Gutachter.Tests
                 finally { erinnerungen.ForEach(f => f.Close()); }
             }
         }
+        [Fact]
+        public void TemplateViewsListTheWordAndExcelTemplates()
+        {
+            // M73, M74: explorer "Alle Wordvorlagen" and "Alle Excelvorlagen" show the folders and
+            // files of the Word and the Excel templates.
+            using (var u = Umgebung())
+            {
+                string excel = System.IO.Path.Combine(u.Ordner, "Daten", "Vorlagen", "Excel", "Aktendaten");
+                System.IO.Directory.CreateDirectory(excel);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(excel, "Aktendaten.xlsx"), "");
+                foreach (var (ansicht, ordner, eintrag) in new (AlleWordVorlagen, string, string)[] {
+                    (new AlleWordVorlagen(null), "VorlagenGM", "Angebot.docx"), (new AlleExcelVorlagen(null), "Aktendaten", "Aktendaten.xlsx") })
+                    using (ansicht)
+                    {
+                        ansicht.ControlEinblenden();
+                        var dateien = Feld<LogicNP.FileViewControl.FileView>(ansicht, "fileView1");
+                        var baum = Feld<LogicNP.FolderViewControl.FolderView>(ansicht, "folderView1");
+                        Assert.Contains(dateien.Items.Cast<ListViewItem>(), i => i.Text == ordner);
+                        Assert.True(baum.SelectNode(System.IO.Path.GetDirectoryName(System.IO.Directory.GetFiles(System.IO.Path.Combine(u.Ordner, "Daten", "Vorlagen"), eintrag, System.IO.SearchOption.AllDirectories).Single()), true));
+                        Assert.Equal(new[] { eintrag }, dateien.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                    }
+            }
+        }
+
+        /// <summary>"Stammdaten ändern" as the explorer bar shows it.</summary>
+        static StammdatenAendern Stammdaten()
+        {
+            var ansicht = new StammdatenAendern(null);
+            ansicht.ControlEinblenden();
+            Privat(ansicht, "StammdatenAendern_Load", ansicht, EventArgs.Empty);
+            return ansicht;
+        }
+
+        [Fact]
+        public void ParameterAndPerDiemChangedInTheirDialogsAreRead()
+        {
+            // M76: "Parameter ändern" stores the value that the next start reads; the per-diem dialog its amount.
+            using (var u = Umgebung())
+            {
+                using (var dialog = new Einstellungen.EinstellungenMenue.DlgParameter { Parameter = "2080", Wert = "1" })
+                    Klick(dialog, "btSpeichern_Click");
+                Assert.True(u.Init());
+                Assert.Equal("1", GlobalData.TextbausteinVersion);
+                using (var dialog = new DlgTagegeld())
+                {
+                    dialog.tbNummer.Text = "2";
+                    dialog.tbTagegeld.Text = "30,00";
+                    Klick(dialog, "ubSpeichern_Click");
+                }
+                using (var ansicht = Stammdaten())
+                    Assert.Equal("30,00", Feld<Infragistics.Win.UltraWinGrid.UltraGrid>(ansicht, "ultraGrid_Tagegeld").Rows[1].Cells[2].Value);
+            }
+        }
+
+        [Fact]
+        public void FeeGroupSavedIsOfferedForTheCourtCase()
+        {
+            // M77: a fee group changed in its dialog and one switched off in the list reach the fee
+            // selection of the court case.
+            using (var u = Umgebung())
+            {
+                using (var dialog = new Einstellungen.EinstellungenMenue.DlgHonorarParameter())
+                {
+                    dialog.tbID.Text = "6";
+                    dialog.tbSachgebietNr.Text = "6";
+                    dialog.tbSachgebiet.Text = "Bauwesen";
+                    dialog.tbKosten.Text = "95";
+                    dialog.cbAktivieren.Checked = true;
+                    Klick(dialog, "btSpeichern_Click");
+                }
+                using (var ansicht = Stammdaten())
+                {
+                    var liste = Feld<Infragistics.Win.UltraWinGrid.UltraGrid>(ansicht, "ultraGridHonorarListe");
+                    liste.Rows[12].Cells["Aktivieren"].Value = false;
+                    Antwort(DialogResult.OK);
+                    Klick(ansicht, "btHonorargruppeSpeichern_Click");
+                }
+                var auswahl = new ComboBox();
+                HonorarUtility.FillComboBox(ref auswahl);
+                var texte = auswahl.Items.Cast<string>().ToList();
+                Assert.Contains("SachgebietsNr 6   Sachgebiet Bauwesen", texte);
+                Assert.DoesNotContain(texte, t => t.EndsWith("Honorargruppe 13"));
+                Assert.Equal(95, HonorarUtility.FindHonorar("SachgebietsNr 6   Sachgebiet Bauwesen").Kosten);
+            }
+        }
+
+        [Fact]
+        public void ChamberAddressIsSavedAndFoundAgain()
+        {
+            // M78: the chamber address, which the annual report is addressed to.
+            using (var u = Umgebung())
+            {
+                using (var ansicht = Stammdaten())
+                {
+                    Feld<TextBox>(ansicht, "tbName").Text = "Handwerkskammer Köln";
+                    Feld<TextBox>(ansicht, "tbStadt").Text = "Köln";
+                    Klick(ansicht, "ubSpeichern_Click");
+                }
+                using (var ansicht = Stammdaten())
+                    Assert.Equal("Handwerkskammer Köln", Feld<TextBox>(ansicht, "tbName").Text);
+                var kammer = Session.DefaultSession.FindObject<GutachterDBV60.KammerAnschrift>(new DevExpress.Data.Filtering.BinaryOperator("ID", 1, DevExpress.Data.Filtering.BinaryOperatorType.GreaterOrEqual));
+                Assert.Equal("Köln", kammer.Stadt);
+            }
+        }
+
+        [Fact]
+        public void StorageFoldersSavedAreCreatedForTheNextCase()
+        {
+            // M79: a subfolder added to "Ablage Verzeichnis" is made for each new case.
+            using (var u = Umgebung())
+            {
+                using (var ansicht = Stammdaten())
+                {
+                    var ordner = Feld<TextBox>(ansicht, "tbDokumentenAblagePath");
+                    ordner.Lines = ordner.Lines.Concat(new[] { "Schriftverkehr" }).ToArray();
+                    Klick(ansicht, "ubDokAblagePathSpeichern_Click");
+                }
+                DirectoryHelp.CreateDokumentenAblage("26-030");
+                Assert.True(System.IO.Directory.Exists(System.IO.Path.Combine(u.Ordner, "Daten", "Dokumente", "26-030", "Schriftverkehr")));
+                Assert.True(System.IO.Directory.Exists(System.IO.Path.Combine(u.Ordner, "Daten", "Dokumente", "26-030", "Rechnung")));
+            }
+        }
+
+        [Fact]
+        public void PhotoOptionsAreSavedAndShownAgain()
+        {
+            // M80: height of the photos, caption position, embedding and blank lines.
+            using (var u = Umgebung())
+            {
+                using (var ansicht = Stammdaten())
+                {
+                    Feld<TextBox>(ansicht, "tbBildhoehe").Text = "10";
+                    Feld<ComboBox>(ansicht, "cbBeschriftungposition").SelectedIndex = 1;
+                    Feld<ComboBox>(ansicht, "cbBilderEinbetten").SelectedIndex = 1;
+                    Feld<TextBox>(ansicht, "tbAnzahlZeilenZwischenFotos").Text = "2";
+                    Klick(ansicht, "ubBildOptionenSpeichern_Click");
+                }
+                using (var ansicht = Stammdaten())
+                {
+                    Assert.Equal(10, double.Parse(Feld<TextBox>(ansicht, "tbBildhoehe").Text));
+                    Assert.Equal(1, Feld<ComboBox>(ansicht, "cbBeschriftungposition").SelectedIndex);
+                    Assert.Equal(1, Feld<ComboBox>(ansicht, "cbBilderEinbetten").SelectedIndex);
+                    Assert.Equal("2", Feld<TextBox>(ansicht, "tbAnzahlZeilenZwischenFotos").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChosenBankBecomesTheActiveBankOfTheLetters()
+        {
+            // M81: "Bank 2" makes the second account the active one that $NameBank and $IBAN print.
+            using (var u = Umgebung())
+            using (var ansicht = Stammdaten())
+            {
+                Feld<TextBox>(ansicht, "tbBanknameBank2").Text = "Sparkasse Bonn";
+                Feld<TextBox>(ansicht, "tbKontonrBank2").Text = "DE12 3705 0198 0000 0000 00";
+                Feld<TextBox>(ansicht, "tbBlzBank2").Text = "COLSDE33";
+                Klick(ansicht, "ubBankdatebSpeichern_Click");
+                Klick(ansicht, "ubBank2_Click");
+                Assert.Equal("Sparkasse Bonn", GlobalData.Parameter.GetParameterFromDB(2013));
+                Assert.Equal("DE12 3705 0198 0000 0000 00", GlobalData.Parameter.GetParameterFromDB(2014));
+                Assert.Equal("Sparkasse Bonn", Feld<TextBox>(ansicht, "tbBanknameAkt").Text);
+                Assert.Equal("Sparkasse Bonn", GlobalData.Parameter.GetParameterFromDB(2054));
+            }
+        }
+
+        [Fact]
+        public void ResettingTheDataDirectoryClearsTheServerPath()
+        {
+            // M82: "Orginalzustand setzen" forgets the data directory of a server; the start then
+            // uses the working folder beside the program again.
+            using (var u = Umgebung())
+            using (var ansicht = Stammdaten())
+            {
+                Antwort(DialogResult.OK);
+                Klick(ansicht, "ultraButton1_Click");
+                Assert.Equal("", new ProgrammParameter().ReadParameter().DatenbankPath ?? "");
+            }
+        }
+
+        [Fact]
+        public void FindingsTabLabelIsSavedForTheFindings()
+        {
+            // M83: the label of a findings tab, which the findings view shows.
+            using (var u = Umgebung())
+            {
+                new GutachterDBV60.DatenFeststellungenReiterBezeichnung { TabNummer = "1", BezeichnungReiter = "T1", Platzhalter = "$T1" }.Save();
+                using (var dialog = new DlgReiterBez(1))
+                {
+                    Privat(dialog, "DlgReiterBez_Load", dialog, EventArgs.Empty);
+                    Assert.Equal("T1", Feld<TextBox>(dialog, "tbReiterBezeichnung").Text);
+                    Feld<TextBox>(dialog, "tbReiterBezeichnung").Text = "Keller";
+                    Klick(dialog, "ubSpeichern_Click");
+                }
+                Assert.Equal("Keller", new DatenFeststellungenReiterBezeichnungBoundary().LoadDatas(1).BezeichnungReiter);
+            }
+        }
+
+        [Fact]
+        public void CaseStatusNamedIsInTheStatusListOfTheCases()
+        {
+            // M84: a status given a text and colour joins the list the case overview uses.
+            using (var u = Umgebung())
+            {
+                using (var status = new Einstellungen.StammdatenAendern.AktenStatusCtrl())
+                {
+                    Privat(status, "AktenStatusCtrl_Load", status, EventArgs.Empty);
+                    var tabelle = Feld<DataGridView>(status, "dgvStatus");
+                    Assert.Equal(10, tabelle.Rows.Count);
+                    tabelle.Rows[0].Cells[1].Value = "01 Auftrag erhalten";
+                    tabelle.Rows[0].Cells[2].Tag = System.Drawing.Color.Yellow.ToArgb();
+                    Klick(status, "btSpeichern_Click");
+                }
+                var liste = new AktenStatusDataBoundary();
+                liste.Init();
+                Assert.Equal("01 Auftrag erhalten", liste.Liste.Single().StatusText);
+                Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), liste.GetColor("01 Auftrag erhalten").ToArgb());
+            }
+        }
+
+        [Fact]
+        public void DataPathsSavedAreUsedForTheTemplates()
+        {
+            // M85: with separate data paths the template folder comes from the saved path.
+            using (var u = Umgebung())
+            using (var pfade = new Einstellungen.StammdatenAendern.DatenpathEinstellen())
+            {
+                string vorlagen = System.IO.Path.Combine(u.Ordner, "Daten", "Vorlagen");
+                Feld<Label>(pfade, "lbVorlagenPath").Text = vorlagen;
+                Feld<Label>(pfade, "lbDokumentenAblagePath").Text = System.IO.Path.Combine(u.Ordner, "Daten", "Dokumente");
+                Antwort(DialogResult.OK);
+                Klick(pfade, "btSpeichern_Click");
+                Assert.Equal(vorlagen + "\\", DBDatenPfadeBoundary.ReadPath(1));
+                GlobalData.DatenPathEinzelnEinstellen = true;
+                try
+                {
+                    GlobalData.SetWordPath();
+                    Assert.Equal(vorlagen + "\\Word\\", GlobalData.VorlagenRoot);
+                }
+                finally { GlobalData.DatenPathEinzelnEinstellen = false; }
+            }
+        }
+
+        [Fact]
+        public void ProgramFunctionSwitchedOffIsHiddenInTheExplorerBar()
+        {
+            // M86: with the password of parameter 2221, "Kalkulation" is switched off for this
+            // terminal; the next start hides its explorer item.
+            using (var u = Umgebung())
+            {
+                GlobalData.Parameter.SaveParameter(2221, "1;geheim");
+                using (var funktionen = new Einstellungen.StammdatenAendern.ProgrammFunktionen())
+                {
+                    Privat(funktionen, "ProgrammFunktionen_Load", funktionen, EventArgs.Empty);
+                    var kalkulation = Feld<CheckBox>(funktionen, "cbKalkulation");
+                    Assert.True(kalkulation.Checked);
+                    kalkulation.Checked = false;
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var passwort = Application.OpenForms.OfType<DlgPasswort>().FirstOrDefault();
+                        if (passwort == null) return;
+                        timer.Dispose();
+                        passwort.Password.Text = "Geheim";
+                        passwort.DialogResult = DialogResult.OK;
+                    };
+                    timer.Start();
+                    Antwort(DialogResult.OK);
+                    Klick(funktionen, "btSave_Click");
+                }
+                Lizenz(u, "", "", DateTime.Today.AddDays(10));
+                using (var form1 = new Form1())
+                {
+                    Assert.True(form1.InitCtrls());
+                    var leiste = Feld<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(form1, "ultraExplorerBar1");
+                    var knoepfe = leiste.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).Select(b => b.Text).ToList();
+                    Assert.Contains("Kalender", knoepfe);
+                    Assert.DoesNotContain("Kalkulation", knoepfe);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExpertAddedIsFoundForTheCase()
+        {
+            // M87: an expert with his abbreviation, which the case takes for its numbers.
+            using (var u = Umgebung())
+            {
+                using (var tab = new Einstellungen.StammdatenAendern.StammdatenTabs.Sachverstaendige())
+                {
+                    tab.CreateControl();
+                    var tabelle = tab.Controls.OfType<DataGridView>().Single();
+                    tabelle.Rows.Add("Dr. Erika Muster", "EM");
+                    tab.Controls.OfType<Button>().Single().PerformClick();
+                }
+                new GutachterDBV60.GutachtenIDs { GutachtenID = "26-031", Nummer = 31, Jahr = 2026, Sachverstaendiger = "Dr. Erika Muster" }.Save();
+                GlobalData.GutachtenID = "26-031";
+                Assert.Equal("EM", SachverstaendigerUtil.GetSachverstaendigerKuerzel());
+            }
+        }
+        [Fact]
+        public void BillingGroupsActivitiesAndFeesAreOfferedToTheTimeRecording()
+        {
+            // M91, M90, M88: a billing group and a fee are offered in "Tätigkeitsdaten bearbeiten";
+            // the activity saved there is offered when times are recorded.
+            using (var u = Umgebung())
+            {
+                using (var gruppen = new RechnungsGruppenParameter())
+                {
+                    gruppen.ControlEinblenden();
+                    var taetigkeitenGruppen = gruppen.Controls.OfType<SplitContainer>().Single().Panel1.Controls.OfType<StammdatenTabelle>().Single();
+                    Privat(taetigkeitenGruppen, "Neu");
+                    Feld<TextBox>(taetigkeitenGruppen, "tbRechnungGruppe").Text = "Ortstermin";
+                    Feld<TextBox>(taetigkeitenGruppen, "tbRechnungsText").Text = "Durchführung des Ortstermins";
+                    Privat(taetigkeitenGruppen, "SpeichernUndNeuLaden");
+                    gruppen.ControlAusblenden();
+                }
+                using (var gebuehren = new GebuehrenParameter())
+                {
+                    gebuehren.ControlEinblenden();
+                    Antwort(DialogResult.OK);
+                    Klick(gebuehren, "ubNeu_Click_1");
+                    Feld<TextBox>(gebuehren, "tbGebuehrenNr").Text = "G6";
+                    Feld<TextBox>(gebuehren, "tbGebuehr").Text = "Honorargruppe 6";
+                    Feld<TextBox>(gebuehren, "tbStundensatz").Text = "90";
+                    Klick(gebuehren, "ubSpeichern_Click_1");
+                    gebuehren.ControlAusblenden();
+                }
+                using (var taetigkeiten = new TaetigkeitenParameter())
+                {
+                    taetigkeiten.ControlEinblenden();
+                    var gruppe = Feld<ComboBox>(taetigkeiten, "cbRechnungGruppe");
+                    var gebuehr = Feld<ComboBox>(taetigkeiten, "cbGebuehren");
+                    Assert.Equal(new object[] { "Ortstermin" }, gruppe.Items.Cast<object>().ToArray());
+                    Assert.Contains("Honorargruppe 6", gebuehr.Items.Cast<string>());
+                    Antwort(DialogResult.OK);
+                    Klick(taetigkeiten, "ubNeu_Click");
+                    Assert.Equal("10", Feld<TextBox>(taetigkeiten, "tbSortierung").Text);
+                    gruppe.Text = "Ortstermin";
+                    gebuehr.Text = "Honorargruppe 6";
+                    Feld<TextBox>(taetigkeiten, "tbTaetigkeit").Text = "Ortstermin vorbereiten";
+                    Klick(taetigkeiten, "ubSpeichern_Click");
+                    taetigkeiten.ControlAusblenden();
+                }
+                var taetigkeit = new XPCollection<GutachterDBV60.Taetigkeiten>(Session.DefaultSession).Single();
+                Assert.Equal("Ortstermin vorbereiten", taetigkeit.Taetigkeit);
+                Assert.Equal("Ortstermin", taetigkeit.RechnungGruppe);
+                Assert.Equal("Honorargruppe 6", taetigkeit.GebuehrenNummer);
+            }
+        }
+
+        [Fact]
+        public void ExpenseItemIsSavedWithItsBillingGroup()
+        {
+            // M89, M91: an expense group and an expense item of that group with unit and price.
+            using (var u = Umgebung())
+            {
+                using (var gruppen = new RechnungsGruppenParameter())
+                {
+                    gruppen.ControlEinblenden();
+                    var auslagenGruppen = gruppen.Controls.OfType<SplitContainer>().Single().Panel2.Controls.OfType<StammdatenTabelle>().Single();
+                    Privat(auslagenGruppen, "Neu");
+                    Feld<TextBox>(auslagenGruppen, "tbAuslagenGruppe").Text = "Fahrtkosten";
+                    Privat(auslagenGruppen, "SpeichernUndNeuLaden");
+                    gruppen.ControlAusblenden();
+                }
+                using (var auslagen = new AuslagenParameter())
+                {
+                    auslagen.ControlEinblenden();
+                    var gruppe = Feld<ComboBox>(auslagen, "cbRechnungGruppe");
+                    Assert.Equal(new object[] { "Fahrtkosten" }, gruppe.Items.Cast<object>().ToArray());
+                    Antwort(DialogResult.OK);
+                    Klick(auslagen, "ubNeu_Click_1");
+                    gruppe.Text = "Fahrtkosten";
+                    Feld<ComboBox>(auslagen, "cbEinheit").Text = "km";
+                    Feld<TextBox>(auslagen, "tbPreisEinheit").Text = "0,42";
+                    Feld<TextBox>(auslagen, "tbRechnungsText").Text = "Fahrtkosten pro km";
+                    Klick(auslagen, "ubSpeichern_Click_1");
+                    auslagen.ControlAusblenden();
+                }
+                var stamm = new XPCollection<GutachterDBV60.AuslagenStammdaten>(Session.DefaultSession).Single();
+                Assert.Equal("km", stamm.Einheit);
+                Assert.Equal("0,42", stamm.PreisProEinheit);
+            }
+        }
+
+        [Fact]
+        public void EmployeeAddedIsAnOwnerOfTheCalendar()
+        {
+            // M92: a new employee of this terminal (table Owners1) is listed where the time
+            // evaluation reads the employees; a name is required.
+            using (var u = Umgebung())
+            using (var mitarbeiter = new MitarbeiterParameter())
+            {
+                mitarbeiter.ControlEinblenden();
+                Privat(mitarbeiter, "Neu");
+                Assert.Equal("M2", Feld<TextBox>(mitarbeiter, "tbKuerzel").Text);
+                Antwort(DialogResult.OK);
+                Privat(mitarbeiter, "SpeichernUndNeuLaden");
+                Assert.Equal(1, mitarbeiter.Controls.OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().Single().Rows.Count);
+                Privat(mitarbeiter, "Neu");
+                Feld<TextBox>(mitarbeiter, "tbName").Text = "Erika Beispiel";
+                Privat(mitarbeiter, "SpeichernUndNeuLaden");
+                mitarbeiter.ControlAusblenden();
+                var namen = DatabaseUtilities.GetDataTable("Select Name from Owners1 Order by OwnerKey").Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray();
+                Assert.Equal(new object[] { "Mitarbeiter 1", "Erika Beispiel" }, namen);
+            }
+        }
+
+        [Fact]
+        public void CategoryAddedIsOfferedForTheCases()
+        {
+            // M93: the category list of the cases.
+            using (var u = Umgebung())
+            using (var kategorien = new KategorieBearbeiten())
+            {
+                kategorien.ControlEinblenden();
+                Privat(kategorien, "Neu");
+                Feld<TextBox>(kategorien, "tbKategorie").Text = "Bauschaden";
+                Privat(kategorien, "SpeichernUndNeuLaden");
+                kategorien.ControlAusblenden();
+                var auswahl = new ComboBox();
+                KategorieCBFuellen.FillComboBox(auswahl);
+                Assert.Equal(new object[] { "Bauschaden" }, auswahl.Items.Cast<object>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void ServiceArticleIsOfferedForInvoicesByLineItems()
+        {
+            // M94: a service saved, then changed, is offered by the invoice by line items.
+            using (var u = Umgebung())
+            using (var leistungen = new LeistungenRechnungNachPositionen())
+            {
+                leistungen.ControlEinblenden();
+                Privat(leistungen, "Neu");
+                Feld<TextBox>(leistungen, "tbKurzbezeichnung").Text = "Ortstermin";
+                Feld<TextBox>(leistungen, "tbEinheit").Text = "Stunde";
+                Privat(leistungen, "SpeichernUndNeuLaden");
+                Privat(leistungen, "ZeileAnzeigen", "1");
+                Feld<TextBox>(leistungen, "tbPreisProEinheit").Text = "95,00";
+                Privat(leistungen, "SpeichernUndNeuLaden");
+                leistungen.ControlAusblenden();
+                var auswahl = new ComboBox();
+                new LeistungArtikelBoundary().FillCombo(auswahl);
+                Assert.Equal(new object[] { "Ortstermin" }, auswahl.Items.Cast<object>().ToArray());
+                Assert.Equal("95,00", new LeistungArtikelBoundary().LoadDataKurzbezeichnung("Ortstermin").PreisProEinheit);
+            }
+        }
     }
 }

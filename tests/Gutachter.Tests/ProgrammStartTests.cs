@@ -16,16 +16,20 @@ namespace Gutachter.Tests
     {
         internal static object Privat(object ziel, string name, params object[] argumente)
         {
-            return ziel.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ziel, argumente);
+            Type typ = ziel.GetType();
+            while (typ.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) typ = typ.BaseType;
+            return typ.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ziel, argumente);
         }
 
         internal static T Feld<T>(object ziel, string name)
         {
-            return (T)ziel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
+            Type typ = ziel.GetType();
+            while (typ.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) typ = typ.BaseType;
+            return (T)typ.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
         }
 
         /// <summary>Writes the licence file of the installation, with the demo end as CheckLicence stores it.</summary>
-        static void Lizenz(ProgrammUmgebung u, string name, string key, DateTime demoEnde, char status = '2')
+        internal static void Lizenz(ProgrammUmgebung u, string name, string key, DateTime demoEnde, char status = '2')
         {
             int jahr = demoEnde.Year - 2000;
             string info = string.Format("{0:D2}-{1:D2}{2:D2}05--{3:D2}-{4}", demoEnde.Month + jahr, demoEnde.Day, demoEnde.Month, jahr, status);

@@ -1,25 +1,19 @@
-using System.Windows.Forms;
-
 namespace Gutachter
 {
 	/// <summary>
-	/// Arbeitsbereich "Excel-Vorlagen" (M74). Not yet joined (README): written with the members its
-	/// callers use, so the main window builds; the work area itself comes with its job.
+	/// Arbeitsbereich "Alle Excelvorlagen" (explorer item 60): wie AlleWordVorlagen, über dem Ordner
+	/// der Excel-Vorlagen (GlobalData.VorlagenRootExcel).
 	/// </summary>
-	public class AlleExcelVorlagen : UserControlBase
+	public class AlleExcelVorlagen : AlleWordVorlagen
 	{
-		public AlleExcelVorlagen(Form1 fm)
+		public AlleExcelVorlagen(Form1 fm) : base(fm)
 		{
-			m_MainForm = fm;
-			InitializeComponent();
+			Name = "AlleExcelVorlagen";
 		}
 
-		private Form1 m_MainForm;
-
-		private void InitializeComponent()
+		protected override string VorlagenOrdner
 		{
-			Controls.Add(new Label { Dock = DockStyle.Top, Text = "Excel-Vorlagen" });
-			Name = "AlleExcelVorlagen";
+			get { return GlobalData.VorlagenRootExcel; }
 		}
 	}
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Gutachter
 {
     /// <summary>
-    /// Not yet joined (README), M86. Fragt ein Passwort ab. Der Aufrufer vergleicht den eingegebenen Text (Password.Text).
+    /// Fragt ein Passwort ab. Der Aufrufer vergleicht den eingegebenen Text (Password.Text).
     /// </summary>
     public class DlgPasswort : Form
     {

@@ -1821,7 +1821,7 @@ namespace Gutachter
             {
                 double hoehe = Convert.ToDouble(GlobalData.Parameter.GetParameterFromDB(2070));
                 int beschrift = Convert.ToInt32(GlobalData.Parameter.GetParameterFromDB(2071));
-                int verschieben = Convert.ToInt32(GlobalData.Parameter.GetParameterFromDB(2072));
+                double verschieben = Convert.ToDouble(GlobalData.Parameter.GetParameterFromDB(2072));
                 int embed = Convert.ToInt32(GlobalData.Parameter.GetParameterFromDB(2073));
                 int fotoFehlzeichen = Convert.ToInt32(GlobalData.Parameter.GetParameterFromDB(2074));
 

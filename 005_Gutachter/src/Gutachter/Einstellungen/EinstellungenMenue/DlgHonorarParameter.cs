@@ -7,7 +7,7 @@ using DevExpress.Xpo;
 namespace Gutachter.Einstellungen.EinstellungenMenue
 {
     /// <summary>
-    /// Not yet joined (README), M77. Ändert einen Eintrag der Honorartabelle (Sachgebiet, Nummer, Kosten, aktiviert); tbID ist
+    /// Ändert einen Eintrag der Honorartabelle (Sachgebiet, Nummer, Kosten, aktiviert); tbID ist
     /// der Schlüssel und nicht änderbar.
     /// </summary>
     public class DlgHonorarParameter : Form

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Gutachter.Einstellungen.EinstellungenMenue
 {
     /// <summary>
-    /// Not yet joined (README), M76. Ändert den Wert eines Programmparameters (Tabelle Parameter). Parameter ist die ParameterID.
+    /// Ändert den Wert eines Programmparameters (Tabelle Parameter). Parameter ist die ParameterID.
     /// </summary>
     public class DlgParameter : Form
     {

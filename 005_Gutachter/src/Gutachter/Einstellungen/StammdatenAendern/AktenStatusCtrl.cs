@@ -7,7 +7,7 @@ using GutachterDBV60;
 namespace Gutachter.Einstellungen.StammdatenAendern
 {
     /// <summary>
-    /// Not yet joined (README), M84. Reiter "Aktenstatus" der Stammdaten: Text und Farbe jedes Aktenstatus (Tabelle AktenStatus).
+    /// Reiter "Aktenstatus" der Stammdaten: Text und Farbe jedes Aktenstatus (Tabelle AktenStatus).
     /// Ein Doppelklick auf die Farbzelle wählt die Farbe.
     /// </summary>
     public class AktenStatusCtrl : UserControl

@@ -6,7 +6,7 @@ using DevExpress.Xpo;
 namespace Gutachter.Einstellungen.StammdatenAendern.StammdatenTabs
 {
     /// <summary>
-    /// Not yet joined (README), M87. Ein Reiter der Stammdaten mit Name und Kürzel je Zeile einer Tabelle T. Neue Zeilen
+    /// Ein Reiter der Stammdaten mit Name und Kürzel je Zeile einer Tabelle T. Neue Zeilen
     /// bekommen die nächste freie IDD, gelöschte Zeilen werden beim Speichern gelöscht.
     /// </summary>
     public abstract class NameKuerzelTab<T> : UserControl where T : XPLiteObject, new()

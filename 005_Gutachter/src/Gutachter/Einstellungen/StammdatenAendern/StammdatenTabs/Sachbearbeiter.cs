@@ -1,7 +1,7 @@
 namespace Gutachter.Einstellungen.StammdatenAendern.StammdatenTabs
 {
     /// <summary>
-    /// Not yet joined (README), M87. Reiter "Sachbearbeiter" der Stammdaten: Name und Kürzel je Sachbearbeiter (Tabelle Sachbearbeiter).
+    /// Reiter "Sachbearbeiter" der Stammdaten: Name und Kürzel je Sachbearbeiter (Tabelle Sachbearbeiter).
     /// </summary>
     public class Sachbearbeiter : NameKuerzelTab<GutachterDBV60.Sachbearbeiter>
     {

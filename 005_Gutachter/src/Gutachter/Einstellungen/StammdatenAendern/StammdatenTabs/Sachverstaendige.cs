@@ -1,7 +1,7 @@
 namespace Gutachter.Einstellungen.StammdatenAendern.StammdatenTabs
 {
     /// <summary>
-    /// Not yet joined (README), M87. Reiter "Sachverstaendige" der Stammdaten: Name und Kürzel je Sachverständiger (Tabelle Sachverstaendige).
+    /// Reiter "Sachverstaendige" der Stammdaten: Name und Kürzel je Sachverständiger (Tabelle Sachverstaendige).
     /// </summary>
     public class Sachverstaendige : NameKuerzelTab<GutachterDBV60.Sachverstaendige>
     {
