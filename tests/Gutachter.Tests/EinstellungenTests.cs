@@ -399,18 +399,26 @@ namespace Gutachter.Tests
                     var kalkulation = Feld<CheckBox>(funktionen, "cbKalkulation");
                     Assert.True(kalkulation.Checked);
                     kalkulation.Checked = false;
-                    var timer = new Timer { Interval = 100 };
-                    timer.Tick += (s, e) =>
+                    void Passwort(string text)
                     {
-                        var passwort = Application.OpenForms.OfType<DlgPasswort>().FirstOrDefault();
-                        if (passwort == null) return;
-                        timer.Dispose();
-                        passwort.Password.Text = "Geheim";
-                        passwort.DialogResult = DialogResult.OK;
-                    };
-                    timer.Start();
-                    Antwort(DialogResult.OK);
-                    Klick(funktionen, "btSave_Click");
+                        var timer = new Timer { Interval = 100 };
+                        timer.Tick += (s, e) =>
+                        {
+                            var passwort = Application.OpenForms.OfType<DlgPasswort>().FirstOrDefault();
+                            if (passwort == null) return;
+                            timer.Dispose();
+                            passwort.Password.Text = text;
+                            passwort.DialogResult = DialogResult.OK;
+                        };
+                        timer.Start();
+                        Antwort(DialogResult.OK);
+                        Klick(funktionen, "btSave_Click");
+                    }
+                    // a wrong password changes nothing
+                    Passwort("falsch");
+                    Assert.Equal(new string('1', 58), Session.DefaultSession.FindObject<GutachterDBV60.ProgrammFunktionen>(
+                        new DevExpress.Data.Filtering.BinaryOperator("TerminalID", 1)).ProgrammFunktion);
+                    Passwort("Geheim");
                 }
                 Lizenz(u, "", "", DateTime.Today.AddDays(10));
                 using (var form1 = new Form1())
