@@ -3,6 +3,10 @@
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2010, 2010, '19', 'Mehrwertsteuer in Prozent');
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2025, 2025, '.docx', 'Dateiendung der Word-Dokumente');
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2132, 2132, '30', 'Testzeit der Demoversion in Tagen');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2080, 2080, '3', 'Version der Textbausteine (0, 1, 2 oder 3)');
+-- Erinnerung an die eingetragenen Termine (IParameter: 2 = ein/aus, 3 = Vorlauf in Stunden).
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2, 2, '0', 'Erinnerung an Termine (1 = ein)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (3, 3, '2', 'Erinnerung: Stunden vor dem Termin');
 INSERT INTO Owners1 (OwnerKey, Name, Visible) VALUES ('M1', 'Mitarbeiter 1', 1);
 -- Die Unterordner, die jede Akte im Dokumentenordner bekommt (Dokumente/Temp/AblagePath.txt hält dieselbe Liste).
 INSERT INTO DokumentenAblagePath (Numbers, VerzeichnissText) VALUES (1, 'Angebot');
@@ -24,12 +28,9 @@ INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerw
 -- Die Arten eines Gutachtendokuments (die erste ohne Zusatz im Dateinamen).
 INSERT INTO GutachtenTypen (Number, Art) VALUES (1, 'Hauptgutachten');
 INSERT INTO GutachtenTypen (Number, Art) VALUES (2, 'Ergaenzung');
--- Gerichtsakte: die Honorargruppen werden mit Nummer und Sachgebiet angezeigt (2086 = 0, Deutschland);
--- Beispiele von Sachgebieten nach JVEG 2013, unter Einstellungen zu pflegen, und die Verfahrensarten.
+-- Gerichtsakte: die Honorargruppen werden mit Nummer und Sachgebiet angezeigt (2086 = 0, Deutschland),
+-- und die Verfahrensarten.
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2086, 2086, '0', 'Honorartabelle: 0 Deutschland, 1 Österreich, 2 nur Sachgebiet');
-INSERT INTO HonorarTabelle (ID, HonorarGruppe, SachgebietsNr, Sachgebiet, Kosten, Aktivieren) VALUES (1, 4, '4.1', 'Bauwesen - Planung', 80, 1);
-INSERT INTO HonorarTabelle (ID, HonorarGruppe, SachgebietsNr, Sachgebiet, Kosten, Aktivieren) VALUES (2, 2, '4.2', 'Bauwesen - handwerklich-technische Ausführung', 70, 1);
-INSERT INTO HonorarTabelle (ID, HonorarGruppe, SachgebietsNr, Sachgebiet, Kosten, Aktivieren) VALUES (3, 5, '4.3', 'Bauwesen - Schadensfeststellung, -ursachenermittlung und -bewertung', 85, 1);
 INSERT INTO VerfahrensTyp (IDD, TypNr, TypText) VALUES (1, '1', 'Selbständiges Beweisverfahren');
 INSERT INTO VerfahrensTyp (IDD, TypNr, TypText) VALUES (2, '2', 'Rechtsstreit');
 -- Die Anreden der globalen Adressdatenbank.
@@ -99,3 +100,131 @@ INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einhe
 INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (3, 'Fotokopien bis 50 Stück', 'Kopien', 'Stück', '0,50');
 INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (4, 'Porto', 'Porto', 'Stück', '0,85');
 INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'KostenNachweis', 'Briefkopf', 0);
+-- Die Platzhalter der Vorlagen mit Bemerkung (Extras -> Platzhalter Dialog).
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (1, '$Datum', 'Datum des Dokuments (heute)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (2, '$GutachtenNr', 'Gutachtennummer der Akte');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (3, '$Aktenzeichen', 'Aktenzeichen der Akte');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (4, '$Sache', 'Sache (Bezeichnung der Akte)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (5, '$Adresse', 'Anschrift des Empfängers, mehrzeilig');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (6, '$Anrede', 'Briefanrede des Empfängers');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (7, '$GutName', 'Name des Sachverständigen (Parameter 2016)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (8, '$GutStrasse', 'Straße des Sachverständigen (Parameter 2017)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (9, '$GutPlzStadt', 'Plz und Ort des Sachverständigen (Parameter 2018)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (10, '$GutStadt', 'Ort des Sachverständigen');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (11, '$GutTel', 'Telefon des Sachverständigen (Parameter 2019)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (12, '$GutEMail', 'E-Mail des Sachverständigen (Parameter 2021)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (13, '$NameBank', 'Name der aktiven Bank (Parameter 2013)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (14, '$IBAN', 'IBAN der aktiven Bank (Parameter 2014)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (15, '$BIC', 'BIC der aktiven Bank (Parameter 2015)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (16, '$W', 'Währungszeichen');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (17, '$GerLang', 'Gericht, lange Bezeichnung');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (18, '$GerKurz', 'Gericht, kurze Bezeichnung');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (19, '$GerRichterName', 'Name des Richters');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (20, '$GerFertigstellung', 'Fertigstellung des Gerichtsgutachtens');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (21, '$GutAuf', 'Gutachterauftrag vom (Gericht)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (22, '$AktEin', 'Akteneingang');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (23, '$BewBesch', 'Beweisbeschluss vom');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (24, '$OrtTermDat', 'Datum des Ortstermins');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (25, '$OrtTermZeit', 'Uhrzeit des Ortstermins');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (26, '$Ortstermin', 'Text zum Ortstermin');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (27, '$BesichtObj', 'Besichtigungsobjekt');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (28, '$Honorar', 'Honorar pro Stunde');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (29, '$HonGrupp', 'Honorargruppe');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (30, '$Sachgeb', 'Sachgebiet');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (31, '$Vorschuss', 'Kostenvorschuss');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (32, '$PrAufVon', 'Auftrag vom (Privatgutachten)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (33, '$PrBesichObj', 'Besichtigungsobjekt (Privatgutachten)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (34, '$PrFertigstellung', 'Fertigstellung des Privatgutachtens');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (35, '$PrGutStKost', 'Stundensatz (Privatgutachten)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (36, '$ZweckDesGutachtens', 'Zweck des Gutachtens');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (37, '$VSAuftragVom', 'Auftrag vom (Versicherungsgutachten)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (38, '$VSSchadensNr', 'Schadensnummer der Versicherung');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (39, '$VSVersicherungsNummer', 'Versicherungsnummer');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (40, '$VSSchadensObjekt', 'Schadensobjekt');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (41, '$VSOrtsterminDatum', 'Datum des Ortstermins (Versicherungsgutachten)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (42, '$VSOrtsterminZeit', 'Uhrzeit des Ortstermins (Versicherungsgutachten)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (43, '$VSFertigstellung', 'Fertigstellung des Versicherungsgutachtens');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (44, '$Notizen', 'Aktennotiz der Akte');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (45, '$AngAn', 'Angebot: Anrede (Herr, Frau, Firma)');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (46, '$AngTitel', 'Angebot: Titel');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (47, '$AngVorname', 'Angebot: Vorname');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (48, '$AngName', 'Angebot: Name');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (49, '$AngStrasse', 'Angebot: Straße');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (50, '$AngPlz', 'Angebot: Plz');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (51, '$AngStadt', 'Angebot: Ort');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (52, '$AngBriefAnrede', 'Angebot: Briefanrede');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (53, '$AngIhrZeichen', 'Angebot: Ihr Zeichen');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (54, '$AngObjekt', 'Angebot: Objekt');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (55, '$AngZweckDesGutachten', 'Angebot: Zweck des Gutachtens');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (56, '$AngFragenZumGutachten', 'Angebot: Fragen zum Gutachten');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (57, '$AngKostenVon', 'Angebot: Kosten');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (58, '$AngVorschuss', 'Angebot: Vorschuss');
+INSERT INTO Platzhalter (IDD, Platzhalter, Bemerkung) VALUES (59, '$AngZusatz', 'Angebot: Zusatztext');
+-- Einstellungen, die unter "Stammdaten ändern" geändert werden: Bankverbindungen, Fotodokumentation,
+-- Mehrwertsteuer, Honorarliste, Kundenerweiterung, Aktenstatus und Gebührentabelle.
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2013, 2013, '', 'Aktive Bankverbindung: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2014, 2014, '', 'Aktive Bankverbindung: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2015, 2015, '', 'Aktive Bankverbindung: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2051, 2051, '', 'Bank 1: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2052, 2052, '', 'Bank 1: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2053, 2053, '', 'Bank 1: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2054, 2054, '', 'Bank 2: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2055, 2055, '', 'Bank 2: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2056, 2056, '', 'Bank 2: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2057, 2057, '', 'Bank 3: Name der Bank');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2058, 2058, '', 'Bank 3: IBAN');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2059, 2059, '', 'Bank 3: BIC');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2070, 2070, '8', 'Fotodokumentation: Bildhöhe in cm');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2071, 2071, '0', 'Fotodokumentation: Beschriftung 0 = unter dem Bild, 1 = rechts neben dem Bild');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2072, 2072, '0', 'Fotodokumentation: Bild verschieben');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2073, 2073, '0', 'Fotodokumentation: 0 = Bild ins Dokument einfügen, 1 = nur einen Verweis setzen');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2074, 2074, '1', 'Fotodokumentation: Leerzeilen zwischen den Fotos');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2077, 2077, '0', 'Keine Mehrwertsteuer berechnen (1 = ja)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2121, 2121, '0', 'Kundenerweiterung: 0 = keine, 1 = DallelinCtrl, 2 = BrimezaCtrl mit Sachverständigen und Sachbearbeitern');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2131, 2131, '0', 'Aktenstatus verwenden (1 = ja)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2148, 2148, '1', 'Gebührentabelle verwenden (0 = nein)');
+-- Die Honorargruppen nach JVEG (Stundensätze in Euro), als Sachgebiete der Honorarliste.
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (1, '1', 'Honorargruppe 1', 65, 1, 1);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (2, '2', 'Honorargruppe 2', 70, 1, 2);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (3, '3', 'Honorargruppe 3', 75, 1, 3);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (4, '4', 'Honorargruppe 4', 80, 1, 4);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (5, '5', 'Honorargruppe 5', 85, 1, 5);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (6, '6', 'Honorargruppe 6', 90, 1, 6);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (7, '7', 'Honorargruppe 7', 95, 1, 7);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (8, '8', 'Honorargruppe 8', 100, 1, 8);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (9, '9', 'Honorargruppe 9', 105, 1, 9);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (10, '10', 'Honorargruppe 10', 110, 1, 10);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (11, '11', 'Honorargruppe 11', 115, 1, 11);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (12, '12', 'Honorargruppe 12', 120, 1, 12);
+INSERT INTO HonorarTabelle (ID, SachgebietsNr, Sachgebiet, Kosten, Aktivieren, HonorarGruppe) VALUES (13, '13', 'Honorargruppe 13', 125, 1, 13);
+-- Das Tagegeld für Reisen (Verpflegungspauschalen).
+INSERT INTO ReiseKostenTabelle (Nummer, Text, Reisekosten) VALUES (1, 'Abwesenheit mehr als 8 Stunden', '14,00');
+INSERT INTO ReiseKostenTabelle (Nummer, Text, Reisekosten) VALUES (2, 'Abwesenheit 24 Stunden', '28,00');
+INSERT INTO ReiseKostenTabelle (Nummer, Text, Reisekosten) VALUES (3, 'An- und Abreisetag', '14,00');
+-- Zehn Aktenstatus ohne Text; unter "Aktenstatus" bekommen sie Text und Farbe.
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (1, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (2, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (3, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (4, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (5, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (6, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (7, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (8, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (9, '', -1, 0);
+INSERT INTO AktenStatus (Status, StatusText, StatusFarbe, NichtAnzeigen) VALUES (10, '', -1, 0);
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2221, 2221, '0;', 'Programmfunktionen: Passwortschutz, "1;passwort" = ein');
+-- Die Programmfunktionen der Arbeitsplätze 1 bis 9: jede Stelle "1" schaltet die Funktion mit dieser Nummer ein.
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (1, 1, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 1');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (2, 2, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 2');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (3, 3, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 3');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (4, 4, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 4');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (5, 5, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 5');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (6, 6, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 6');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (7, 7, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 7');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (8, 8, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 8');
+INSERT INTO ProgrammFunktionen (IDD, TerminalID, ProgrammFunktion, Kommentar) VALUES (9, 9, '1111111111111111111111111111111111111111111111111111111111', 'Arbeitsplatz 9');
+-- Die einzeln eingestellten Datenpfade (Gutachter.exe.config DatenPathEinzelnEinstellen = 1): 1 Vorlagen, 2 Dokumente, 3 Angebote, 4 Temp.
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (1, 1, '', 'Vorlagen');
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (2, 2, '', 'Dokumente');
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (3, 3, '', 'Angebote');
+INSERT INTO DatenPfade (IDD, PathTyp, VerzeichnisPath, Kommentar) VALUES (4, 4, '', 'Temp');

@@ -144,7 +144,7 @@ namespace Gutachter.Tests
                 var gericht = Finde<GutachtenGerichtsDaten>(Nr1);
                 Assert.Equal("3 O 12/26", gericht.Aktenzeichen);
                 Assert.Equal("Rechtsstreit", gericht.VerfahrensTyp);
-                Assert.Equal(80, gericht.HonorarKosten);
+                Assert.Equal(65, gericht.HonorarKosten);
                 Assert.Equal("Wilhelmstr. 21", Finde<GerichtsAdressDaten>(Nr1).Strasse);
                 using (var wahl = new DlgGerichtAdresse("Adresse zuordnen", DlgGerichtAdresse.Typ.Ändern))
                 {
@@ -370,6 +370,7 @@ namespace Gutachter.Tests
             using (var form1 = Hauptfenster(u))
             {
                 Gerichtsakte(u);
+                GlobalData.Parameter.SaveParameter(2121, "1"); // ask for the new number (not "0")
                 var uebersicht = form1.m_GutachtenUebersicht;
                 uebersicht.RefreshShowData();
                 fenster.Bei<DlgGutachtenIDAbfragen>(d =>

@@ -16,12 +16,16 @@ namespace Gutachter.Tests
     {
         internal static object Privat(object ziel, string name, params object[] argumente)
         {
-            return ziel.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ziel, argumente);
+            Type typ = ziel.GetType();
+            while (typ.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) typ = typ.BaseType;
+            return typ.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ziel, argumente);
         }
 
         internal static T Feld<T>(object ziel, string name)
         {
-            return (T)ziel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
+            Type typ = ziel.GetType();
+            while (typ.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) typ = typ.BaseType;
+            return (T)typ.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
         }
 
         /// <summary>Writes the licence file of the installation, with the demo end as CheckLicence stores it.</summary>

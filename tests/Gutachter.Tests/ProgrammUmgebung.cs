@@ -16,6 +16,8 @@ namespace Gutachter.Tests
         public string AppData { get; }
         public string Datenbank => Path.Combine(Ordner, "Daten", "Datenbank", "GutachterDBV60.mdb");
         private readonly string altesXdg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        /// <summary>Answers to message boxes that a test has given and that no box has taken yet.</summary>
+        internal static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> Antworten = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         public ProgrammUmgebung()
         {
@@ -60,6 +62,8 @@ namespace Gutachter.Tests
 
         public void Dispose()
         {
+            foreach (var antwort in Antworten) antwort.Dispose();
+            Antworten.Clear();
             Session.DefaultSession.Disconnect();
             DraroNia.ConnectionData.ResetConnection();
             Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();

@@ -42,6 +42,8 @@ namespace Gutachter.Tests
             Fenster = new WordHost.WordFenster(dokument);
             Privat(Fenster.Modul, "InitLogger");
             Privat(Fenster.Modul, "SetupGMData");
+            Karte("");
+            HauptprogrammBeendet();
         }
 
         /// <summary>Word has started: the window with the ribbon and Startup (the task panes as parameter 1292 says).</summary>
@@ -72,14 +74,16 @@ namespace Gutachter.Tests
 
         LormeTia.Mapfiles.MemoryMapfileInterface karte;
 
-        /// <summary>The map file as the main program's timer writes it while it runs with a case open; it stays open until the program ends.</summary>
-        public void HauptprogrammLaeuft()
+        void Karte(string inhalt)
         {
-            string inhalt = "26-007#" + Convert.ToBase64String(Encoding.Unicode.GetBytes(Ordner + "/")) + "#" + Ordner + "#" + Ordner + "#";
             karte = new LormeTia.Mapfiles.MemoryMapfileInterface();
             karte.Open("GutachtenManagerGlobalInfo", 2048, 5000);
             karte.WriteMapfile(inhalt, inhalt.Length);
         }
+
+        /// <summary>The map file as the main program's timer writes it while it runs with a case open; it stays open until the program ends.</summary>
+        public void HauptprogrammLaeuft() =>
+            Karte("26-007#" + Convert.ToBase64String(Encoding.Unicode.GetBytes(Ordner + "/")) + "#" + Ordner + "#" + Ordner + "#");
 
         public void HauptprogrammBeendet()
         {

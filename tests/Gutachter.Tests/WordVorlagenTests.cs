@@ -16,15 +16,17 @@ namespace Gutachter.Tests
     {
         internal static void Klick(object ziel, string name) => Privat(ziel, name, ziel, EventArgs.Empty);
 
-        /// <summary>Answers the next message box that the program shows with the given button.</summary>
+        /// <summary>Answers the next message box that the program shows with the given button (within the test: the installation's end drops an answer not given).</summary>
         internal static void Antwort(DialogResult antwort)
         {
             var timer = new Timer { Interval = 100 };
+            ProgrammUmgebung.Antworten.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box == null) return;
                 timer.Dispose();
+                ProgrammUmgebung.Antworten.Remove(timer);
                 box.DialogResult = antwort;
             };
             timer.Start();
