@@ -12,7 +12,7 @@ INSERT INTO DokumentenAblagePath (Numbers, VerzeichnissText) VALUES (4, 'Gutacht
 INSERT INTO DokumentenAblagePath (Numbers, VerzeichnissText) VALUES (5, 'Rechnung');
 INSERT INTO DokumentenAblagePath (Numbers, VerzeichnissText) VALUES (6, 'Serienbrief');
 -- Die nächste Rechnungsnummer: Präfix und ein dreistelliger Zähler (NextRechnungsNrUtil).
-INSERT INTO NextRechnungsNr (IDD, RechnungsNr, Numbers) VALUES (1, 'RE000', 1);
+INSERT INTO NextRechnungsNr (IDD, RechnungsNr, Numbers) VALUES (1, 'RE001', 1);
 -- Briefkopf wählbar (2127) und die gewählte Vorlage je Funktion merken (2126), für die Word-Dokumente.
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2126, 2126, '1', 'Vorlagenauswahl speichern');
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2127, 2127, '1', 'Briefkopf kann ausgewählt werden');
@@ -99,3 +99,67 @@ INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einhe
 INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (3, 'Fotokopien bis 50 Stück', 'Kopien', 'Stück', '0,50');
 INSERT INTO AuslagenStammdaten (Sortierung, RechnungGruppe, RechnungsText, Einheit, PreisProEinheit) VALUES (4, 'Porto', 'Porto', 'Stück', '0,85');
 INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'KostenNachweis', 'Briefkopf', 0);
+-- Rechnungen: eigene Rechnungsnummern (2030 = 1, nicht die Gutachtennummer), die Sätze der JVEG-Rechnung
+-- (km-Geld Gericht 2104 und privat 2004, Gemeinkosten der Hilfskräfte in % 2022 und ihr Stundenlohn 2215,
+-- Porto 2216, Schreibkosten je angefangene 1000 Anschläge 2207, Kopien und Ausdrucke schwarzweiß 2172-2174 und
+-- farbig 2176-2178: bis 50 Stück, ab dem 51., größer DIN A3), Mehrwertsteuer berechnen (2077 = 0), Rechnung
+-- nach Positionen mit Positionsspalte (2208 = 0).
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2030, 2030, '1', 'Rechnungsnummer: 1 eigene Nummer, sonst die Gutachtennummer');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2104, 2104, '0,42', 'Fahrtkosten je km (Gericht)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2004, 2004, '0,50', 'Fahrtkosten je km (privat)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2022, 2022, '15', 'Gemeinkosten der Hilfskräfte in Prozent');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2215, 2215, '20,00', 'Stundenlohn der Hilfskräfte');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2216, 2216, '0,00', 'Porto (Gericht)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2207, 2207, '0,90', 'Schreibkosten je angefangene 1000 Anschläge');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2172, 2172, '0,50', 'Kopie schwarzweiß bis 50 Stück');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2173, 2173, '0,15', 'Kopie schwarzweiß ab dem 51. Stück');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2174, 2174, '3,00', 'Kopie schwarzweiß größer DIN A3');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2176, 2176, '1,00', 'Kopie farbig bis 50 Stück');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2177, 2177, '0,30', 'Kopie farbig ab dem 51. Stück');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2178, 2178, '6,00', 'Kopie farbig größer DIN A3');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2077, 2077, '0', 'Keine Mehrwertsteuer berechnen (1)');
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2208, 2208, '0', 'Rechnung nach Positionen: 0 mit Positionsspalte');
+-- Die Texte der Auslagen in der JVEG-Rechnung (Gericht) und in der Rechnung an private Auftraggeber, je zwölf.
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (1, '1. Aufwendungen für Hilfskräfte (Stunden x Stundenlohn');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (2, '2. Sonstige Hilfsaufwendungen (gem. § 12 Abs. 1 Nr. 1)');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (3, '3. Reisekosten für Ortsbesichtigung (gem. § 5 Abs. 2 S. 1)');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (4, '4. Tagegeld (gem. § 6 Abs. 1)');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (5, '5. Fotos (gem. § 12 Abs. 1 Nr. 2)');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (6, '6. Kopien und Ausdrucke (gem. § 7 Abs. 2)');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (7, '7. Schreibkosten für die Reinschrift des Gutachtens (gem. § 12 Abs. 1 Nr. 3)');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (8, '8. Porto, Parken usw. (gem. § 7)');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (9, '9. Sonstiges');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (10, '10. Sonstiges');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (11, '11. Sonstiges');
+INSERT INTO LiquidationTextGerichtlich (Nummer, Text) VALUES (12, '12. Sonstiges');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (1, '1. Aufwendungen für Hilfskräfte (Stunden x Stundenlohn');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (2, '2. Sonstige Hilfsaufwendungen');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (3, '3. Fahrtkosten');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (4, '4. Tagegeld');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (5, '5. Fotos');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (6, '6. Kopien und Ausdrucke');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (7, '7. Schreibkosten');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (8, '8. Porto, Telefon');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (9, '9. Sonstiges');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (10, '10. Sonstiges');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (11, '11. Sonstiges');
+INSERT INTO LiquidationTextPrivat (Nummer, Text) VALUES (12, '12. Sonstiges');
+-- Die Auswahl der zehn Zeilen des Zeitaufwands (Texte mit ; getrennt, vorgewählt der n-te; 0 keiner).
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (1, '1', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 1);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (2, '2', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 2);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (3, '3', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 3);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (4, '4', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 4);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (5, '5', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 5);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (6, '6', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 0);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (7, '7', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 0);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (8, '8', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 0);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (9, '9', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 0);
+INSERT INTO JVEG2013_AufwendungenComboValue (IDD, TextNummer, ComboText, DefaultSelect) VALUES (10, '10', 'Aktenstudium und Vorbereitung;Ladung zum Ortstermin;Ortstermin mit Fahrzeit;Ausarbeitung des Gutachtens;Diktat und Durchsicht', 0);
+-- Die Briefköpfe der Rechnungen und des Jahresberichts.
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'RechnungGericht', 'Briefkopf', 0);
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'RechnungPrivat', 'Briefkopf', 0);
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'RechnungVersicherung', 'Briefkopf', 0);
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'RechnungNachPositionen', 'Briefkopf', 0);
+INSERT INTO BriefkopfVorlage (TerminalNr, Dokument, Briefkopf, KeinBriefkopfVerwenden) VALUES ('1', 'JahresBerichtKammer', 'Briefkopf', 0);
+-- Zahlungsziel der Rechnungen in Tagen (Platzhalter $ZahlBis).
+INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2028, 2028, '14', 'Zahlungsziel in Tagen');

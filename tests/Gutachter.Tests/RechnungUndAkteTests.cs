@@ -1,14 +1,171 @@
 using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Xunit;
+using static Gutachter.Tests.ProgrammStartTests;
+using static Gutachter.Tests.WordVorlagenTests;
+using static Gutachter.Tests.ZeitenTests;
 
 namespace Gutachter.Tests
 {
-    /// <summary>Invoice numbers and case numbers of the main program (005) on its own database.</summary>
+    /// <summary>Invoices (M57–M64), the journal and the annual report (M66, M67), case numbers of the main program (005).</summary>
     public class RechnungUndAkteTests
     {
+        /// <summary>Invoicing as the main window sets it up (Form1_Load, InitCtrls): German number format (2086 = 0), own invoice numbers (2030 = 1).</summary>
+        sealed class Abrechnung : IDisposable
+        {
+            readonly CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            public Abrechnung()
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                GlobalData.RechnungsNummerGleichGutachtenNummer = GlobalData.Parameter.GetParameter(2030) != "1";
+            }
+            public void Dispose()
+            {
+                Thread.CurrentThread.CurrentCulture = kultur;
+                GlobalData.RechnungsNummerGleichGutachtenNummer = true;
+            }
+        }
+
+        /// <summary>The JVEG invoice of a new court case (fee 105 an hour), with hours entered as minutes in its first rows.</summary>
+        static LiquidationGerichtJVEG2013 JvegRechnung(Form1 form1, string id, params int[] minuten)
+        {
+            GerichtsAkte(id);
+            var rechnung = Bereich(new LiquidationGerichtJVEG2013(form1));
+            var zeilen = new[] { rechnung.aufCtrl01, rechnung.aufCtrl02, rechnung.aufCtrl03 };
+            for (int i = 0; i < minuten.Length; i++) Feld<TextBox>(zeilen[i], "tbMinuten").Text = minuten[i].ToString();
+            return rechnung;
+        }
+
+        /// <summary>Per diem through its dialog: days of 8 to 24 hours at 14, days of 24 hours at 28.</summary>
+        static void Tagegeld(LiquidationGerichtJVEG2013 rechnung, int tage8bis24, int tage24)
+        {
+            Dialog<DlgSpesen>(d =>
+            {
+                var felder = Feld<List<TextBox>>(d, "m_Felder");
+                felder[0].Text = tage8bis24.ToString();
+                felder[1].Text = "14";
+                felder[2].Text = tage24.ToString();
+                felder[3].Text = "28";
+                ((Button)d.AcceptButton).PerformClick();
+            });
+            Klick(rechnung, "ultraButton1_Click");
+        }
+
+        [Fact]
+        public void CourtInvoiceComesOutAsTheFeeTableAndParametersGive()
+        {
+            // M57: hours per row, travel by km and per diem of a court case; saving stores the invoice
+            // under the next number with the fee of the case's group (hours rounded up to the started
+            // half hour), the km rate of the parameters and the VAT.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                var rechnung = JvegRechnung(form1, "26-050", 150, 45);
+                rechnung.tbKm.Text = "110";
+                Tagegeld(rechnung, 2, 1);
+                Dialog<DlgRechnungsNummern>(d => Klick(d, "btOK_Click"));
+                Klick(rechnung, "ubSpeichern_Click");
+
+                decimal netto = Math.Ceiling((150 + 45) / 30m) / 2 * 105 + 110 * 0.42m + 2 * 14 + 28;
+                var daten = RechnungsDatenVorhanden.GetRechnungsDaten("26-050", "RE001");
+                Assert.Equal(new[] { netto, netto * 0.19m, netto * 1.19m }.Select(d => d.ToString("F")), new[] { daten.Nettobetrag, daten.MwSt, daten.Bruttobetrag });
+                Assert.Equal("JVEG", daten.RechnungsTyp);
+                Assert.Equal("2,50", RechnungsDatenUtility.GetRechnungsDatenJVEG2013("26-050", "RE001").Auf_Std01);
+                Assert.Equal("RE002", NextRechnungsNrUtil.GetRechnungsNr());
+            }
+        }
+
+        [Theory]
+        [InlineData(0, 0, "0,00", "0")]
+        [InlineData(0, 0, "0,00", "1")]
+        [InlineData(0, 0, "100,00", "0")]
+        [InlineData(2, 1, "0,00", "0")]
+        public void JvegTotalFollowsVatAdvanceAndPerDiem(int tage8bis24, int tage24, string vorschuss, string ohneMwst)
+        {
+            // M57, the rules of the sum: VAT on the rest after the advance, none when parameter 2077
+            // is set; per diem by days of 8 to 24 hours and of 24 hours.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                GlobalData.Parameter.SaveParameter(2077, ohneMwst);
+                var rechnung = JvegRechnung(form1, "26-051", 195);
+                if (tage8bis24 + tage24 > 0) Tagegeld(rechnung, tage8bis24, tage24);
+                rechnung.tbVorschuss.Text = vorschuss;
+                CalculatedRechnungsDatenJVEG2013.Calc(rechnung, true);
+
+                decimal rest = 3.5m * 105 + tage8bis24 * 14 + tage24 * 28 - decimal.Parse(vorschuss);
+                decimal mwst = ohneMwst == "1" ? 0 : rest * 0.19m;
+                Assert.Equal(mwst, CalculatedRechnungsDatenJVEG2013.Mwst);
+                Assert.Equal(rest + mwst, CalculatedRechnungsDatenJVEG2013.Gesamt);
+            }
+        }
+
+        [Fact]
+        public void HoursAndExpensesOfTheRecordingGoIntoTheJvegInvoiceAndAreBilled()
+        {
+            // M58: the entries to bill go into the rows by invoice group with the group's text, the
+            // expenses into their positions; once saved, entries and expenses are billed under the number.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                var rechnung = JvegRechnung(form1, "26-053");
+                Eintrag("26-053", new DateTime(2026, 3, 2, 9, 0, 0), 2, "Aktenstudium");
+                Eintrag("26-053", new DateTime(2026, 3, 4, 10, 0, 0), 1.5, "Ortstermin");
+                Eintrag("26-053", new DateTime(2026, 3, 4, 12, 0, 0), 0.5, "Fahrzeit");
+                new GutachterDBV60.Auslagen { GutachtenID = "26-053", Kurzbezeichnung = "Fahrt Ortstermin", Text = "Fahrt", Menge = "80", PreisME = "0,42", Kosten = "33,60" }.Save();
+                new GutachterDBV60.Auslagen { GutachtenID = "26-053", Kurzbezeichnung = "Tagegeld 24 h", Text = "Tagegeld", Menge = "1", PreisME = "28,00", Kosten = "28,00" }.Save();
+                Klick(rechnung, "ubImport_Click");
+
+                Assert.Equal(new[] { "Aktenstudium und Vorbereitung", "2,00", "Ortstermin mit Fahrzeit", "2,00" },
+                    new[] { rechnung.aufCtrl01.RechnungsText, rechnung.aufCtrl01.Stunden, rechnung.aufCtrl02.RechnungsText, rechnung.aufCtrl02.Stunden });
+                Assert.Equal(new[] { "80,00", "28,00" }, new[] { rechnung.tbKm.Text, rechnung.tbSpesenGesamt.Text });
+
+                Dialog<DlgRechnungsNummern>(d => Klick(d, "btOK_Click"));
+                Antwort(DialogResult.Yes);
+                Klick(rechnung, "ubSpeichern_Click");
+                var zeiten = new XPCollection<GutachterDBV60.ZeitenAppointments>(new BinaryOperator("GutachtenID", "26-053"));
+                Assert.All(zeiten, z => Assert.Equal("Abgerechnet/RE001", z.Status + "/" + z.RechnungsNummer));
+                Assert.All(new XPCollection<GutachterDBV60.Auslagen>(new BinaryOperator("GutachtenID", "26-053")), a => Assert.Equal("RE001", a.Abgerechnet ? a.RechnungsNr : ""));
+                decimal netto = 4 * 105 + 80 * 0.42m + 28;
+                Assert.Equal(netto.ToString("F"), RechnungsDatenVorhanden.GetRechnungsDaten("26-053", "RE001").Nettobetrag);
+            }
+        }
+
+        [Fact]
+        public void JvegInvoiceIsWrittenToWordWithItsAmounts()
+        {
+            // M59: "Erstellen" saves the invoice and writes it from the court template into the case's
+            // folder: the time rows, the travel, and fee, net, VAT and total in the summary.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                var rechnung = JvegRechnung(form1, "26-052", 120);
+                rechnung.tbKm.Text = "50";
+                Dialog<DlgRechnungsNummern>(d => Klick(d, "btOK_Click"));
+                Klick(rechnung, "btWordVorschau_Click");
+
+                string text = Text(Dokument("Rechnung_RE001.docx"));
+                decimal netto = 2 * 105 + 50 * 0.42m;
+                Assert.Contains("Rechnung Nr. RE001", text);
+                Assert.Contains("Aktenstudium und Vorbereitung\n2,00\nStd.\n120", text);
+                Assert.Contains("50 km * 0,42 €/km\n\n21,00", text);
+                Assert.Contains(string.Format("Honorar\n{0}\n€\nAuslagen\n21,00\n€\nSumme netto\n{1}", 210m.ToString("n2"), netto.ToString("n2")), text);
+                Assert.Contains(string.Format("19 % Mehrwertsteuer\n{0}\n€\nGesamtbetrag\n{1}", (netto * 0.19m).ToString("n2"), (netto * 1.19m).ToString("n2")), text);
+                OhnePlatzhalter(text);
+            }
+        }
+
         [Fact]
         public void NextInvoiceNumberCountsOnAndIsStored()
         {
@@ -16,9 +173,9 @@ namespace Gutachter.Tests
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Assert.True(u.Init());
-                Assert.Equal("RE001", NextRechnungsNrUtil.GetNextRechnungsNr());
                 Assert.Equal("RE002", NextRechnungsNrUtil.GetNextRechnungsNr());
-                Assert.Equal("RE002", NextRechnungsNrUtil.GetRechnungsNr());
+                Assert.Equal("RE003", NextRechnungsNrUtil.GetNextRechnungsNr());
+                Assert.Equal("RE003", NextRechnungsNrUtil.GetRechnungsNr());
                 NextRechnungsNrUtil.SetRechnungsNr("2026-999");
                 Assert.Equal("2026-1000", NextRechnungsNrUtil.GetNextRechnungsNr());
             }

@@ -19,7 +19,7 @@ namespace Gutachter.Tests
     public class ZeitenTests
     {
         /// <summary>Runs SQL on the installation's database, as another program would.</summary>
-        static void Sql(ProgrammUmgebung u, string sql)
+        internal static void Sql(ProgrammUmgebung u, string sql)
         {
             using (var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + u.Datenbank))
             {
@@ -35,7 +35,7 @@ namespace Gutachter.Tests
         }
 
         /// <summary>Fills the next dialog of type T that the program shows, as the user would.</summary>
-        static void Dialog<T>(Action<T> ausfuellen) where T : Form
+        internal static void Dialog<T>(Action<T> ausfuellen) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -49,7 +49,7 @@ namespace Gutachter.Tests
         }
 
         /// <summary>The work area shown in a window, as the main window shows it.</summary>
-        static T Bereich<T>(T bereich) where T : UserControlBase
+        internal static T Bereich<T>(T bereich) where T : UserControlBase
         {
             var form = new Form { Width = 1100, Height = 700 };
             bereich.Dock = DockStyle.Fill;
@@ -78,7 +78,7 @@ namespace Gutachter.Tests
             new XPCollection<GutachterDBV60.ZeitenAppointments>(new Session { ConnectionString = Session.DefaultSession.ConnectionString }, new BinaryOperator("GutachtenID", id));
 
         /// <summary>A stored time entry of a case.</summary>
-        static void Eintrag(string id, DateTime von, double stunden, string taetigkeit, string status = "Abrechnen", string mitarbeiter = "Erika Muster", string kommentar = "")
+        internal static void Eintrag(string id, DateTime von, double stunden, string taetigkeit, string status = "Abrechnen", string mitarbeiter = "Erika Muster", string kommentar = "")
         {
             new GutachterDBV60.ZeitenAppointments { GutachtenID = id, StartDateTime = von, EndDateTime = von.AddHours(stunden), Subject = id + ": " + taetigkeit, Datum = von,
                 Von = von, Bis = von.AddHours(stunden), TotalStunden = stunden, Taetigkeit = taetigkeit, Kommentar = kommentar, Stundensatz = 95, Gesamtkosten = stunden * 95,

@@ -296,6 +296,8 @@ namespace Gutachter
             this.cbText.TabIndex = 1;
             this.cbText.TabStop = false;
             this.cbText.TextChanged += new System.EventHandler(this.cbText_TextChanged);
+            // Mono raises no TextChanged when the selection sets the text of a cleared box (ResetData).
+            this.cbText.SelectedIndexChanged += new System.EventHandler(this.cbText_TextChanged);
             // 
             // tbStunden
             // 

@@ -1093,7 +1093,7 @@ namespace Gutachter
             _bRechnungsDatenAusKostenErfassungImportiert = true;
             try
             {
-                RechnungJVEGErstellenJveg2013 rj = new RechnungJVEGErstellenJveg2013();
+                RechnungJVEGErstellen rj = new RechnungJVEGErstellen();
                 bool bCreate = rj.Create();
 
                 if (rj._AufwandListe.Count == 0)

@@ -119,7 +119,7 @@ namespace Gutachter
           }
           else
           {
-              System.Windows.MessageBox.Show("Datenbank ist im Nur-Lesemode");
+              System.Windows.Forms.MessageBox.Show("Datenbank ist im Nur-Lesemode");
           }
       }
     }

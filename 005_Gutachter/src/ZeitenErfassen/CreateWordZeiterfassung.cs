@@ -202,7 +202,7 @@ namespace ZeitenErfassen
 
 
                 // Zusammenfassung nach Spalte
-                var clRechnung = new RechnungJVEGErstellenJveg2013();
+                var clRechnung = new RechnungJVEGErstellen();
                 // Supplies the per-group hour totals in _AufwandListe. The return value is not
                 // checked.
                 var blRet = clRechnung.Create();

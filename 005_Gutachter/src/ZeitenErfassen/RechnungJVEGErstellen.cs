@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DevExpress.Xpo;
 using System.Windows.Forms;
 using static FendaRix.GlobalData;
@@ -22,6 +23,12 @@ namespace ZeitenErfassen
         /// totals never carry over from an earlier run.
         /// </summary>
         public JvegDataHolder _JvegDataHolder = null;
+
+        /// <summary>
+        /// The hours of each of the five JVEG groups that has any, in that order, with the text of
+        /// its TaetigkeitenRechnungsGruppe; the JVEG invoice takes one line per entry.
+        /// </summary>
+        public List<AufwandClass> _AufwandListe = new List<AufwandClass>();
 
         public RechnungJVEGErstellen()
         {
@@ -110,6 +117,7 @@ namespace ZeitenErfassen
             if (result && resultAuslagen)
             {
                 CreateAufwandStunden();
+                CreateAufwandListe();
                 CreateAuslagenStunden();
                
                 return true;
@@ -251,43 +259,74 @@ namespace ZeitenErfassen
                         _JvegDataHolder.FahrtOrtsterminKostenProKm += GetDouble(item.PreisME);
                     }
 
+                    // JVEG 2013 (§ 6) pays per diem at two rates, 8 to 24 hours and 24 hours:
+                    // Tagegeld14_24 and Tagegeld24 count the days, the ...Kosten fields hold the
+                    // amount per day and TagegeldGesamt the sum, as the invoice prints them.
                     if (item.Kurzbezeichnung == "Tagegeld 8-14 h")
+                    {
                         _JvegDataHolder.Tagegeld8_14 += GetDouble(item.Kosten);
+                        _JvegDataHolder.Tagegeld14_24 += GetDouble(item.Menge);
+                        _JvegDataHolder.TagegeldGesamt += GetDouble(item.Kosten);
+                    }
 
                     if (item.Kurzbezeichnung == "Tagegeld 14-24 h")
-                        _JvegDataHolder.Tagegeld14_24 += GetDouble(item.Kosten);
+                    {
+                        _JvegDataHolder.Tagegeld14_24 += GetDouble(item.Menge);
+                        _JvegDataHolder.TagegeldGesamt += GetDouble(item.Kosten);
+                    }
 
                     if (item.Kurzbezeichnung == "Tagegeld 24 h")
-                        _JvegDataHolder.Tagegeld24 += GetDouble(item.Kosten);
+                    {
+                        _JvegDataHolder.Tagegeld24 += GetDouble(item.Menge);
+                        _JvegDataHolder.Tagegeld24Kosten = GetDouble(item.PreisME);
+                        _JvegDataHolder.TagegeldGesamt += GetDouble(item.Kosten);
+                    }
+                    if (item.Kurzbezeichnung == "Tagegeld 8-14 h" || item.Kurzbezeichnung == "Tagegeld 14-24 h")
+                        _JvegDataHolder.Tagegeld14_24Kosten = GetDouble(item.PreisME);
 
                     if (item.Kurzbezeichnung == "Digitalaufnahmen Original")
                     {
                         _JvegDataHolder.DigitalaufnahmenOriginal_1 += GetDouble(item.Menge);
                         _JvegDataHolder.DigitalaufnahmenOriginal_2 += GetDouble(item.PreisME);
+                        _JvegDataHolder.FotoOriginal += GetDouble(item.Menge);
+                        _JvegDataHolder.FotoOriginalKosten = GetDouble(item.PreisME);
+                        _JvegDataHolder.FotoAbzugGesamt += GetDouble(item.Kosten);
                     }
 
                     if (item.Kurzbezeichnung == "Digitalaufnahmen Abzüge")
                     {
                         _JvegDataHolder.DigitalaufnahmenAbzuege_1 += GetDouble(item.Menge);
                         _JvegDataHolder.DigitalaufnahmenAbzuege_2 += GetDouble(item.PreisME);
+                        _JvegDataHolder.FotoAbzug += GetDouble(item.Menge);
+                        _JvegDataHolder.FotoAbzugKosten = GetDouble(item.PreisME);
+                        _JvegDataHolder.FotoAbzugGesamt += GetDouble(item.Kosten);
                     }
 
                     if (item.Kurzbezeichnung == "Fotokopien bis 50 Stück")
                     {
                         _JvegDataHolder.FotokopienBis50_1 += GetDouble(item.Menge);
                         _JvegDataHolder.FotokopienBis50_2 += GetDouble(item.PreisME);
+                        _JvegDataHolder.KopienBisDIN3Bis50SW += (int)GetDouble(item.Menge);
+                        _JvegDataHolder.KostenBisDIN3bis50SW += GetDouble(item.Kosten);
+                        _JvegDataHolder.GesamtKostenKopien += GetDouble(item.Kosten);
                     }
 
                     if (item.Kurzbezeichnung == "Fotokopien ab 50 Stück")
                     {
                         _JvegDataHolder.FotokopienAb50_1 += GetDouble(item.Menge);
                         _JvegDataHolder.FotokopienAb50_2 += GetDouble(item.PreisME);
+                        _JvegDataHolder.KopienBisDIN3Ab51SW += (int)GetDouble(item.Menge);
+                        _JvegDataHolder.KostenBisDIN3Ab51SW += GetDouble(item.Kosten);
+                        _JvegDataHolder.GesamtKostenKopien += GetDouble(item.Kosten);
                     }
 
                     if (item.Kurzbezeichnung == "Farb Fotokopien")
                     {
                         _JvegDataHolder.FarbFotokopie_1 += GetDouble(item.Menge);
                         _JvegDataHolder.FarbFotokopie_2 += GetDouble(item.PreisME);
+                        _JvegDataHolder.KopienBisDIN3Bis50Farbe += (int)GetDouble(item.Menge);
+                        _JvegDataHolder.KostenBisDIN3bis50Farbe += GetDouble(item.Kosten);
+                        _JvegDataHolder.GesamtKostenKopien += GetDouble(item.Kosten);
                     }
 
                     if (item.Kurzbezeichnung == "Schreibkosten")
@@ -303,6 +342,26 @@ namespace ZeitenErfassen
                     }
                    
                 }
+            }
+        }
+
+        /// <summary>
+        /// One entry per group with hours, its text taken from the group's master data.
+        /// </summary>
+        private void CreateAufwandListe()
+        {
+            _AufwandListe = new List<AufwandClass>();
+            string[] gruppen = { "Aktenstudium", "Ladung Ortstermin", "Durchführung Ortstermin", "Gutachten erstellen", "Sonstiges" };
+            double[] stunden = { _JvegDataHolder.Aktenstudium, _JvegDataHolder.LadungOrtstermin, _JvegDataHolder.DurchfuehrungOrtstermin, _JvegDataHolder.GutachtenErstellen, _JvegDataHolder.AufwandSonstiges };
+            for (int i = 0; i < gruppen.Length; i++)
+            {
+                if (stunden[i] <= 0) continue;
+                AufwandClass auf = new AufwandClass();
+                auf.RechnungsGruppe = gruppen[i];
+                auf.ZeitAufwand = stunden[i];
+                TaetigkeitenRechnungsGruppe gruppe = Session.DefaultSession.FindObject<TaetigkeitenRechnungsGruppe>(new BinaryOperator("RechnungGruppe", gruppen[i]));
+                auf.RechnungsText = gruppe != null && !string.IsNullOrEmpty(gruppe.RechnungsText) ? gruppe.RechnungsText : gruppen[i];
+                _AufwandListe.Add(auf);
             }
         }
 
@@ -369,5 +428,31 @@ namespace ZeitenErfassen
         public double Porto = 00.0;
         public double AuslagenSonstiges = 00.0;
         public string AuslagenSonstigesText = "";
+
+        /// <summary>
+        /// The expenses as the JVEG 2013 invoice takes them: counts, amounts per piece or day, and
+        /// sums. Copies come from the groups up to 50, from 50 and colour (up to DIN A3).
+        /// </summary>
+        public double Tagegeld14_24Kosten = 00.0;
+        public double Tagegeld24Kosten = 00.0;
+        public double TagegeldGesamt = 00.0;
+        public double FotoOriginal = 00.0;
+        public double FotoOriginalKosten = 00.0;
+        public double FotoAbzug = 00.0;
+        public double FotoAbzugKosten = 00.0;
+        public double FotoAbzugGesamt = 00.0;
+        public int KopienBisDIN3Bis50SW = 0;
+        public int KopienBisDIN3Ab51SW = 0;
+        public int KopienAbDIN3SW = 0;
+        public int KopienBisDIN3Bis50Farbe = 0;
+        public int KopienBisDIN3Ab51Farbe = 0;
+        public int KopienAbDIN3Farbe = 0;
+        public double KostenBisDIN3bis50SW = 00.0;
+        public double KostenBisDIN3Ab51SW = 00.0;
+        public double KostenAbDIN3SW = 00.0;
+        public double KostenBisDIN3bis50Farbe = 00.0;
+        public double KostenBisDIN3Ab51Farbe = 00.0;
+        public double KostenAbDIN3Farbe = 00.0;
+        public double GesamtKostenKopien = 00.0;
     }
 }
