@@ -167,6 +167,77 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void CharactersOfTheChosenReportGiveTheTypingFee()
+        {
+            // M60: "Automatik #" counts the characters of the report document chosen among the case's
+            // reports through Word's statistics; each started thousand costs the rate of parameter 2207.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                var rechnung = JvegRechnung(form1, "26-054");
+                WordAddin.Docx(Dokument("Gutachten_26-054.docx"), new string('a', 500));
+                WordAddin.Docx(Dokument("26-054_Gutachten_Ergaenzung.docx"), new string('b', 1200), "Fazit");
+                Dialog<DlgAuswahlGutachtenDokument>(d =>
+                {
+                    Feld<ListBox>(d, "lbDokumente").SelectedItem = "26-054_Gutachten_Ergaenzung.docx";
+                    Klick(d, "btOK_Click");
+                });
+                Klick(rechnung, "ubWordZaehlen_Click");
+
+                Assert.Equal("2000", rechnung.tbAnschlaege.Text);
+                Assert.Equal((2 * 0.9).ToString("#.#0"), rechnung.tbReinschriftKosten.Text);
+            }
+        }
+
+        [Fact]
+        public void LineItemInvoiceTotalsItsPositionsAndIsWritten()
+        {
+            // M61: positions from the time recording (one per activity and rate) and one entered in
+            // its dialog; saving stores them under a new number with net, VAT and gross, sets the
+            // entries to billed, and the Word invoice lists them with the total.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                PrivatAkte("26-060");
+                var rechnung = Bereich(new RechnungNachPositionenCtrl(form1));
+                Eintrag("26-060", new DateTime(2026, 3, 2, 9, 0, 0), 2, "Aktenstudium");
+                Eintrag("26-060", new DateTime(2026, 3, 3, 9, 0, 0), 1.5, "Aktenstudium");
+                Eintrag("26-060", new DateTime(2026, 3, 4, 9, 0, 0), 1, "Telefonat");
+                Klick(rechnung, "ubImport_Click");
+                Dialog<DlgRechnungNachPositionen>(d =>
+                {
+                    Feld<TextBox>(d, "tbMenge").Text = "3";
+                    Feld<ComboBox>(d, "cbMengenEinheit").Text = "Stück";
+                    Feld<RichTextBox>(d, "rtArbeitsgang").Text = "Kopien";
+                    Feld<TextBox>(d, "tbPreis").Text = "0,50";
+                    Klick(d, "ubUebernehmen_Click");
+                });
+                Klick(rechnung, "ubNeuePosition_Click");
+                Dialog<DlgRechnungsNummern>(d => Klick(d, "btOK_Click"));
+                Antwort(DialogResult.Yes);
+                Klick(rechnung, "ubSpeichern_Click");
+
+                decimal netto = 3.5m * 95 + 95 + 3 * 0.5m;
+                var daten = RechnungsDatenVorhanden.GetRechnungsDaten("26-060", "RE001");
+                Assert.Equal(new[] { netto, netto * 0.19m, netto * 1.19m }.Select(d => d.ToString("F")), new[] { daten.Nettobetrag, daten.MwSt, daten.Bruttobetrag });
+                Assert.Equal("RechnungNachPositionen", daten.RechnungsTyp);
+                Assert.All(new XPCollection<GutachterDBV60.ZeitenAppointments>(new BinaryOperator("GutachtenID", "26-060")), z => Assert.Equal("Abgerechnet", z.Status));
+
+                // Mono cannot hand the document to Word by its type, which the program reports.
+                Antwort(DialogResult.OK);
+                Klick(rechnung, "ubWordErstellen_Click");
+                string text = Text(Dokument("RechnungNachPositionen_RE001.docx"));
+                Assert.Contains("1\nAktenstudium\n3,50\nStd.\n95,00\n332,50\n2\nTelefonat", text);
+                Assert.Contains("3\nKopien\n3,00\nStück\n0,50\n1,50", text);
+                Assert.Contains(string.Format("Summe der Positionen netto\n{0}", netto.ToString("n2")), text);
+                Assert.Contains(string.Format("Rechnungsbetrag\n{0}", (netto * 1.19m).ToString("n2")), text);
+                OhnePlatzhalter(text);
+            }
+        }
+
+        [Fact]
         public void NextInvoiceNumberCountsOnAndIsStored()
         {
             // M64: the counter is the last three digits; the prefix stays, and the new number is kept.
@@ -208,20 +279,34 @@ namespace Gutachter.Tests
         }
 
         [Fact]
-        public void InvoiceDeleteRemovesOnlyThatInvoice()
+        public void InvoiceIsDeletedFromEveryTable()
         {
-            // M63: the invoice data of one number of one case are deleted through OleDb.
+            // M63: "Rechnung löschen" of the Option menu deletes the invoice of the case and number
+            // typed, JVEG or by line items, from the invoice data, its detail rows and the numbers.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Assert.True(u.Init());
-                new GutachterDBV60.RechnungsDaten { GutachtenID = "26-007", RechnungsNr = "RE001" }.Save();
-                new GutachterDBV60.RechnungsDaten { GutachtenID = "26-007", RechnungsNr = "RE002" }.Save();
-                new GutachterDBV60.RechnungsDaten { GutachtenID = "26-008", RechnungsNr = "RE001" }.Save();
+                foreach (var (id, nr, typ) in new[] { ("26-007", "RE001", "JVEG"), ("26-007", "RE002", "RechnungNachPositionen"), ("26-008", "RE001", "JVEG") })
+                {
+                    new GutachterDBV60.RechnungsDaten { GutachtenID = id, RechnungsNr = nr, RechnungsTyp = typ }.Save();
+                    new GutachterDBV60.RechnungsNr { GutachtenID = id, RechnungsNummer = nr, Jahr = 2026 }.Save();
+                    if (typ == "JVEG") new GutachterDBV60.JVEG2013_RechnungGutachten { GutachtenID = id, RechnungsNr = nr }.Save();
+                    else new GutachterDBV60.RechnungNachPositionen { GutachtenID = id, RechnungsNr = nr }.Save();
+                }
+                foreach (string nr in new[] { "RE001", "RE002" })
+                {
+                    var dialog = new DlgRechnungLoeschen();
+                    Feld<TextBox>(dialog, "tbGutachtenNr").Text = "26-007";
+                    Feld<TextBox>(dialog, "tbRechnungsNr").Text = nr;
+                    Antwort(DialogResult.Yes);
+                    Klick(dialog, "btOK_Click");
+                }
 
-                RechnungLoeschen.RechnungLoeschenInRechnungGutachten("26-007", "RE001");
-
-                var rest = new XPCollection<GutachterDBV60.RechnungsDaten>(Session.DefaultSession).Select(r => r.GutachtenID + "/" + r.RechnungsNr).OrderBy(s => s);
-                Assert.Equal(new[] { "26-007/RE002", "26-008/RE001" }, rest);
+                var session = new Session { ConnectionString = Session.DefaultSession.ConnectionString };
+                Assert.Equal("26-008/RE001", string.Join(",", new XPCollection<GutachterDBV60.RechnungsDaten>(session).Select(r => r.GutachtenID + "/" + r.RechnungsNr)));
+                Assert.Equal("26-008/RE001", string.Join(",", new XPCollection<GutachterDBV60.RechnungsNr>(session).Select(r => r.GutachtenID + "/" + r.RechnungsNummer)));
+                Assert.Equal("26-008/RE001", string.Join(",", new XPCollection<GutachterDBV60.JVEG2013_RechnungGutachten>(session).Select(r => r.GutachtenID + "/" + r.RechnungsNr)));
+                Assert.Empty(new XPCollection<GutachterDBV60.RechnungNachPositionen>(session));
             }
         }
     }

@@ -107,10 +107,13 @@ namespace Gutachter
           DialogResult dialogResult = MessageBox.Show("Soll die Rechnung wirklich gelöscht werden ? ", " V O R S I C H T", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
           if (dialogResult == DialogResult.Yes)
           {
-            // JVEG and court-date invoices keep their data in the report invoice store, so they
-            // are cleared there.
+            // JVEG and court-date invoices keep their data in the invoice data and the JVEG 2013
+            // invoice store, so they are cleared in both, as the JVEG invoice's own delete does.
             if (rechnungsDaten.RechnungsTyp == RechnungsTyp.JVEG.ToString() || rechnungsDaten.RechnungsTyp == RechnungsTyp.Gerichtstermin.ToString())
+            {
               RechnungLoeschen.RechnungLoeschenInRechnungGutachten(this.tbGutachtenNr.Text, this.tbRechnungsNr.Text);
+              RechnungLoeschen.RechnungLoeschenInRechnungGutachtenJVEG2013(this.tbGutachtenNr.Text, this.tbRechnungsNr.Text);
+            }
             // Invoices by line items are cleared in their own store; any other type skips both
             // type-specific deletes.
             if (rechnungsDaten.RechnungsTyp == RechnungsTyp.RechnungNachPositionen.ToString())
