@@ -238,17 +238,69 @@ namespace Gutachter.Tests
         }
 
         [Fact]
-        public void NextInvoiceNumberCountsOnAndIsStored()
+        public void PaymentsAreRecordedUntilTheInvoiceIsPaid()
         {
-            // M64: the counter is the last three digits; the prefix stays, and the new number is kept.
+            // M62: the overview lists the open invoices; a payment received adds to the earlier ones,
+            // split into net and VAT as the invoice is; with nothing left open the invoice is paid.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                new GutachterDBV60.RechnungsDaten { GutachtenID = "26-070", RechnungsNr = "RE001", RechnungsTyp = "JVEG", Nettobetrag = "100,00", MwSt = "19,00",
+                    Bruttobetrag = "119,00", ZahlungseingangBetragBrutto = "0,00", RechnungsDatum = new DateTime(2026, 3, 1) }.Save();
+                new GutachterDBV60.RechnungsDaten { GutachtenID = "26-071", RechnungsNr = "RE002", Bruttobetrag = "50,00", ZahlungseingangBetragBrutto = "50,00", Bezahlt = true }.Save();
+                var uebersicht = Bereich(new RechnungBezahlt(form1));
+                DataGridView raster = Feld<Infragistics.Win.UltraWinGrid.UltraGrid>(uebersicht, "ultraGrid1");
+                Assert.Equal(new[] { "RE001" }, raster.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                Func<GutachterDBV60.RechnungsDaten> rechnung = () => new Session { ConnectionString = Session.DefaultSession.ConnectionString }
+                    .FindObject<GutachterDBV60.RechnungsDaten>(new BinaryOperator("GutachtenID", "26-070"));
+
+                foreach (string betrag in new[] { "50,00", "69,00" })
+                {
+                    raster.CurrentCell = raster.Rows[0].Cells[1];
+                    Feld<DateTimePicker>(uebersicht, "dtZahlungseingang").Value = new DateTime(2026, 4, 2);
+                    Feld<TextBox>(uebersicht, "tbBetrag").Text = betrag;
+                    Klick(uebersicht, "ubZahlungEintragen_Click");
+                    if (betrag == "50,00")
+                        Assert.Equal(new[] { "50,00", "69,00", "False" }, new[] { rechnung().ZahlungseingangBetragBrutto, rechnung().RestbetragBrutto, rechnung().Bezahlt.ToString() });
+                }
+                var bezahlt = rechnung();
+                Assert.Equal(new[] { "119,00", "100,00", "19,00", "0,00", "True" },
+                    new[] { bezahlt.ZahlungseingangBetragBrutto, bezahlt.ZahlungseingangBetragNetto, bezahlt.ZahlungseingangBetragMwst, bezahlt.RestbetragBrutto, bezahlt.Bezahlt.ToString() });
+                Assert.Equal(new DateTime(2026, 4, 2), bezahlt.ZahlungseingangDatum);
+                Assert.Empty(raster.Rows);
+            }
+        }
+
+        [Fact]
+        public void NextInvoiceNumberFollowsTheOneSetByHand()
+        {
+            // M64: an invoice takes the stored next number, whose last three digits count on with its
+            // prefix kept; the first of a year shows it for a change first. A number set by hand in
+            // "Rechnungs Nummern verwalten" is the next one given; one with a slash is refused.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Assert.True(u.Init());
-                Assert.Equal("RE002", NextRechnungsNrUtil.GetNextRechnungsNr());
-                Assert.Equal("RE003", NextRechnungsNrUtil.GetNextRechnungsNr());
-                Assert.Equal("RE003", NextRechnungsNrUtil.GetRechnungsNr());
-                NextRechnungsNrUtil.SetRechnungsNr("2026-999");
-                Assert.Equal("2026-1000", NextRechnungsNrUtil.GetNextRechnungsNr());
+                using (new Abrechnung())
+                {
+                    Dialog<DlgRechnungsNummern>(d => Klick(d, "btOK_Click"));
+                    Assert.Equal("RE001", new RechnungsNummernManager().CreateRechnungsNummer("26-007"));
+                    Assert.Equal("RE002", new RechnungsNummernManager().CreateRechnungsNummer("26-007"));
+
+                    foreach (string nummer in new[] { "2026-999", "RE/1" })
+                    {
+                        var dialog = new DlgRechnungsNummern();
+                        dialog.Show();
+                        Assert.Equal(nummer == "RE/1" ? "2026-1000" : "RE003", dialog.tbRechnungsNr.Text);
+                        dialog.tbRechnungsNr.Text = nummer;
+                        if (nummer == "RE/1") Antwort(DialogResult.OK);
+                        Klick(dialog, "btOK_Click");
+                        dialog.Dispose();
+                        if (nummer == "2026-999") Assert.Equal("2026-999", new RechnungsNummernManager().CreateRechnungsNummer("26-008"));
+                    }
+                    Assert.Equal("2026-1000", NextRechnungsNrUtil.GetRechnungsNr());
+                    Assert.Equal(new[] { "RE001", "RE002", "2026-999" }, new XPCollection<GutachterDBV60.RechnungsNr>().OrderBy(r => r.Nummer).Select(r => r.RechnungsNummer));
+                }
             }
         }
 
