@@ -211,3 +211,49 @@ CREATE TABLE "GerichtsAdressDatenPool" (
   "EMail2" VARCHAR(255),
   "EMail3" VARCHAR(255)
 );
+
+-- GutachtenIDs is also a persistent class, but the journal (GutachtenUebersichtCtrl) reads the case number and the
+-- subject of its rows by column position, so the table stands in the column order of the Access table (the linq2db model).
+DROP TABLE IF EXISTS "GutachtenIDs";
+CREATE TABLE "GutachtenIDs" (
+  "ID" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "abgeschlossen" VARCHAR(32),
+  "Nummer" INTEGER,
+  "Jahr" INTEGER,
+  "GutachtenID" VARCHAR(128),
+  "Auftraggeber" TEXT,
+  "Aktenzeichen" TEXT,
+  "Sache" TEXT,
+  "GutachtenTyp" INTEGER,
+  "GutachtenArt" TEXT,
+  "Datum" DATETIME,
+  "Fertigstellung" DATETIME,
+  "Sachbearbeiter" TEXT,
+  "Niederlassung" TEXT,
+  "Wegen" VARCHAR(100),
+  "KS1" VARCHAR(100),
+  "KS2" VARCHAR(100),
+  "KS3" VARCHAR(100),
+  "Status" TEXT,
+  "BemerkungKammer" TEXT,
+  "Versicherungsnehmer" TEXT,
+  "AktenInfo" TEXT,
+  "Sachverstaendiger" TEXT,
+  "KostenVorschuss" TEXT,
+  "KostenStand" TEXT,
+  "Kategorie" TEXT,
+  "NichtAnzeigen" BIT,
+  "Geändert" DATETIME,
+  "AktenNummer" BIGINT,
+  "Besichtigungsort" TEXT,
+  "DatumKunde1" DATETIME,
+  "DatumKunde2" DATETIME,
+  "DatumKunde3" DATETIME,
+  "StringKunde1" VARCHAR(128),
+  "StringKunde2" VARCHAR(128),
+  "StringKunde3" VARCHAR(128),
+  "KammerStartAuftrag" DATETIME,
+  "KammerEndeAuftrag" DATETIME,
+  "KammerBerichtAusschliessen" BIT,
+  "DokumentenOrdnerBezeichnung" TEXT
+);

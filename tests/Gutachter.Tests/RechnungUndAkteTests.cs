@@ -272,6 +272,83 @@ namespace Gutachter.Tests
             }
         }
 
+        /// <summary>An invoice of a case with its amounts and what was received.</summary>
+        static void Rechnung(string id, string nr, DateTime datum, decimal netto, decimal eingang)
+        {
+            new GutachterDBV60.RechnungsDaten { GutachtenID = id, RechnungsNr = nr, RechnungsTyp = "JVEG", RechnungsDatum = datum, Nettobetrag = netto.ToString("F"),
+                MwSt = (netto * 0.19m).ToString("F"), Bruttobetrag = (netto * 1.19m).ToString("F"), ZahlungseingangBetragBrutto = eingang.ToString("F"),
+                ZahlungseingangBetragNetto = (eingang / 1.19m).ToString("F"), ZahlungseingangBetragMwst = (eingang - eingang / 1.19m).ToString("F"), Bezahlt = eingang > 0 }.Save();
+        }
+
+        [Fact]
+        public void JournalTotalsTheInvoicesOfThePeriod()
+        {
+            // M66: the journal of the invoices written in the period lists each with its amounts and
+            // totals net, VAT and gross, what was received and what is outstanding, counting the cases by kind.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                GerichtsAkte("26-080");
+                PrivatAkte("26-081");
+                Akte("25-090", GutachtenTyp.Gerichtlich, "Altfall");
+                Rechnung("26-080", "RE001", new DateTime(2026, 2, 1), 100, 119);
+                Rechnung("26-081", "RE002", new DateTime(2026, 3, 10), 200, 0);
+                Rechnung("25-090", "RE003", new DateTime(2025, 12, 1), 400, 0);
+                var journal = Bereich(new GutachtenUebersichtCtrl(form1));
+                Feld<DateTimePicker>(journal, "dtStart").Value = new DateTime(2026, 1, 1);
+                Feld<DateTimePicker>(journal, "dtEnde").Value = new DateTime(2026, 12, 31);
+                Feld<RadioButton>(journal, "rbRechnung").Checked = true;
+                // Mono cannot hand the document to Word by its type, which the program reports.
+                Antwort(DialogResult.OK);
+                Klick(journal, "ubVorschau_Click");
+
+                var statistik = Feld<StatisticJournal>(journal, "statisticJournal");
+                Assert.Equal(new[] { 1, 1, 0 }, new[] { statistik.iGerichtlich, statistik.iSchriftlich, statistik.iVersicherung });
+                Assert.Equal(new[] { 300, 357, 119, 238 }.Select(d => (double)d), new[] { statistik.dNetto, statistik.dBrutto, statistik.dGesamtEinahme, statistik.dAussenStaende }.Select(d => Math.Round(d, 2)));
+                string text = Text((GlobalData.AblagePath + "GutachtenJournal.docx").Replace('\\', '/'));
+                Assert.Contains("26-080\nEva Klein\nMeier ./. Schulz\nAZ 26-080\n01.02.2026\n100,00\n19,00\n119,00\n0\n119,00\nJa", text);
+                Assert.DoesNotContain("25-090", text);
+                Assert.Contains(string.Format("Rechnungen brutto\n{0}", 357m.ToString("n2")), text);
+                Assert.Contains(string.Format("Außenstände brutto\n{0}", 238m.ToString("n2")), text);
+                OhnePlatzhalter(text);
+            }
+        }
+
+        [Fact]
+        public void AnnualReportListsTheCasesOfTheYear()
+        {
+            // M67: the annual report to the chamber lists the cases of the year and of the kinds
+            // chosen, with order date, the date of the invoice, client, subject and file number,
+            // addressed to the chamber of the settings.
+            using (var u = Umgebung())
+            using (new Abrechnung())
+            using (var form1 = new Form1())
+            {
+                GerichtsAkte("26-085");
+                PrivatAkte("26-086");
+                Akte("25-091", GutachtenTyp.Gerichtlich, "Altfall");
+                var alt = GutachtenIDManager.GetGutachtenIDs("25-091");
+                alt.Jahr = 2025;
+                alt.Save();
+                Rechnung("26-085", "RE001", new DateTime(2026, 5, 4), 100, 0);
+                new GutachterDBV60.KammerAnschrift { Name = "Handwerkskammer zu Köln", Strasse = "Heumarkt 12", Plz = "50667", Stadt = "Köln" }.Save();
+                var bericht = Bereich(new Jahresbericht(form1));
+                Feld<ComboBox>(bericht, "cbJahr").Text = "2026";
+                Feld<CheckBox>(bericht, "cbGerichtsGuachtenEinbeziehen").Checked = true;
+                Feld<CheckBox>(bericht, "cbPrivatGuachtenSchriftlichEinbeziehen").Checked = false;
+                Klick(bericht, "ubWordVorschau_Click");
+
+                string text = Text((GlobalData.AblagePath + "Jahresbericht_2026.docx").Replace('\\', '/'));
+                Assert.Contains("Handwerkskammer zu Köln\nHeumarkt 12\n50667 Köln", text);
+                Assert.Contains("Jahresbericht 2026", text);
+                Assert.Contains("1\n26-085\n02.02.2026\n04.05.2026\nLandgericht Bonn\nMeier ./. Schulz\nAZ 26-085", text);
+                Assert.DoesNotContain("26-086", text);
+                Assert.DoesNotContain("25-091", text);
+                OhnePlatzhalter(text);
+            }
+        }
+
         [Fact]
         public void NextInvoiceNumberFollowsTheOneSetByHand()
         {
