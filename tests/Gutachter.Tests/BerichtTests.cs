@@ -197,10 +197,14 @@ namespace Gutachter.Tests
         [Fact]
         public void DocumentOfTheCaseIsMailedFromTheContextMenu()
         {
-            // M45: the chosen document of the case goes as attachment into a mail draft.
-            using (Umgebung())
+            // M45: the chosen document of the case goes as attachment into the mail, which the mail
+            // window sends to the mail server of the settings.
+            using (var u = Umgebung())
+            using (var server = new SmtpSink.SmtpSinkServer(2526, Path.Combine(u.Ordner, "Mails")))
             {
                 GerichtsAkte("26-106");
+                GlobalData.Parameter.SaveParameter(2021, "erika@example.org");
+                new GutachterDBV60.GutachtenAdressen { GutachtenID = "26-106", Name = "Berg", EMail = "berg@example.org" }.Save();
                 string brief = Dokument("Brief.docx");
                 Directory.CreateDirectory(Path.GetDirectoryName(brief));
                 File.WriteAllText(brief, "Brief");
@@ -210,15 +214,23 @@ namespace Gutachter.Tests
                     viewer.UpdatePath();
                     var dateien = Feld<LogicNP.FileViewControl.FileView>(viewer, "fileView1");
                     dateien.Items.Cast<ListViewItem>().Single(i => i.Text == "Brief.docx").Selected = true;
-                    DateTime vorher = DateTime.Now.AddSeconds(-1);
-                    // Mono cannot hand the draft to a mail program by its type, which the program reports.
-                    Antwort(DialogResult.OK);
+                    var uhr = new Timer { Interval = 100 };
+                    uhr.Tick += (s, e) =>
+                    {
+                        var auswahl = Application.OpenForms.OfType<DlgChooseEMail>().FirstOrDefault(f => f.Visible);
+                        if (auswahl != null) { auswahl.liTo.Add("berg@example.org"); auswahl.DialogResult = DialogResult.OK; }
+                        var fenster = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "E-Mail senden");
+                        if (fenster == null) return;
+                        uhr.Dispose();
+                        ((Button)fenster.AcceptButton).PerformClick();
+                    };
+                    uhr.Start();
                     Feld<ToolStripMenuItem>(viewer, "DateiMailenToolStripMenuItem").PerformClick();
+                    uhr.Dispose();
 
-                    string entwurf = new DirectoryInfo(Path.GetTempPath()).GetFiles("GM_Mail_*.eml").Where(f => f.LastWriteTime >= vorher).Single().FullName;
-                    var mail = MimeKit.MimeMessage.Load(entwurf);
+                    var mail = MimeKit.MimeMessage.Load(Directory.GetFiles(Path.Combine(u.Ordner, "Mails"), "*.eml").Single());
+                    Assert.Equal("berg@example.org", mail.To.Mailboxes.Single().Address);
                     Assert.Equal("Brief.docx", mail.Attachments.OfType<MimeKit.MimePart>().Single().FileName);
-                    File.Delete(entwurf);
                 }
             }
         }
