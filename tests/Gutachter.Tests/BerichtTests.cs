@@ -236,6 +236,27 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void DocumentOfTheCaseIsConvertedToPdf()
+        {
+            // M45: "Nach PDF konvertieren" writes the chosen document as PDF beside it (Word's export).
+            using (Umgebung())
+            {
+                GerichtsAkte("26-108");
+                string brief = Dokument("Brief.docx");
+                Directory.CreateDirectory(Path.GetDirectoryName(brief));
+                WordAddin.Docx(brief, "Brief an das Gericht");
+                var viewer = new DateiViewer();
+                using (Zeigen(viewer))
+                {
+                    viewer.UpdatePath();
+                    Feld<LogicNP.FileViewControl.FileView>(viewer, "fileView1").Items.Cast<ListViewItem>().Single(i => i.Text == "Brief.docx").Selected = true;
+                    Feld<ToolStripMenuItem>(viewer, "DateiNachPDFKonvertierenToolStripMenuItem").PerformClick();
+                    Assert.StartsWith("%PDF", File.ReadAllText(Path.ChangeExtension(brief, ".pdf")));
+                }
+            }
+        }
+
+        [Fact]
         public void PhotoOrderIsSavedAndReadBack()
         {
             // M46: a picture moved in the picture overview keeps its new place in the case's list.

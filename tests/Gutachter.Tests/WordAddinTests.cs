@@ -293,6 +293,18 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void PdfIsWrittenNextToTheDocument()
+        {
+            // W7: the document as PDF beside it (the Word stand-in hands on to LibreOffice).
+            using (var w = new WordAddin("Gutachten als PDF").Starten())
+            {
+                w.HauptprogrammLaeuft();
+                w.Hilfsleiste("203");
+                Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(w.Ordner, "Gutachten.pdf")));
+            }
+        }
+
+        [Fact]
         public void PageBreakIsInsertedAtTheCursor()
         {
             // W6
