@@ -112,6 +112,7 @@ namespace Gutachter.Tests
                 new GutachterDBV60.GutachtenIDs { GutachtenID = "26-007", Nummer = 7, Jahr = 2026, Aktenzeichen = "3 O 12/26", Sache = "Feuchte Wand", GutachtenTyp = 1 }.Save();
                 GlobalData.Parameter.SaveParameter(2027, "0");
                 new GutachterDBV60.GerichtsAdressDaten { GutachtenID = "NEU", GerichtAnschrift1 = "Amtsgericht Bonn" }.Save();
+                DBLetzeAkteBoundary.WriteLastGutachtenID(GlobalData.TerminalNo, "26-007");
                 GlobalData.GutachtenID = "";
                 using (var form1 = new Form1())
                 {
@@ -119,6 +120,9 @@ namespace Gutachter.Tests
                     form1.Show();
                     Application.DoEvents();
                     Assert.NotNull(form1.m_MainWindow);
+                    // S13, M33: the last case of this terminal is current again, its data in the title.
+                    Assert.Equal("26-007", GlobalData.GutachtenID);
+                    Assert.Contains("Gutachtennr:26-007", form1.Text);
                     // M95, M98 (Form1_Load): the one-time migrations ran to their last step, and the
                     // court address of a case that was never created is gone.
                     Assert.Equal("3", GlobalData.Parameter.GetParameterFromDB(2027));
@@ -152,6 +156,19 @@ namespace Gutachter.Tests
                     string geteilt = "";
                     map.ReadMapfile(ref geteilt, 2048);
                     Assert.StartsWith("26-007#", geteilt);
+
+                    // M13: on quit the views that were never opened close without a question or an error.
+                    bool gefragt = false;
+                    var wache = new System.Windows.Forms.Timer { Interval = 100 };
+                    ProgrammUmgebung.Antworten.Add(wache);
+                    wache.Tick += (s, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (box != null) { gefragt = true; box.DialogResult = DialogResult.No; }
+                    };
+                    wache.Start();
+                    Feld<ViewController>(form1, "m_ViewController").CloseAll();
+                    Assert.False(gefragt);
                     form1.Hide();
                 }
             }

@@ -82,8 +82,11 @@ namespace Gutachter.Tests
         }
 
         /// <summary>The map file as the main program's timer writes it while it runs with a case open; it stays open until the program ends.</summary>
-        public void HauptprogrammLaeuft() =>
+        public void HauptprogrammLaeuft()
+        {
+            Directory.CreateDirectory(Path.Combine(Ordner, "26-007", "Dokumente"));
             Karte("26-007#" + Convert.ToBase64String(Encoding.Unicode.GetBytes(Ordner + "/")) + "#" + Ordner + "#" + Ordner + "#");
+        }
 
         public void HauptprogrammBeendet()
         {

@@ -66,6 +66,7 @@ namespace Gutachter
 		public override bool ControlEinblenden()
 		{
 			RefreshShowData();
+			UpdateWindowsZeile.ShowDataInWinZeile(m_Form);
 			dateiViewer.UpdatePath();
 			return true;
 		}

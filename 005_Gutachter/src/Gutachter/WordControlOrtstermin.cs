@@ -119,10 +119,11 @@ namespace Gutachter
 
 		/// <summary>
 		/// If the fields or the document changed, "Yes" saves both. The session is disconnected
-		/// whatever the answer.
+		/// whatever the answer. A control that was never shown (no session yet) has nothing to save.
 		/// </summary>
 		public override void ControlAusblenden()
 		{
+			if (session == null) return;
 			bool isdataChange = IsDataChange();
 			bool isDokChange = axEDOffice1.IsDirty();
 			if (isdataChange || isDokChange)
