@@ -128,6 +128,7 @@ namespace Gutachter
 			}
 			UpdateWindowsZeile.ShowDataInWinZeile(m_Form);
 			RefreshShowData();
+			dateiViewer.UpdatePath();
 		}
 
 		/// <summary>
