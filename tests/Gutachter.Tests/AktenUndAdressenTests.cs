@@ -8,6 +8,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using GutachterDBV60;
 using Xunit;
+using static Gutachter.Tests.ProgrammStartTests;
 
 namespace Gutachter.Tests
 {
@@ -60,11 +61,6 @@ namespace Gutachter.Tests
     public class AktenUndAdressenTests
     {
         static readonly string Nr1 = string.Format("{0:D2}-001", DateTime.Now.Year - 2000);
-
-        static T Feld<T>(object ziel, string name)
-        {
-            return (T)ziel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
-        }
 
         static void Klick(object ziel, string name) => Feld<Button>(ziel, name).PerformClick();
 

@@ -14,8 +14,6 @@ namespace Gutachter.Tests
     /// </summary>
     public class EinstellungenTests
     {
-        static void Klick(object ziel, string name) => Privat(ziel, name, ziel, EventArgs.Empty);
-
         static ProgrammUmgebung Umgebung()
         {
             var u = new ProgrammUmgebung().MitArbeitsordner();

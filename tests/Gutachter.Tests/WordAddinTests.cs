@@ -12,6 +12,7 @@ using Control = System.Windows.Forms.Control;
 using DraroNia.DatabaseOperation.WordAddinParamter;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
+using static Gutachter.Tests.ProgrammStartTests;
 
 namespace Gutachter.Tests
 {
@@ -54,12 +55,6 @@ namespace Gutachter.Tests
             Privat(Fenster.Modul, "SetTaskPanes");
             return this;
         }
-
-        public static object Privat(object ziel, string name, params object[] argumente) =>
-            ziel.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ziel, argumente);
-
-        public static T Feld<T>(object ziel, string name) =>
-            (T)ziel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ziel);
 
         public static string Docx(string datei, params string[] absaetze)
         {
@@ -186,7 +181,6 @@ namespace Gutachter.Tests
     /// <summary>The jobs W1–W19 of the Word add-in, each through AddinModule and its panes as the host example joins them.</summary>
     public class WordAddinTests
     {
-        static T Feld<T>(object ziel, string name) => WordAddin.Feld<T>(ziel, name);
 
         [Fact]
         public void FirstStartCopiesTheDataAndWritesTheDemoStart()
@@ -333,7 +327,7 @@ namespace Gutachter.Tests
                 w.Hilfsleiste("301");
                 var dialog = WordAddin.Offen<GutachtenManagerWordAddIn.Bilddokumentation.DlgBilddokumentation>();
                 dialog.BilderHinzufuegen(new[] { a, b });
-                WordAddin.Privat(dialog, "btBilderEinfuegen_Click", dialog, EventArgs.Empty);
+                Privat(dialog, "btBilderEinfuegen_Click", dialog, EventArgs.Empty);
                 Assert.Equal(2, w.Dokument.Shapes.Count);
                 Assert.Equal(new[] { "Beschriftung: Bild 1", "Beschriftung: Bild 2" }, w.Dokument.Protokoll.Where(p => p.StartsWith("Beschriftung")));
                 Assert.False(dialog.Visible);
@@ -350,7 +344,7 @@ namespace Gutachter.Tests
                 w.Hilfsleiste("301");
                 var dialog = WordAddin.Offen<GutachtenManagerWordAddIn.Bilddokumentation.DlgBilddokumentation>();
                 dialog.BilderHinzufuegen(new[] { DokumenteBilderTests.Jpeg(Path.Combine(w.Ordner, "a.jpg"), 400, 300), DokumenteBilderTests.Jpeg(Path.Combine(w.Ordner, "b.jpg"), 400, 300) });
-                WordAddin.Privat(dialog, "btBilddokumentation_Click", dialog, EventArgs.Empty);
+                Privat(dialog, "btBilddokumentation_Click", dialog, EventArgs.Empty);
                 Assert.Contains("Fotodokumentation", w.Dokument.Content.Text);
                 Assert.Equal(2, w.Dokument.Tables.Count);
             }
@@ -417,7 +411,7 @@ namespace Gutachter.Tests
                 var ordnerAnsicht = Feld<LogicNP.FolderViewControl.FolderView>(dialog, "folderView1");
                 Assert.True(ordnerAnsicht.SelectNode(ordner, true));
                 Feld<LogicNP.FileViewControl.FileView>(dialog, "fileView1").Items[0].Selected = true;
-                WordAddin.Privat(dialog, "btWordClipoardToWord_Click", dialog, EventArgs.Empty);
+                Privat(dialog, "btWordClipoardToWord_Click", dialog, EventArgs.Empty);
                 Assert.StartsWith("Mit freundlichen Grüßen", w.Dokument.Content.Text);
                 Assert.Equal(ordner, w.Parameter(1210));
                 Assert.Matches(@"^\d+;\d+$", w.Parameter(1220));
@@ -437,7 +431,7 @@ namespace Gutachter.Tests
                 {
                     var liste = Feld<ListBox>(f, "lbSchnellbausteine");
                     liste.SelectedIndex = liste.Items.Cast<DataModels.TextSchnellbausteine>().ToList().FindIndex(b => b.KurzBeschreibung == "Trocken");
-                    WordAddin.Privat(f, "btOK_Click", f, EventArgs.Empty);
+                    Privat(f, "btOK_Click", f, EventArgs.Empty);
                 });
                 w.Fenster.Doppelklick("Befund SB00".Length);
                 Assert.StartsWith("Befund Die Wand ist trocken.\rEnde", w.Dokument.Content.Text);
@@ -478,7 +472,7 @@ namespace Gutachter.Tests
                 var grid = Feld<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "ultraGrid1");
                 ((DataGridView)grid).Rows[0].Selected = true;
                 Feld<System.Windows.Forms.CheckBox>(dialog, "cbWindowOnTopPos").Checked = true;
-                WordAddin.Privat(dialog, "btPlatzhalterEinfuegen_Click", dialog, EventArgs.Empty);
+                Privat(dialog, "btPlatzhalterEinfuegen_Click", dialog, EventArgs.Empty);
                 Assert.Equal("1234.5", w.Dokument.Bookmarks["PL_Summe_0"].Range.Text);
                 Assert.StartsWith("Summe: 1234.5", w.Dokument.Content.Text);
                 Assert.Equal((short)1, new DraroNia.DatabaseOperation.ExcelTabelleEinfuegen.ExcelNameBereichEinfuegenParameter().GetExcelEinfuegenParameter(1).FensterOnToppos);
@@ -512,7 +506,7 @@ namespace Gutachter.Tests
                     Feld<TextBox>(f, "tbFormat1").Text = "Zitat";
                     Feld<System.Windows.Forms.CheckBox>(f, "cbHilfsleiteSofortEinblenden").Checked = false;
                     WordAddin.MeldungSchliessen();
-                    WordAddin.Privat(f, "btOK_Click", f, EventArgs.Empty);
+                    Privat(f, "btOK_Click", f, EventArgs.Empty);
                 });
                 w.Fenster.Knopf("Stammdaten bearbeiten").Click();
                 Assert.Equal("Zitat", w.Parameter(1100));
@@ -530,7 +524,7 @@ namespace Gutachter.Tests
                 WordAddin.Bei<GutachtenManagerWordAddIn.Parameter.DialogParameterInput>(f => true, f =>
                 {
                     WordAddin.Bei<Form>(m => m.GetType().Name == "MessageBoxForm", m => { m.DialogResult = DialogResult.Yes; m.Close(); });
-                    WordAddin.Privat(f, "btStandardDBKopieren_Click", f, EventArgs.Empty);
+                    Privat(f, "btStandardDBKopieren_Click", f, EventArgs.Empty);
                 });
                 Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
                 w.Fenster.Knopf("Stammdaten bearbeiten").Click();
@@ -551,7 +545,7 @@ namespace Gutachter.Tests
                     Assert.Equal(w.Ordner, Feld<TextBox>(f, "tbDatenbankVerzeichnis").Text);
                     Feld<ComboBox>(f, "cbDatenbankTyp").SelectedIndex = 1;
                     WordAddin.MeldungSchliessen();
-                    WordAddin.Privat(f, "btSpeichern_Click", f, EventArgs.Empty);
+                    Privat(f, "btSpeichern_Click", f, EventArgs.Empty);
                 });
                 w.Fenster.Knopf("Datenbank einstellen").Click();
                 var daten = GutachtenManagerWordAddIn.Parameter.GMWordAddinConfigDataBoundary.XmlDeserialize(Path.Combine(w.AppData, "WordAddinConfigData.xml"));
@@ -587,7 +581,7 @@ namespace Gutachter.Tests
                     Feld<TextBox>(f, "tbName").Text = "Erika Muster";
                     Feld<TextBox>(f, "tbLizenzkey").Text = "4F2A9C1B";
                     WordAddin.MeldungSchliessen(t => meldung = t);
-                    WordAddin.Privat(f, "btOK_Click", f, EventArgs.Empty);
+                    Privat(f, "btOK_Click", f, EventArgs.Empty);
                     f.Close();
                 });
                 w.Fenster.Knopf("Lizenzkey eintragen").Click();

@@ -227,6 +227,25 @@ namespace Gutachter
         {
         }
 
+        /// <summary>
+        /// Lets the user choose a .docx template in the folder shown in lbVerzeichniss; the choice is
+        /// shown in the two labels and remembered for the function.
+        /// </summary>
+        public static void VorlageAuswaehlen(VorlagenFunktion Funktion, Label lbVerzeichniss, Label lbDateiname)
+        {
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.InitialDirectory = lbVerzeichniss.Text;
+            fileDialog.Filter = "Worddokument (*.docx)|*.docx|Alle Dateien (*.*)|*.*";
+            String strPath = GlobalData.StartupPath;
+            if (fileDialog.ShowDialog() == DialogResult.OK)
+            {
+                lbVerzeichniss.Text = GlobalFunction.GetPath(fileDialog.FileName);
+                lbDateiname.Text = GlobalFunction.GetFilename(fileDialog.FileName);
+                SaveVorlagenAuswahl(Funktion, fileDialog.FileName);
+            }
+            Environment.CurrentDirectory = strPath;
+        }
+
         public static void SaveVorlagenAuswahl(VorlagenFunktion Funktion, string Dateiname)
         {
             // When saving the selection is switched off, nothing is stored and any existing entry

@@ -194,17 +194,7 @@ namespace Gutachter
 
 		private void ubVorlageAuswaehlen_Click(object sender, EventArgs e)
 		{
-			OpenFileDialog fileDialog = new OpenFileDialog();
-			fileDialog.InitialDirectory = lbVerzeichniss.Text;
-			fileDialog.Filter = "Worddokument (*.docx)|*.docx|Alle Dateien (*.*)|*.*";
-			String strPath = GlobalData.StartupPath;
-			if (fileDialog.ShowDialog() == DialogResult.OK)
-			{
-				lbVerzeichniss.Text = GlobalFunction.GetPath(fileDialog.FileName);
-				lbDateiname.Text = GlobalFunction.GetFilename(fileDialog.FileName);
-				VorlageDateiauswahlBoundary.SaveVorlagenAuswahl(VorlagenFunktion.Kalkulation, fileDialog.FileName);
-			}
-			Environment.CurrentDirectory = strPath;
+			VorlageDateiauswahlBoundary.VorlageAuswaehlen(VorlagenFunktion.Kalkulation, lbVerzeichniss, lbDateiname);
 		}
 
 		/// <summary>
