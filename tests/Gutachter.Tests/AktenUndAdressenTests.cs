@@ -129,6 +129,9 @@ namespace Gutachter.Tests
                 GlobalData.OutlookVorhanden = 1;
                 var outlook = new NetOffice.OutlookApi.Application().GetNamespace("MAPI").GetDefaultFolder(NetOffice.OutlookApi.Enums.OlDefaultFolders.olFolderCalendar).Items;
                 int outlookVorher = outlook.Count;
+                // a billed time entry of another case, read by the calendar with the appointments, stays
+                ZeitenTests.Eintrag("25-100", new DateTime(2026, 5, 4, 9, 0, 0), 2, "Aktenstudium", "Abgerechnet");
+                var planer = new TerminPlaner(form1);
                 var views = Feld<ViewController>(form1, "m_ViewController");
                 views.SelectView("3");
                 views.SelectView("1");
@@ -148,7 +151,9 @@ namespace Gutachter.Tests
                     Assert.Equal("53111", wahl.tbPlz.Text);
                 }
                 Assert.True(Directory.Exists(Path.Combine(Ordner(u, Nr1), "Feststellungen")));
-                Assert.Equal(1, form1.m_TerminPlaner.ultraCalendarInfo1.Appointments.Count);
+                Assert.Equal(new[] { "25-100: Aktenstudium", Nr1 + ":-> Ortstermin in Sachen Feuchte Wand" }, planer.ultraCalendarInfo1.Appointments.Cast<Infragistics.Win.UltraWinSchedule.Appointment>().Select(a => a.Subject));
+                planer.ControlAusblenden();
+                Assert.Equal("Abgerechnet", new XPCollection<ZeitenAppointments>(new BinaryOperator("GutachtenID", "25-100")).Single().Status);
                 Assert.Equal(outlookVorher + 1, outlook.Count);
                 Assert.EndsWith("Ortstermin in Sachen Feuchte Wand", ((NetOffice.OutlookApi.AppointmentItem)outlook[outlook.Count]).Subject);
                 Assert.Equal(Nr1, form1.m_GutachtenUebersicht.dgAkten.Rows[0].Cells[0].Value);

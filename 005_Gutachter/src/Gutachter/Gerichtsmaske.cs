@@ -1235,6 +1235,7 @@ namespace Gutachter
                 return false;
             }
            
+            GlobalData.GutachtenID = newGutachtenID;
             if (this.SaveGerichtDaten(newGutachtenID) == false) return false;
             String strNewID;
             try

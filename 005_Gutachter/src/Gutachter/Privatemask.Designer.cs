@@ -873,6 +873,7 @@ namespace Gutachter
                     GlobalData.GutachtenID = stID;
                 }
             }
+            GlobalData.GutachtenID = stID;
             // Privat Daten speichern
             GutachtenPrivatDaten gutachtenprivatdaten = SavePrivatGutachtenDaten(stID);
 

@@ -843,15 +843,6 @@ namespace Gutachter
             string strGutachtenID = idman.GetNextGutachterID();
             string strDokumentenOrdner = idman.GetDokumentenOrdner();
 
-            if (cbTerminInOutlookEintragen.Checked && GlobalData.OutlookVorhanden > 0)
-            {
-                OutlookClass.TerminFromGUIToOutlook(this.dtBesichtigungstermin, this.ultraMaskedUhrzeit,
-                   this.tbSchadensNr.Text, this.tbSchadensObjekt.Text, this.tbAdresseSchadensObjekt.Text);
-            }
-
-            m_Form1.DatenInTerminKalenderEintragen(this.dtBesichtigungstermin, this.ultraMaskedUhrzeit,
-               this.tbSchadensNr.Text, this.tbSchadensObjekt.Text, this.tbAdresseSchadensObjekt.Text);
-
             // If the customer control supplies its own case number, it replaces the generated one
             // for the Versicherung row and becomes the global current case.
             if (kundenCtrl != null)
@@ -863,6 +854,17 @@ namespace Gutachter
                     GlobalData.GutachtenID = strGutachtenID;
                 }
             }
+            GlobalData.GutachtenID = strGutachtenID;
+
+            if (cbTerminInOutlookEintragen.Checked && GlobalData.OutlookVorhanden > 0)
+            {
+                OutlookClass.TerminFromGUIToOutlook(this.dtBesichtigungstermin, this.ultraMaskedUhrzeit,
+                   this.tbSchadensNr.Text, this.tbSchadensObjekt.Text, this.tbAdresseSchadensObjekt.Text);
+            }
+
+            m_Form1.DatenInTerminKalenderEintragen(this.dtBesichtigungstermin, this.ultraMaskedUhrzeit,
+               this.tbSchadensNr.Text, this.tbSchadensObjekt.Text, this.tbAdresseSchadensObjekt.Text);
+
 
             // im Auftragsdatum vom Gutachten wird nicht der neue Termin gesetzt, 
             // sondern das Datum vom Auftragseingang, in den Feldern dtBesichtigung wird der vor Ort Termin vermerkt 
