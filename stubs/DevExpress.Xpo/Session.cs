@@ -1,6 +1,7 @@
 // Stands in for DevExpress.Xpo.Session: one SQLite connection to the file named by the Jet
 // connection string's Data Source; finds, loads, inserts, updates and deletes persistent objects
-// and, with AutoCreateOption.DatabaseAndSchema, creates missing tables and columns.
+// and, with AutoCreateOption.DatabaseAndSchema, creates missing tables and columns. As in XPO, a
+// session's database work runs one call at a time, whichever thread calls.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -22,6 +23,7 @@ namespace DevExpress.Xpo
 
         string connectionString = "";
         SqliteConnection connection;
+        readonly object sync = new object();
 
         public static Session DefaultSession => defaultSession ?? (defaultSession = new Session());
 
@@ -46,18 +48,24 @@ namespace DevExpress.Xpo
 
         public void Connect()
         {
-            if (connection != null) return;
-            var builder = new SqliteConnectionStringBuilder { DataSource = FilePath(connectionString) };
-            if (AutoCreateOption != AutoCreateOption.DatabaseAndSchema) builder.Mode = SqliteOpenMode.ReadWrite;
-            connection = new SqliteConnection(builder.ToString());
-            connection.Open();
+            lock (sync)
+            {
+                if (connection != null) return;
+                var builder = new SqliteConnectionStringBuilder { DataSource = FilePath(connectionString) };
+                if (AutoCreateOption != AutoCreateOption.DatabaseAndSchema) builder.Mode = SqliteOpenMode.ReadWrite;
+                connection = new SqliteConnection(builder.ToString());
+                connection.Open();
+            }
         }
 
         public void Disconnect()
         {
-            if (connection == null) return;
-            connection.Dispose();
-            connection = null;
+            lock (sync)
+            {
+                if (connection == null) return;
+                connection.Dispose();
+                connection = null;
+            }
         }
 
         public void Dispose() => Disconnect();
@@ -119,6 +127,11 @@ namespace DevExpress.Xpo
 
         internal List<object> Select(Type type, CriteriaOperator criteria, IEnumerable<SortProperty> sorting, int limit)
         {
+            lock (sync) return SelectLocked(type, criteria, sorting, limit);
+        }
+
+        List<object> SelectLocked(Type type, CriteriaOperator criteria, IEnumerable<SortProperty> sorting, int limit)
+        {
             XPClassInfo info = Prepare(type);
             var sql = new StringBuilder("SELECT * FROM \"" + info.TableName + "\"");
             var args = new List<object>();
@@ -157,6 +170,11 @@ namespace DevExpress.Xpo
         /// <summary>Inserts a new object or updates a stored one by its key.</summary>
         internal void Save(XPLiteObject obj)
         {
+            lock (sync) SaveLocked(obj);
+        }
+
+        void SaveLocked(XPLiteObject obj)
+        {
             XPClassInfo info = Prepare(obj.GetType());
             XPMemberInfo key = info.KeyMember;
             string table = "\"" + info.TableName + "\"";
@@ -183,12 +201,15 @@ namespace DevExpress.Xpo
 
         internal void Delete(XPLiteObject obj)
         {
-            XPClassInfo info = Prepare(obj.GetType());
-            XPMemberInfo key = info.KeyMember;
-            if (!obj.IsLoaded || key == null) return;
-            using (var cmd = Command("DELETE FROM \"" + info.TableName + "\" WHERE \"" + key.ColumnName + "\" = ?", new[] { key.ToDb(key.Property.GetValue(obj), false) }))
-                cmd.ExecuteNonQuery();
-            obj.IsLoaded = false;
+            lock (sync)
+            {
+                XPClassInfo info = Prepare(obj.GetType());
+                XPMemberInfo key = info.KeyMember;
+                if (!obj.IsLoaded || key == null) return;
+                using (var cmd = Command("DELETE FROM \"" + info.TableName + "\" WHERE \"" + key.ColumnName + "\" = ?", new[] { key.ToDb(key.Property.GetValue(obj), false) }))
+                    cmd.ExecuteNonQuery();
+                obj.IsLoaded = false;
+            }
         }
     }
 }

@@ -100,6 +100,30 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void LicenceMailThreadDisconnectingTheSessionLeavesTheStartsReadWhole()
+        {
+            // M1: the licence check's mail thread reads Bestellinfo through the default session and disconnects
+            // it after use, while the start reads ProgrammFunktionen through the same session.
+            using (var u = new ProgrammUmgebung().MitArbeitsordner())
+            {
+                Assert.True(u.Init());
+                bool fertig = false;
+                var mail = new Thread(() => { while (!Volatile.Read(ref fertig)) new BestellinfoBoundary().GetHomepage(); });
+                mail.Start();
+                try
+                {
+                    for (int i = 0; i < 300; i++)
+                        Assert.NotNull(Session.DefaultSession.FindObject<GutachterDBV60.ProgrammFunktionen>(DevExpress.Data.Filtering.CriteriaOperator.Parse("TerminalID != (?)", 999)));
+                }
+                finally
+                {
+                    Volatile.Write(ref fertig, true);
+                    mail.Join();
+                }
+            }
+        }
+
+        [Fact]
         public void MainWindowOpensWithTheCaseOverviewAndTheExplorerBarSwitchesViews()
         {
             // S6–S15, M14, M21, M95–M97: Form1 as AppLoader starts it, on a demo whose test time runs.
