@@ -208,6 +208,32 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void TemplateChosenFromAnotherFolderMakesTheOfferAtOnce()
+        {
+            // M75: "Vorlage auswählen" takes a template from another folder (Mono's file dialog gives a
+            // path with '/'), and "Dokument erstellen" writes the offer from it.
+            using (var u = Umgebung())
+            using (var fenster = new ModaleFenster())
+            {
+                GlobalData.GutachtenID = "";
+                string vorlage = Path.Combine(u.Ordner, "Vorlagen", "AngebotKurz.docx");
+                Directory.CreateDirectory(Path.GetDirectoryName(vorlage));
+                File.Copy(Path.Combine(u.Ordner, "Daten", "Vorlagen", "Word", "VorlagenGM", "Angebot", "Angebot.docx"), vorlage);
+                using (var doc = WordprocessingDocument.Open(vorlage, true))
+                    doc.MainDocumentPart.Document.Body.PrependChild(new DocumentFormat.OpenXml.Wordprocessing.Paragraph(
+                        new DocumentFormat.OpenXml.Wordprocessing.Run(new DocumentFormat.OpenXml.Wordprocessing.Text("Kurzangebot"))));
+                var dialog = new DlgAngebot();
+                dialog.Show();
+                var angebot = Feld<Angebot>(dialog, "angebot1");
+                WordAddin.DateiWaehlen(vorlage);
+                Klick(angebot, "unWordTextZuordnen_Click");
+                Feld<TextBox>(angebot, "tbName").Text = "Berg";
+                Klick(angebot, "ubToWord_Click");
+                Assert.Contains("Kurzangebot", Text(AngebotDatenBoundary.GetWordPathAndDateiname(GlobalData.AngebotsNr).Replace('\\', '/')));
+            }
+        }
+
+        [Fact]
         public void PrivateOrderConfirmationBooksTheInspectionAndWritesTheLetter()
         {
             // M36, private case: advance and inspection date are saved, the invitation and the

@@ -67,13 +67,12 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Splits only on backslash, so forward slashes are left inside the result; a name that
-        /// ends in "\\" gives an empty string.
+        /// Splits on backslash and slash; a name that ends in a separator gives an empty string.
         /// </summary>
         public static String GetFilename(String strDateiname)
         {
             char Delimiter = '\\';
-            String[] strFragments = strDateiname.Split(Delimiter);
+            String[] strFragments = strDateiname.Split(Delimiter, '/');
             
             // Split always returns at least one element, so the fallback return is never reached.
             if (strFragments.Length > 0)
@@ -84,13 +83,13 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Returns every segment but the last, each followed by "\\"; e.g. "C:\\a\\b.txt" gives
-        /// "C:\\a\\" and a bare "b.txt" gives "".
+        /// Returns every segment but the last, each followed by its separator; e.g. "C:\\a\\b.txt" gives
+        /// "C:\\a\\", "/a/b.txt" gives "/a/" and a bare "b.txt" gives "".
         /// </summary>
         public static String GetPath(String strDateiname)
         {
             char Delimiter = '\\';
-            String[] strFragments = strDateiname.Split(Delimiter);
+            String[] strFragments = strDateiname.Split(Delimiter, '/');
             
             int lenArray = strFragments.Length;
             if (lenArray > 0)
@@ -99,7 +98,7 @@ namespace Gutachter
                 for (int i = 0; i < lenArray-1; i++)
                 {
                     strPath += strFragments[i];
-                    strPath += "\\";
+                    strPath += strDateiname[strPath.Length];
                 }
                 return strPath;
             }
