@@ -464,6 +464,23 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void ClientEnteredWithTheAddressesOfAPrivateCaseBecomesItsClient()
+        {
+            // M24, M38: the client ("Auftraggeber") entered with the addresses of a private case is the case's
+            // client in GutachtenIDs, which the overview and $PrAufVon show.
+            using (var u = WordVorlagenTests.Umgebung())
+            using (var fenster = new ModaleFenster())
+            using (var dlg = new DlgAdressenAnlegen())
+            {
+                WordVorlagenTests.PrivatAkte("26-031");
+                dlg.Show();
+                Feld<DataGridView>(Feld<AdressEingabe>(dlg, "adressEingabe1"), "dgvAdressen").Rows.Add(null, "Auftraggeber", "Herrn", "", "Erich", "Beispiel");
+                Klick(dlg, "ubSpeichernUndVerlassen");
+                Assert.Equal("Herrn Erich Beispiel", GutachtenIDManager.GetGutachtenIDs("26-031").Auftraggeber);
+            }
+        }
+
+        [Fact]
         public void GlobalAddressIsStoredChangedAndDeleted()
         {
             // M68: the global address book (AdressenGlobal) with the salutations of the seed database.

@@ -281,6 +281,7 @@ namespace Gutachter.Tests
                     login.Show();
                     var auswahl = login.Controls.OfType<ComboBox>().Single();
                     auswahl.SelectedIndex = 0;
+                    Assert.Equal("Hans Huber", auswahl.Text);
                     login.Controls.OfType<Button>().First(b => b.Text == "Anmelden").PerformClick();
                     Assert.Equal(DialogResult.OK, login.DialogResult);
                 }
@@ -295,6 +296,23 @@ namespace Gutachter.Tests
                     Privat(dlg, "btOK_Click", dlg, EventArgs.Empty);
                 }
                 Assert.Equal("3", new ProgrammParameter().GetTerminalNr());
+            }
+        }
+
+        [Fact]
+        public void FirstStartOfTheDemoAsksTheMasterDataOnce()
+        {
+            // M4: on the demo's first start (parameter 2000 = "0") the main window asks the master data and
+            // ends; the program is then marked as started, so the next start does not ask again.
+            using (var u = new ProgrammUmgebung().MitArbeitsordner())
+            using (var fenster = new ModaleFenster().Bei<LizenzkeyAnfordern>(d => d.Close()))
+            {
+                Assert.True(u.Init());
+                GlobalData.Parameter.SaveParameter(2000, "0");
+                using (var form1 = new Form1())
+                    Assert.False(form1.InitCtrls());
+                Assert.Contains("Parameter wurden geändert, das Programm wird beendet. Bitte starten Sie das Programm erneut", fenster.Meldungen);
+                Assert.Equal("2", GlobalData.Parameter.GetParameterFromDB(2000));
             }
         }
     }

@@ -128,6 +128,8 @@ namespace Gutachter
             {
                 if (GlobalData.DBCoseAfterUse) Session.DefaultSession.Disconnect();
             }
+            // der Auftraggeber einer privaten oder Versicherungsakte steht auch in GutachtenIDs
+            new WriteAuftraggeberInGutachtenIDs().WritePrivatAuftraggeber();
             m_bGeaendert = false;
             return true;
         }

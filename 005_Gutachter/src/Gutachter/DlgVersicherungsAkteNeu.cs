@@ -88,6 +88,9 @@ namespace Gutachter
 
                 if (ret == true)
                 {
+                    WriteAuftraggeberInGutachtenIDs write = new WriteAuftraggeberInGutachtenIDs();
+                    write.WritePrivatAuftraggeber();
+
                     DialogResult = DialogResult.OK;
                     Close();
                 }

@@ -54,7 +54,7 @@ namespace Gutachter
 						p.Save();
 					}
 					else
-						System.Windows.MessageBox.Show("Datenbank ist im Nur-Lesemode");
+						NurLesemodeMelden();
 				}
 			}
 			catch(Exception ex)
@@ -67,6 +67,12 @@ namespace Gutachter
 			{
 				if(GlobalData.DBCoseAfterUse) DevExpress.Xpo.Session.DefaultSession.Disconnect();
 			}
+		}
+
+		// WPF in a method of its own: Mono has no WPF and could not compile SetProgramGestartet with it
+		private static void NurLesemodeMelden()
+		{
+			System.Windows.MessageBox.Show("Datenbank ist im Nur-Lesemode");
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace Gutachter.Login
 	/// </summary>
 	public class DlgLogin : Form
 	{
-		private readonly ComboBox cbSachbearbeiter = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 20), Width = 220 };
+		private readonly ComboBox cbSachbearbeiter = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true, Location = new Point(120, 20), Width = 220 };
 
 		public DlgLogin()
 		{
