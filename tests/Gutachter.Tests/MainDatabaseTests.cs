@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -71,6 +74,56 @@ namespace Gutachter.Tests
                         Assert.True(ex == null, model.Name + ": " + ex?.GetBaseException().Message);
                     }
             }
+        }
+
+        [Fact]
+        public void SeedDatabaseHoldsEveryParameterTheProgramReadsAndDoesNotSaveItself()
+        {
+            // M76 changes only parameters that have a row. The IDs are the constants that the main program's IL passes
+            // first to ParameterBoundary.GetParameter/GetParameterFromDB (read) or SaveParameter (saved by the program).
+            var opCodes = typeof(OpCodes).GetFields().Select(f => (OpCode)f.GetValue(null)).ToDictionary(o => o.Value);
+            var gelesen = new HashSet<int>();
+            var gespeichert = new HashSet<int>();
+            const BindingFlags alle = BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            foreach (Type typ in typeof(ParameterBoundary).Assembly.GetTypes())
+                foreach (MethodBase methode in typ.GetMethods(alle).Concat<MethodBase>(typ.GetConstructors(alle)))
+                {
+                    byte[] il = methode.GetMethodBody()?.GetILAsByteArray() ?? new byte[0];
+                    bool nachBoundary = false;
+                    int? id = null;
+                    for (int i = 0; i < il.Length;)
+                    {
+                        OpCode op = opCodes[il[i] == 0xFE ? unchecked((short)(0xFE00 | il[i + 1])) : il[i]];
+                        i += op.Size;
+                        OperandType art = op.OperandType;
+                        int laenge = art == OperandType.InlineNone ? 0 : art == OperandType.ShortInlineBrTarget || art == OperandType.ShortInlineI || art == OperandType.ShortInlineVar ? 1
+                            : art == OperandType.InlineVar ? 2 : art == OperandType.InlineI8 || art == OperandType.InlineR ? 8 : art == OperandType.InlineSwitch ? 4 + 4 * BitConverter.ToInt32(il, i) : 4;
+                        bool boundary = false;
+                        if (nachBoundary && op.Value >= OpCodes.Ldc_I4_M1.Value && op.Value <= OpCodes.Ldc_I4.Value)
+                            id = op == OpCodes.Ldc_I4 ? BitConverter.ToInt32(il, i) : op == OpCodes.Ldc_I4_S ? (sbyte)il[i] : op.Value - OpCodes.Ldc_I4_0.Value;
+                        else if (art == OperandType.InlineMethod || art == OperandType.InlineField)
+                        {
+                            MemberInfo m = null;
+                            // Members of WPF, which Mono does not load, are no members of ParameterBoundary.
+                            try { m = methode.Module.ResolveMember(BitConverter.ToInt32(il, i), typ.GetGenericArguments(), methode.IsGenericMethod ? methode.GetGenericArguments() : null); }
+                            catch (FileNotFoundException) { }
+                            boundary = (m as MethodInfo)?.ReturnType == typeof(ParameterBoundary) || (m as FieldInfo)?.FieldType == typeof(ParameterBoundary);
+                            if (m?.DeclaringType == typeof(ParameterBoundary) && id != null)
+                                (m.Name == "SaveParameter" ? gespeichert : gelesen).Add(id.Value);
+                            if (boundary || m?.DeclaringType == typeof(ParameterBoundary)) id = null;
+                        }
+                        nachBoundary = boundary;
+                        i += laenge;
+                    }
+                }
+            gelesen.ExceptWith(gespeichert);
+            using (var t = new TestDatabase(enumDatabaseTyp.MSAccess))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GutachterDBV60.mdb"), Path.Combine(t.Folder, "GutachterDBV60.mdb"));
+                using (var db = t.Open())
+                    gelesen.ExceptWith(db.Parameters.Select(p => p.ParameterID.Value).ToList());
+            }
+            Assert.Empty(gelesen);
         }
     }
 }
