@@ -363,3 +363,10 @@ INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2214, 2214,
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2222, 2222, '0', 'Bildbeschreibung: 0 = EXIF, 1 = gespeicherte Beschreibung, 2 = EXIF, sonst gespeicherte');
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2223, 2223, '0', 'Briefkopf über Syncfusion DocIO einfügen (1 = ja)');
 INSERT INTO Parameter (Nummer, ParameterID, Wert, Bemerkung) VALUES (2224, 2224, '1', 'Neue-Akte-Dialoge: 0 = Größe des Designers, sonst 1080x980');
+-- Kundenerweiterung 2121 = 1 (DallelinCtrl): Beispiele der Listen, aus deren Kürzeln die Gutachtennummer entsteht.
+INSERT INTO Niederlassung (IDD, Niederlassung, KuerzelNiederlassung) VALUES (1, 'Zentrale', 'ZE');
+INSERT INTO ProjectArt (IDD, ProjectArt, KuerzelProjectArt) VALUES (1, 'Bauschaden', 'BS');
+INSERT INTO ProjectArt (IDD, ProjectArt, KuerzelProjectArt) VALUES (2, 'Wertermittlung', 'WE');
+INSERT INTO Wegen (IDD, Wegen, KuerzelWegen) VALUES (1, 'Feuchtigkeit', 'FE');
+INSERT INTO Wegen (IDD, Wegen, KuerzelWegen) VALUES (2, 'Risse', 'RI');
+INSERT INTO Sachbearbeiter (IDD, Sachbearbeiter, KuerzelSachbearbeiter) VALUES (1, 'Sachbearbeiter 1', 'SB1');

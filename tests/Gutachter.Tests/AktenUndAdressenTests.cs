@@ -283,7 +283,7 @@ namespace Gutachter.Tests
                     var panel = Feld<KundeBasis>(maske, "kundenCtrl");
                     Feld<TextBox>(panel, "tbGutachtennr").Text = "GA-0815";
                     Feld<ComboBox>(panel, "cbSachverstaendiger").SelectedIndex = 0;
-                    Feld<ComboBox>(panel, "cbSachbearbeiter").SelectedIndex = 0;
+                    Feld<ComboBox>(panel, "cbSachbearbeiter").SelectedIndex = 1; // after the seed's clerk
                     GerichtsmaskeAusfuellen(maske, "3 O 12/26");
                     Klick(d, "ubSpeichern");
                 });
@@ -293,6 +293,34 @@ namespace Gutachter.Tests
                 Assert.Equal("Erika Muster", akte.Sachverstaendiger);
                 Assert.Equal("Max Meier", akte.Sachbearbeiter);
                 Assert.NotNull(Finde<GutachtenGerichtsDaten>("GA-0815"));
+            }
+        }
+
+        [Fact]
+        public void CustomerPanelOfParameter2121Is1NumbersTheCaseFromTheSeedLists()
+        {
+            // M26: with parameter 2121 = 1 the court mask's panel builds the number from the seed's project type, clerk and branch.
+            using (var u = new ProgrammUmgebung().MitArbeitsordner())
+            using (var fenster = new ModaleFenster())
+            using (var form1 = Hauptfenster(u))
+            {
+                GlobalData.Parameter.SaveParameter(2121, "1");
+                string nummer = null;
+                GerichtsakteAnlegen(fenster, "3 O 12/26").Bei<DlgGerichtsAkteNeu>(d =>
+                {
+                    var maske = Feld<Gerichtsmaske>(d, "gerichtsmaske1");
+                    var panel = Feld<KundeBasis>(maske, "kundenCtrl");
+                    Feld<ComboBox>(panel, "cbSachbearbeiter").Text = "Sachbearbeiter 1";
+                    Feld<ComboBox>(panel, "cbNiederlassung").Text = "Zentrale";
+                    Feld<ComboBox>(panel, "cbWegen").Text = "Risse";
+                    Feld<ComboBox>(panel, "cbProjectArt").Text = "Wertermittlung";
+                    nummer = Feld<TextBox>(panel, "tbGutachtennr").Text;
+                    GerichtsmaskeAusfuellen(maske, "3 O 12/26");
+                    Klick(d, "ubSpeichern");
+                });
+                new DlgGerichtsAkteNeu(true).ShowDialog();
+                Assert.Equal(string.Format("GU{0:yyMMdd}-1-WE-SB1-ZE", DateTime.Now), nummer);
+                Assert.Equal("Sachbearbeiter 1", GutachtenIDManager.GetGutachtenIDs(nummer).Sachbearbeiter);
             }
         }
 
