@@ -389,6 +389,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 dataSource = value;
                 base.DataSource = value is DataSet ds && ds.Tables.Count > 0 && string.IsNullOrEmpty(DataMember) ? ds.Tables[0] : value;
+                ClearSelection();
             }
         }
 
@@ -508,7 +509,10 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e) { base.OnColumnWidthChanged(e); PlaceFilterBoxes(); }
         protected override void OnScroll(ScrollEventArgs e) { base.OnScroll(e); PlaceFilterBoxes(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PlaceFilterBoxes(); }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLayout(); }
+        // DataGridView selects its current cell when it binds, is shown or gets its handle; the grid has no
+        // selected row until the user selects one.
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLayout(); ClearSelection(); }
+        protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); ClearSelection(); }
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); Bind(); }
 
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)

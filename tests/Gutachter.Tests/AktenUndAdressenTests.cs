@@ -71,7 +71,7 @@ namespace Gutachter.Tests
         }
 
         /// <summary>The main window as AppLoader starts it, on a demo whose test time runs; it closes without asking (2189).</summary>
-        static Form1 Hauptfenster(ProgrammUmgebung u)
+        internal static Form1 Hauptfenster(ProgrammUmgebung u)
         {
             ProgrammStartTests.Lizenz(u, "", "", DateTime.Today.AddDays(10));
             Assert.True(u.Init());

@@ -192,6 +192,32 @@ namespace Gutachter.Tests
         }
 
         [Fact]
+        public void PerDiemRowChosenOpensThePerDiemDialogAfterOpeningAndAfterSaving()
+        {
+            // M76: "Stammdaten ändern" from the main window, tab "TageGeld ändern": a row chosen and "Ändern"
+            // open the per-diem dialog of that row, as long as the user selected no parameter row, also after a save.
+            using (var u = new ProgrammUmgebung().MitArbeitsordner())
+            using (var form1 = AktenUndAdressenTests.Hauptfenster(u))
+            {
+                Feld<ViewController>(form1, "m_ViewController").SelectView("51");
+                var ansicht = form1.MainPanel.Controls.OfType<StammdatenAendern>().Single();
+                var tabs = Feld<TabControl>(ansicht, "tabStammdaten");
+                tabs.SelectedTab = tabs.TabPages["tabTageGeld"];
+                Application.DoEvents();
+                var tagegeld = Feld<DataGridView>(ansicht, "ultraGrid_Tagegeld");
+                foreach (int zeile in new[] { 1, 2 })
+                {
+                    Assert.Empty(Feld<Infragistics.Win.UltraWinGrid.UltraGrid>(ansicht, "ultraGridStammdaten").Selected.Rows);
+                    tagegeld.Rows[zeile].Selected = true;
+                    string nummer = null;
+                    ZeitenTests.Dialog<DlgTagegeld>(d => { nummer = d.tbNummer.Text; Klick(d, "ubSpeichern_Click"); });
+                    Feld<MenuItem>(ansicht, "menuItem1").PerformClick();
+                    Assert.Equal((zeile + 1).ToString(), nummer);
+                }
+            }
+        }
+
+        [Fact]
         public void FeeGroupSavedIsOfferedForTheCourtCase()
         {
             // M77: a fee group changed in its dialog and one switched off in the list reach the fee
