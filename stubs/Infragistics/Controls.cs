@@ -256,9 +256,14 @@ namespace Infragistics.Win.UltraWinStatusBar
             set
             {
                 style = value;
-                if (value == PanelStyle.Date) Text = DateTime.Now.ToShortDateString();
-                if (value == PanelStyle.Time) Text = DateTime.Now.ToShortTimeString();
+                ShowNow();
             }
+        }
+
+        internal void ShowNow()
+        {
+            if (style == PanelStyle.Date) Text = DateTime.Now.ToShortDateString();
+            if (style == PanelStyle.Time) Text = DateTime.Now.ToShortTimeString();
         }
     }
 
@@ -273,11 +278,19 @@ namespace Infragistics.Win.UltraWinStatusBar
         }
     }
 
-    /// <summary>A status strip showing its panels.</summary>
+    /// <summary>A status strip showing its panels; date and time panels stay current while it is shown.</summary>
     public class UltraStatusBar : StatusStrip, ISupportInitialize
     {
-        public UltraStatusBar() { Panels = new UltraStatusPanelsCollection(this); }
+        private readonly Timer clock = new Timer { Interval = 1000 };
+
+        public UltraStatusBar()
+        {
+            Panels = new UltraStatusPanelsCollection(this);
+            clock.Tick += (s, e) => Panels.ForEach(p => p.ShowNow());
+        }
         public UltraStatusPanelsCollection Panels { get; }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); clock.Start(); }
+        protected override void OnHandleDestroyed(EventArgs e) { clock.Stop(); base.OnHandleDestroyed(e); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
