@@ -100,7 +100,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
     public class UltraExplorerBarGroup
     {
         private string text;
-        private bool expanded = true, visible = true;
+        private bool visible = true;
+        internal bool expanded = true;
         internal UltraExplorerBar Bar;
 
         public UltraExplorerBarGroup() { Items = new UltraExplorerBarItemsCollection(this); }
@@ -137,7 +138,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
     /// <summary>
     /// A panel with a header button per visible group and, below an expanded group, a button per
     /// visible item. A header click selects the group (SelectedGroupChanged) and opens or closes it
-    /// (GroupCollapsed); an item click raises ItemClick.
+    /// (GroupCollapsed); in the list bar and navigation pane styles it closes the other groups. An
+    /// item click raises ItemClick.
     /// </summary>
     public class UltraExplorerBar : Panel, ISupportInitialize
     {
@@ -176,6 +178,9 @@ namespace Infragistics.Win.UltraWinExplorerBar
             if (initializing) return;
             // Until a group header is pressed, the first open group is the selected one.
             if (SelectedGroup == null) SelectedGroup = Groups.FirstOrDefault(g => g.Visible && g.Expanded);
+            // In the list bar and navigation pane styles the selected group is the only open one.
+            if (Style == UltraExplorerBarStyle.Listbar || Style == UltraExplorerBarStyle.OutlookNavigationPane)
+                foreach (UltraExplorerBarGroup g in Groups) g.expanded &= g == SelectedGroup;
             SuspendLayout();
             foreach (Control c in Controls.Cast<Control>().ToList()) c.Dispose();
             foreach (UltraExplorerBarGroup g in Groups.Reverse().Where(g => g.Visible))
@@ -212,7 +217,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 SelectedGroupChanged?.Invoke(this, new GroupEventArgs(group));
             }
             group.Expanded = !group.Expanded;
-            if (!group.Expanded) GroupCollapsed?.Invoke(this, new GroupEventArgs(group));
+            if (group.Expanded) return;
+            // A closed group shows no items and is no longer selected: opening it again selects it.
+            SelectedGroup = null;
+            GroupCollapsed?.Invoke(this, new GroupEventArgs(group));
         }
 
         void ISupportInitialize.BeginInit() { initializing = true; }
