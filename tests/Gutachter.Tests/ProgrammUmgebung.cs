@@ -16,6 +16,8 @@ namespace Gutachter.Tests
         public string AppData { get; }
         public string Datenbank => Path.Combine(Ordner, "Daten", "Datenbank", "GutachterDBV60.mdb");
         private readonly string altesXdg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // jobs set the working directory to the installation's start folder, which goes with it
+        private readonly string altesVerzeichnis = Environment.CurrentDirectory;
         /// <summary>Answers to message boxes that a test has given and that no box has taken yet.</summary>
         internal static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> Antworten = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
@@ -68,6 +70,7 @@ namespace Gutachter.Tests
             DraroNia.ConnectionData.ResetConnection();
             Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", altesXdg);
+            Environment.CurrentDirectory = altesVerzeichnis;
             try { Directory.Delete(Ordner, true); } catch (IOException) { }
         }
     }
