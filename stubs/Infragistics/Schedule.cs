@@ -40,12 +40,16 @@ namespace Infragistics.Win.UltraWinSchedule
             EndDateTime = endDateTime;
         }
 
-        public DateTime StartDateTime { get; set; }
-        public DateTime EndDateTime { get; set; }
-        public string Subject { get; set; }
+        private DateTime start, end;
+        private string subject, ownerKey;
+        /// <summary>The calendar that holds the appointment: a change of what its views show redraws them.</summary>
+        internal UltraCalendarInfo Info;
+        public DateTime StartDateTime { get => start; set { start = value; Info?.OnChanged(); } }
+        public DateTime EndDateTime { get => end; set { end = value; Info?.OnChanged(); } }
+        public string Subject { get => subject; set { subject = value; Info?.OnChanged(); } }
         public string Description { get; set; }
         public string Location { get; set; }
-        public string OwnerKey { get; set; }
+        public string OwnerKey { get => ownerKey; set { ownerKey = value; Info?.OnChanged(); } }
         public bool AllDayEvent { get; set; }
         public Reminder Reminder { get; } = new Reminder();
         public bool HasReminder => Reminder.Enabled;
@@ -87,6 +91,7 @@ namespace Infragistics.Win.UltraWinSchedule
         {
             info.DataBindingsForAppointments.AddRow(appointment);
             List.Add(appointment);
+            appointment.Info = info;
             info.OnChanged();
             return appointment;
         }
@@ -192,6 +197,7 @@ namespace Infragistics.Win.UltraWinSchedule
                         OwnerKey = Get<object>(view, OwnerKeyMember)?.ToString(),
                         AllDayEvent = Get<bool>(view, AllDayEventMember),
                         BindingListObject = view,
+                        Info = info,
                     };
                     info.Appointments.List.Add(a);
                 }

@@ -189,7 +189,7 @@ namespace Gutachter.Tests
         public void TimeEntryIsEditedInTheTimeCalendar()
         {
             // M52, edit an entry: opened again in the time calendar, an entry keeps its case while
-            // another case is current; its new end and comment are stored with hours and cost.
+            // another case is current; its new end is shown at once and stored with hours, cost and comment.
             using (var u = Umgebung())
             using (var form1 = new Form1())
             {
@@ -206,7 +206,10 @@ namespace Gutachter.Tests
                     Feld<TextBox>(d, "tbKommentar").Text = "Rückruf";
                     Klick(d, "btOK_Click");
                 });
+                info.GetDay(von, true).Selected = true;
                 info.DisplayAppointmentDialog(info.Appointments.Single());
+                // the day view's list shows the new end at once
+                Assert.Equal(von.AddHours(2).ToString("g"), Feld<UltraDayView>(erfassung, "ultraDayView1").Items[0].SubItems[1].Text);
                 // the calendar's worker that brings the stored entry in step with it
                 System.Threading.Thread.Sleep(1500);
 
