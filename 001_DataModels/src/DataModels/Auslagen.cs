@@ -40,7 +40,7 @@ namespace DataModels
         [Column,     Nullable] 
         public string RechnungsNr            { get; set; } // varchar(24)
     
-        [Identity] 
+        [Column] 
         public bool Abgerechnet  { get; set; } // tinyint(1) unsigned
         [Column,     Nullable] 
         public string PreisME                { get; set; } // varchar(32)
