@@ -68,7 +68,7 @@ namespace DataModels
         [Column,     Nullable] 
         public int?   BeschreibungAusgeben               { get; set; } // int(11)
     
-        [Identity] 
+        [Column,     NotNull] 
         public bool   FelderAktualisieren          { get; set; } // tinyint(1) unsigned
     }
 }
