@@ -22,7 +22,7 @@ namespace DataModels
         [Column,     Nullable] 
         public string Bildname           { get; set; } // varchar(255)
     
-        [Identity] 
+        [Column,     NotNull] 
         public bool   Aktiv        { get; set; } // tinyint(1) unsigned
         [Column,     Nullable] 
         public string Beschreibung       { get; set; } // text
