@@ -17,7 +17,7 @@ namespace DataModels
         [Column,     Nullable] 
         public string Briefkopf          { get; set; } // text
     
-        [Identity] 
+        [Column,     NotNull] 
         public bool   KeinBriefkopfVerwenden { get; set; } // tinyint(1) unsigned
     }
 }
