@@ -52,7 +52,7 @@ namespace DataModels
         [Column,     Nullable] 
         public string T8                       { get; set; } // text
     
-        [Identity] 
+        [Column,     NotNull] 
         public bool   OrtsterminInGAVerwenden  { get; set; } // tinyint(1) unsigned
     }
 }
