@@ -10,7 +10,7 @@ namespace DataModels
     {
         [PrimaryKey, Identity] 
         public int    ID           { get; set; } // int(11)
-        [Identity] 
+        [Column,     NotNull] 
         public bool   Aktuell { get; set; } // tinyint(1) unsigned
         [Column,     Nullable] 
         public string GutachtenID  { get; set; } // varchar(16)
