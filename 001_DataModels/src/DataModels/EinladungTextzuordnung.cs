@@ -18,9 +18,9 @@ namespace DataModels
         /// <summary>
         /// The Reporter and Word flags say which programs the template is meant for.
         /// </summary>
-        [Identity] 
+        [Column,     NotNull] 
         public bool   Reporter { get; set; } // tinyint(1) unsigned
-        [Identity] 
+        [Column,     NotNull] 
         public bool   Word     { get; set; } // tinyint(1) unsigned
         [Column,     Nullable] 
         public string GutachtenTyp { get; set; } // varchar(64)
