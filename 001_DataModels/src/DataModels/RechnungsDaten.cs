@@ -30,10 +30,10 @@ namespace DataModels
 		[Column, Nullable] public DateTime? RechnungsDatum { get; set; } // datetime
 		[Column, Nullable] public DateTime? ZahlungseingangDatum { get; set; } // datetime
 		/// <summary>
-		/// Marked Identity rather than Column, so linq2db treats this flag as database-generated
-		/// and leaves it out of inserts.
+		/// Mapped as a regular column, so linq2db writes this flag
+		/// on inserts and updates.
 		/// </summary>
-		[Identity] public bool Bezahlt { get; set; } // tinyint(3) unsigned
+		[Column, NotNull] public bool Bezahlt { get; set; } // tinyint(3) unsigned
 		[Column, Nullable] public string Vorschuss { get; set; } // varchar(255)
 		#endregion
 	}
