@@ -21,9 +21,9 @@ namespace DataModels
 		[Column, Nullable] public DateTime? EndDateTime { get; set; } // datetime
 		[Column, Nullable] public string Subject { get; set; } // varchar(255)
 		/// <summary>
-		/// Marked Identity instead of Column, so linq2db omits this flag on insert.
+		/// Stored as a tinyint flag and mapped to bool.
 		/// </summary>
-		[Identity] public bool AllDayEvent { get; set; } // tinyint(4)
+		[Column, NotNull] public bool AllDayEvent { get; set; } // tinyint(4)
 		[Column, Nullable] public string OwnerKey { get; set; } // varchar(255)
 		[Column, Nullable] public string GutachtenID { get; set; } // varchar(255)
 		[Column, Nullable] public DateTime? Datum { get; set; } // datetime
