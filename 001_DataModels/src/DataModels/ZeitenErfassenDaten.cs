@@ -17,10 +17,10 @@ namespace DataModels
 		[LinqToDB.Mapping.Column, LinqToDB.Mapping.Nullable] public DateTime? StartZeit { get; set; } // datetime
 		[LinqToDB.Mapping.Column, LinqToDB.Mapping.Nullable] public DateTime? EndZeit { get; set; } // datetime
 		/// <summary>
-		/// Marked Identity, so linq2db treats this value as database-generated and skips it when
+		/// Mapped as a regular column, so linq2db writes the supplied value when
 		/// inserting.
 		/// </summary>
-		[LinqToDB.Mapping.Identity] public double TotalStunden { get; set; } // double
+		[LinqToDB.Mapping.Column] public double TotalStunden { get; set; } // double
 		[LinqToDB.Mapping.Column, LinqToDB.Mapping.Nullable] public string Taetigkeit { get; set; } // varchar(255)
 		[LinqToDB.Mapping.Column, LinqToDB.Mapping.Nullable] public string Kommentar { get; set; } // varchar(255)
 		[LinqToDB.Mapping.Column, LinqToDB.Mapping.Nullable] public string Honorar { get; set; } // varchar(255)
