@@ -44,12 +44,13 @@ namespace DraroNia.DatabaseOperation.WordAddinParamter
                 using (GutachterDBV60DB db = new GutachterDBV60DB(ConnectionData.m_DataProvider, ConnectionData.m_ConnectionString))
                 {
                     dataDb = (from c in db.WordAddinParameters where c.ParameterID == ParaID select c).FirstOrDefault();
-                    // When no row matches, dataDb stays null and is still passed to Update.
+                    // When no row matches, nothing is updated and zero is returned.
+                    intret = 0;
                     if (dataDb != null)
                     {
                         dataDb.ParameterWert = Wert;
+                        intret = db.Update(dataDb);
                     }
-                    intret = db.Update(dataDb);
                     return intret;
                 }
             }
