@@ -236,7 +236,7 @@ namespace LormeTia.BildProcess
                     {
                         foreach (Vintasoft.Imaging.Codecs.ImageFiles.Tiff.TiffTag iTag in exif.ImageFileDirectory.Tags)
                         {
-                            if (iTag.Name == "ImageDescriptor")
+                            if (iTag.Id == 0x010e)
                             {
                                 try
                                 {
