@@ -400,6 +400,7 @@ namespace LormeTia.BildProcess.PictureProcess
             dRes = imageWidth / imageHeight;
           else
             dRes = imageHeight / imageWidth;
+          bmp.Dispose();
         }
       }
       catch (Exception e)
