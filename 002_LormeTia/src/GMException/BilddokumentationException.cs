@@ -39,11 +39,10 @@ namespace LormeTia.GMException
         }
 
         /// <summary>
-        /// This overload passes only the message to the base class, so InnerException stays null
-        /// here.
+        /// This overload passes the message and the inner exception to the base class.
         /// </summary>
         public BilddokumentationException(enumBilddokumentationsException errorCode, string message, Exception innerException, string addInfo)
-            : base(message)
+            : base(message, innerException)
         {
             _ErrorCode = errorCode;
             _AdditionalInfo = addInfo;
