@@ -36,10 +36,10 @@ namespace LormeTia.GMException
         }
 
         /// <summary>
-        /// Only the message reaches the base class, so InnerException is not set by this overload.
+        /// The message and inner exception reach the base class; this overload also sets the additional info.
         /// </summary>
         public GMCommonException(enumGMCommonException errorCode, string message, Exception innerException, string addInfo)
-            : base(message)
+            : base(message, innerException)
         {
             _ErrorCode = errorCode;
             _AdditionalInfo = addInfo;
