@@ -13,8 +13,8 @@ namespace LormeTia.Word
     {
 
         /// <summary>
-        /// Returns true even when copying throws; a failure only shows up in the log and the
-        /// message box.
+        /// Returns false when copying throws; the failure is also written to the log and shown in
+        /// the message box.
         /// </summary>
         public override bool CopyHeaderAndFooter(string SourceFile, string DestinationFile)
         {
@@ -26,8 +26,9 @@ namespace LormeTia.Word
             }
             catch (Exception ex)
             {
-                // The exception is logged and shown in a message box rather than rethrown, so the
-                // caller continues as if the copy succeeded.
+                boRueck = false;
+                // The exception is logged and shown in a message box rather than rethrown, and
+                // false is returned to the caller.
                 string strMeld = String.Format("Error in     public class GMWordNet::CopyHeaderAndFooter  Grund = {0}", ex.Message);
                 FendaRix.GlobalData.Logger.Logger.Error(strMeld);
 
@@ -40,7 +41,7 @@ namespace LormeTia.Word
 
         public override bool CopyWorddateiInAndereWordDatei(string SourceFile, string DestinationFile)
         {
-            // Like CopyHeaderAndFooter, this reports true even after a caught exception.
+            // Like CopyHeaderAndFooter, this reports false after a caught exception.
             bool boRueck = true;
 
             try
@@ -49,6 +50,7 @@ namespace LormeTia.Word
             }
             catch (Exception ex)
             {
+                boRueck = false;
                 string strMeld = String.Format("Error in     public class GMWordNet::CopyHeaderAndFooter  Grund = {0}", ex.Message);
                 FendaRix.GlobalData.Logger.Logger.Error(strMeld);
 
