@@ -104,6 +104,7 @@ namespace LormeTia.WordInterop
 			object oFalse = false;
 			Application oWordApp = null;
 			Document oDoc = null;
+			bool bGespeichert = false;
 			
 			try
 			{
@@ -125,6 +126,7 @@ namespace LormeTia.WordInterop
 				// confirmation, no link, no attachment.
 				oWordApp.Selection.InsertFile(strQuelldatei, "", oFalse, oFalse, oFalse);
 				oDoc.Save();
+				bGespeichert = true;
 
 				strLog = string.Format("Ende  WordDateiInDateieinfuegen::FuegeWordDateiInBriefkopfEin");
 				FendaRix.GlobalData.Logger.Logger.Error(strLog);
@@ -139,10 +141,10 @@ namespace LormeTia.WordInterop
 			{
 				// Hotfix um auf die Speicherung zu warten...
 				bool docSaved = false;
-				if (oDoc != null)
+				if (oDoc != null && bGespeichert)
 				{
-					// The loop waits until Word reports the document as saved. If Save failed and
-					// the catch ran, Saved can stay false and the loop never ends.
+					// The loop waits until Word reports the document as saved. It only runs when
+					// Save returned without an exception.
 					do
 					{
 						docSaved = oDoc.Saved;
@@ -155,7 +157,7 @@ namespace LormeTia.WordInterop
 
 				if (oWordApp != null)
 				{
-					oWordApp.Quit();
+					oWordApp.Quit(WdSaveOptions.wdDoNotSaveChanges);
 					oWordApp.Dispose();
 				}
 			}

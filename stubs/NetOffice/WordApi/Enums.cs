@@ -13,4 +13,5 @@ namespace NetOffice.WordApi.Enums
     public enum WdExportFormat { wdExportFormatPDF = 17 }
     public enum WdStatistic { wdStatisticCharactersWithSpaces = 5 }
     public enum WdWrapType { wdWrapTight = 1 }
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0 }
 }
