@@ -45,10 +45,13 @@ namespace LormeTia.WordInterop
 			}
 			finally
 			{
-				// If creating Application throws, oWordApp is still null and this line throws
-				// NullReferenceException after the catch has already run.
-				oWordApp.Quit();
-				oWordApp.Dispose();
+				// If creating Application throws, oWordApp is still null and there is
+				// nothing to quit or dispose.
+				if (oWordApp != null)
+				{
+					oWordApp.Quit();
+					oWordApp.Dispose();
+				}
 			}
 		}
 	}
