@@ -45,10 +45,13 @@ namespace LormeTia.WordInterop
 			}
 			finally
 			{
-				// This has no null check, unlike DateiOeffnenUndSaven: if creating Application
-				// throws, this line throws NullReferenceException and hides the first error.
-				wordApp.Quit();
-				wordApp.Dispose();
+				// Null check as in DateiOeffnenUndSaven: if creating Application
+				// throws, there is no Word instance to quit.
+				if (wordApp != null)
+				{
+					wordApp.Quit();
+					wordApp.Dispose();
+				}
 			}
 		}
 	}
