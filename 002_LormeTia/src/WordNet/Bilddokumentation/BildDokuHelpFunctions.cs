@@ -16,10 +16,10 @@ namespace LormeTia.WordNet.Bilddokumentation
         private FotodokumentationParameter BildDokuParameter;
 
         /// <summary>
-        /// Static, so the count per page is shared by all instances and carries over between
-        /// reports. PictureCount is per instance.
+        /// Per instance, so the count per page starts at zero for each report. PictureCount is
+        /// per instance.
         /// </summary>
-        private static int AnzBilderSeite;
+        private int AnzBilderSeite;
         private int PictureCount = 0;
 
         public BildDokuHelpFunctions(FotodokumentationParameter _BildDokuParameter)
