@@ -103,6 +103,7 @@ namespace LormeTia.WordNet.Bilddokumentation
         {
             string strLog = "";
             string strTempFile = string.Empty;
+            double savedLangeKante = BildDokuParameter.LangeKante;
 
             try
             {
@@ -123,7 +124,7 @@ namespace LormeTia.WordNet.Bilddokumentation
                 this.BildDokuParameter.KurzeKante = picFunction.GetBildKurzeKante(fotoBitmap, this.BildDokuParameter.LangeKante);
                 this.FormatFoto = picFunction.GetBildFormat(fotoBitmap);
 
-                double savedLangeKante = BildDokuParameter.LangeKante;
+                savedLangeKante = BildDokuParameter.LangeKante;
                 // With equal heights on, a portrait photo gets its long edge set to the short edge
                 // a landscape photo would have. Its short edge is then worked out again, so
                 // portrait and landscape photos end up the same height.
@@ -200,8 +201,8 @@ namespace LormeTia.WordNet.Bilddokumentation
                 // above has just moved forward.
                 bildDokuHelpFunction.LeerzeilenEinfuegen(cla);
                 bildDokuHelpFunction.SeitenUmbruchEinfuegen(cla, GesamtAnzahlBilder);
-                // Not reached when an exception is thrown above, so after a failed photo
-                // LangeKante may still hold the portrait value for the photos that follow.
+                // When an exception is thrown above, the catch block below restores LangeKante
+                // instead.
                 this.BildDokuParameter.LangeKante = savedLangeKante;
 
                 strLog = String.Format(">>>Bild = {0} wurde eingefügt End", te.Bildname);
@@ -213,6 +214,7 @@ namespace LormeTia.WordNet.Bilddokumentation
                 // Only the framed temporary file is removed on failure; the compressed file named
                 // in strTempFilename is left in place.
                 if (File.Exists(strTempFile))  picFunction.DeleteFile(strTempFile);
+                this.BildDokuParameter.LangeKante = savedLangeKante;
 
                 string strText =string.Format("Message: {0}", ex.Message);
                 if (ex.InnerException != null && ex.InnerException.Message != null) strText += String.Format("InnerException : {0}", ex.InnerException.Message);
