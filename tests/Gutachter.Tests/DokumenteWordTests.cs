@@ -56,7 +56,7 @@ namespace Gutachter.Tests
         [Fact]
         public void SuchenErsetzen_ReplacesPlaceholdersInTheDocx()
         {
-            string src = Docx("vorlage.docx", new[] { P("Sehr geehrter Herr $Na", "me,"), P("Akte $GutachtenNr vom $Datum"), P("An $Anschrift") });
+            string src = Docx("vorlage.docx", new[] { P("Sehr geehrter Herr $Na", "me,"), P("Akte $GutachtenNr vom $Datum"), P("An $Anschrift"), P("Ort: $Anschrift.") });
             string dst = Path.Combine(folder, "brief.docx");
             var bou = new ReplaceDataBoundary();
             bou.Add("$Name", "Müller");
@@ -68,8 +68,8 @@ namespace Gutachter.Tests
 
             using (var d = WordprocessingDocument.Open(dst, false))
             {
-                Assert.Equal("Sehr geehrter Herr Müller,Akte 13-001 vom $DatumAn LandgerichtHauptstraße 1 ", Text(d.MainDocumentPart.Document));
-                Assert.Single(d.MainDocumentPart.Document.Descendants<Break>());
+                Assert.Equal("Sehr geehrter Herr Müller,Akte 13-001 vom $DatumAn LandgerichtHauptstraße 1 Ort: LandgerichtHauptstraße 1. ", Text(d.MainDocumentPart.Document));
+                Assert.Equal(2, d.MainDocumentPart.Document.Descendants<Break>().Count());
             }
         }
 

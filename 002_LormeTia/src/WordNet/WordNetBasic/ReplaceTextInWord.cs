@@ -207,8 +207,8 @@ namespace LormeTia.WordNet.WordNetBasic
                 //----------------------------------------
                 if (strDoc.IndexOf(strReplaceText) != -1 && lastRun != null )
                 {
-                    // Only spaces split words here, so a placeholder followed by punctuation, such
-                    // as "$Name:", does not match exactly and is written back as plain text.
+                    // Only spaces split words here; a placeholder followed by punctuation, such
+                    // as "$Name:", is matched and the punctuation is kept after the new content.
                     string[] array = strDoc.Split(new char[1] { ' ' });
 
                     // alle Run-Objekt löschen
@@ -220,7 +220,9 @@ namespace LormeTia.WordNet.WordNetBasic
                     foreach (string strPlatzhalter in array)
                     {
                         // wenn Platzhister gefunden wird, dann Run-Object einsetzen
-                        if (strPlatzhalter == strReplaceText)
+                        if (strPlatzhalter.StartsWith(strReplaceText, StringComparison.Ordinal)
+                            && (strPlatzhalter.Length == strReplaceText.Length
+                                || !char.IsLetterOrDigit(strPlatzhalter[strReplaceText.Length])))
                         {
                             // wenn Fund eine Enterzeichen enthält soll das neue RunObjekt dieses auch beinhalten.
 
@@ -232,6 +234,8 @@ namespace LormeTia.WordNet.WordNetBasic
                                 lastRun.Add(rr);
                             }
 
+                            if (strPlatzhalter.Length > strReplaceText.Length)
+                                lastRun.AddText(strPlatzhalter.Substring(strReplaceText.Length));
                         }
                         else
                         {
