@@ -15,7 +15,7 @@ namespace LormeTia.WordNet.WordNetBasic
     {
         /// <summary>
         /// Builds a 13 cm + 3 cm row with borders on the first cell and a 14 cm row spanning both
-        /// columns. Neither row is added to table1, so the returned table has no content.
+        /// columns. Both rows are added to table1 in that order.
         /// </summary>
         static public Table CreateTable()
         {
@@ -62,6 +62,9 @@ namespace LormeTia.WordNet.WordNetBasic
             // close to its 14 cm width.
             cell3.GridSpan = 2;
             row2.Add(cell3);
+
+            table1.Content.Add(row1);
+            table1.Content.Add(row2);
 
             return table1;
         }
@@ -797,6 +800,7 @@ namespace LormeTia.WordNet.WordNetBasic
                                                             }
 
                                                             doc.Save(strZieldatei, true);
+                                                            break;
                                                         }
                                                     }
                                                 }
