@@ -120,7 +120,7 @@ namespace FendaRix.Utilities.FixFoto
 
                 string strDirRoot1 = FixFotoPath;
                 if (strDirRoot1.Length > 5)
-                    proc1.StartInfo.FileName = strDirRoot1 + "FixFoto.exe";
+                    proc1.StartInfo.FileName = Path.Combine(strDirRoot1, "FixFoto.exe");
                 else
                     proc1.StartInfo.FileName = "FixFoto";
 
