@@ -49,8 +49,8 @@ namespace GutachtenManagerWordAddIn.Bilddokumentation
                 // The int cast drops the fractional part of the point value before it is applied.
                 int marginW = (int)app.CentimetersToPoints(13f);
                 int marginH = (int)app.CentimetersToPoints(9f);
-                shape.Width = (float)marginW;
-                shape.Height = (float)marginH;
+                shape2.Width = (float)marginW;
+                shape2.Height = (float)marginH;
 
                 // The selection is moved past the inserted picture so the breaks and caption land
                 // after it.
