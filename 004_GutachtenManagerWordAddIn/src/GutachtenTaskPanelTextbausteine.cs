@@ -28,6 +28,10 @@ namespace GutachtenManagerWordAddIn
             //Pfad zu Dateien
             String strPath = ParameterBoundary.GetParameterString(1200);
             String strFullPath = strPath + @"\HilfsLeiste\";
+            if (String.IsNullOrEmpty(strPath) || !Directory.Exists(strFullPath))
+            {
+                return;
+            }
 
             // The search includes subfolders. The Where filter is case-sensitive, so only names
             // ending in lowercase ".docx" are kept.
