@@ -45,6 +45,7 @@ namespace GutachtenManagerWordAddIn.Parameter
             }
             catch (Exception)
             {
+                if (fs != null) fs.Close();
                 XmlSerialize(filename, conf);
             }
             finally
