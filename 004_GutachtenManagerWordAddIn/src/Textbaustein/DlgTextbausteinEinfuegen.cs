@@ -81,12 +81,14 @@ namespace GutachtenManagerWordAddIn.Textbaustein
 
         private void DlgTextbausteinEinfuegen_SizeChanged(object sender, EventArgs e)
         {
+            if (this.WindowState == FormWindowState.Minimized)
+                return;
             Size clientSize = this.ClientSize;
             String strSizeText = clientSize.ToString();
             String strSize = String.Format("{0};{1}", clientSize.Width, clientSize.Height);
             Debug.WriteLine(strSizeText);
-            // Runs on every size change, including the one Load causes, so the stored size follows
-            // the window.
+            // Runs on every size change except minimizing, including the one Load causes, so the
+            // stored size follows the window.
             Parameter.ParameterBoundary.WriteParameterString(1220, strSize);
         }
 
