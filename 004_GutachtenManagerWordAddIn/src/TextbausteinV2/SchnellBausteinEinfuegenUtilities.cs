@@ -81,9 +81,10 @@ namespace GutachtenManagerWordAddIn.TextbausteinV2
                         if ( dlgAuswahl.KurzbezeichnungText != null && dlgAuswahl.KurzbezeichnungText.Length > 0)
                         {
                             string strBausteinDir = GutachtenManagerWordAddIn.Parameter.ParameterBoundary.GetParameterString(1200);
-                            // The path is rebuilt flat in the Schnellbausteine folder, so a file
-                            // found in a subfolder is not the one inserted.
-                            string strKomplPfad = strBausteinDir + "\\Schnellbausteine\\SB" + strTextNr + "-"+ dlgAuswahl.KurzbezeichnungText + ".docx";
+                            // The path is taken from the files found, so a file in a subfolder
+                            // is inserted from where it lies.
+                            string strKomplPfad = LstSBPath.FirstOrDefault(s => string.Equals(System.IO.Path.GetFileNameWithoutExtension(s), "SB" + strTextNr + "-" + dlgAuswahl.KurzbezeichnungText, StringComparison.OrdinalIgnoreCase))
+                                ?? strBausteinDir + "\\Schnellbausteine\\SB" + strTextNr + "-"+ dlgAuswahl.KurzbezeichnungText + ".docx";
 
                             WordFunc.InsertFile(strKomplPfad);
                         }
