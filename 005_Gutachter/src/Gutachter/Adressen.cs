@@ -214,9 +214,9 @@ namespace Gutachter
                                         Criteria1, new SortProperty("StatusNr", DevExpress.Xpo.DB.SortingDirection.Ascending));
                 foreach (GutachterDBV60.GutachtenAdressen Rec in myCollection1)
                     {
-                    // A row with a null Name throws here. The catch block then ends the search,
-                    // and the method returns null even if later rows would qualify.
-                    if (Rec.Name.Length > 0 && Rec.Status == "Auftraggeber")
+                    // A row with a null or empty Name is skipped, and the search goes on with
+                    // the later rows.
+                    if (!String.IsNullOrEmpty(Rec.Name) && Rec.Status == "Auftraggeber")
                         {
                         return Rec;
                         }
