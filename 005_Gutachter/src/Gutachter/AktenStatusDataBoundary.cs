@@ -57,9 +57,10 @@ namespace Gutachter
             Color stat = new Color();
             foreach (AktenStatus akt in Liste)
             {
-                // Matches on the first two characters only, so both strings need at least two
-                // characters or Substring throws. The first list entry whose prefix matches wins.
-                if (strStatus.Substring(0, 2) == akt.StatusText.Substring(0, 2))
+                // Matches on the first two characters only, so strings shorter than two
+                // characters never match. The first list entry whose prefix matches wins.
+                if (strStatus != null && strStatus.Length >= 2 && akt.StatusText != null && akt.StatusText.Length >= 2
+                    && strStatus.Substring(0, 2) == akt.StatusText.Substring(0, 2))
                 {
                     // FromArgb takes the stored int as packed ARGB, so a value without alpha bits
                     // comes out fully transparent.
