@@ -177,7 +177,15 @@ namespace Gutachter
             {
                 // Writes the panel's current contents first so the desktop program opens the
                 // latest edits. If the file does not exist yet, nothing is saved or opened.
-                ultraSpreadsheet1.Workbook.Save(szFeststellungsDok);
+                try
+                {
+                    ultraSpreadsheet1.Workbook.Save(szFeststellungsDok);
+                }
+                catch (System.IO.IOException ex)
+                {
+                    MessageBox.Show("Die Datei konnte nicht gespeichert werden, sie ist möglicherweise bereits geöffnet.\n" + ex.Message, "GM", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // Passing a document path makes the shell open it with the program registered for
                 // .xlsx.
                 System.Diagnostics.Process.Start(szFeststellungsDok);
