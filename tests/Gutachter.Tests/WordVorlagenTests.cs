@@ -139,6 +139,10 @@ namespace Gutachter.Tests
                 // the letterhead that the new installation assigns to the offer
                 Assert.Contains("Erika Muster\nHauptstraße 5, 53111 Bonn", text);
                 OhnePlatzhalter(text);
+
+                // a new offer starts without the previous client's fields
+                Klick(angebot, "ubNeuesAngebotErstellen_Click");
+                Assert.Equal(new[] { "", "" }, new[] { Feld<TextBox>(angebot, "tbVorname").Text, Feld<TextBox>(angebot, "tbIhrZeichen").Text });
             }
         }
         [Fact]

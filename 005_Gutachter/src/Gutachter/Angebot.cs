@@ -171,7 +171,11 @@ namespace Gutachter
             tbStadt.Text = "";
             tbAnrede.Text = "";
             tbTelefon1.Text = "";
+            tbTelefon2.Text = "";
             tbFax.Text = "";
+            tbEmail.Text = "";
+            tbHandy.Text = "";
+            tbIhrZeichen.Text = "";
 
             tbObjekt.Text = "";
             tbKostenVon.Text = "";
@@ -1003,8 +1007,8 @@ namespace Gutachter
                     GlobalData.BriefkopfVorlage = BriefkopfDokument;
 
                 // Speichern catches its own errors and shows them. The document is still generated
-                // afterwards even when saving failed, and it then uses the AngebotsNr that
-                // Speichern already replaced.
+                // afterwards even when saving failed, and it then uses the previous AngebotsNr,
+                // which Speichern replaces only after a successful save.
                 Speichern();
 
                 try
@@ -1230,8 +1234,8 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Saves the form as a new AngebotDaten row. Any row under the current
-        /// GlobalData.AngebotsNr is deleted first and the data is written under a fresh Guid, so
+        /// Saves the form as a new AngebotDaten row. The data is written under a fresh Guid and
+        /// any row under the previous GlobalData.AngebotsNr is deleted afterwards, so
         /// "saving" an offer always changes its number. Anything holding the old number no longer
         /// finds the row afterwards.
         /// </summary>
@@ -1249,20 +1253,18 @@ namespace Gutachter
                 cmd3 = new OleDbCommand();
                 cmd3.Connection = oleDbConnection;
                 cmd3.CommandType = CommandType.Text;
-                // Removes the previous version of this offer. When AngebotsNr is empty (a new
-                // offer), the query matches only rows whose AngebotNr is an empty string.
+                // Removes the previous version of this offer once the new row is saved. When
+                // AngebotsNr is empty (a new offer), the query matches only rows whose AngebotNr
+                // is an empty string.
                 cmd3.CommandText = "Delete from AngebotDaten where AngebotNr = ?";
                 cmd3.Parameters.AddWithValue("@AngebotNr", GlobalData.AngebotsNr ?? "");
-                int lRows = cmd3.ExecuteNonQuery();
 
                 AngebotDaten m_ad = new AngebotDaten();
                 // A new Guid is used on every save, so the offer number of an edited offer changes
                 // each time it is saved.
                 m_ad.AngebotNr = g.ToString();
-                // The global number is switched to the new Guid before Save runs. If Save throws
-                // or is skipped in read-only mode, AngebotsNr points to a row that was never
-                // written, while the old row has already been deleted.
-                GlobalData.AngebotsNr = m_ad.AngebotNr ;
+                // The global number is switched to the new Guid only after Save has run, and the
+                // old row is deleted only then.
                 m_ad.An = cbAn.Text;
                 m_ad.Titel = tbTitel.Text;
                 m_ad.Vorname = tbVorname.Text;
@@ -1285,11 +1287,12 @@ namespace Gutachter
                 m_ad.FragenZumGutachten = tbFragenZumGutachten.Text;
                 m_ad.ZweckDesGutachtens = tbZweckDesGutachtens.Text;
 
-                // In read-only mode only a message is shown. The delete above has already run
-                // through OLE DB regardless of this flag.
+                // In read-only mode only a message is shown and nothing is deleted.
                 if (FendaRix.GlobalData.DBReadOnlyModus == false)
                 {
                     m_ad.Save();
+                    GlobalData.AngebotsNr = m_ad.AngebotNr ;
+                    int lRows = cmd3.ExecuteNonQuery();
                 }
                 else
                 {
@@ -1415,9 +1418,8 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Clearing AngebotsNr makes the next save delete nothing. Only some fields are cleared,
-        /// the same as in FelderLoeschen: Vorname, Telefon2, Handy, EMail and IhrZeichen keep their
-        /// content.
+        /// Clearing AngebotsNr makes the next save delete nothing. The input fields are cleared
+        /// through FelderLoeschen.
         /// </summary>
         private void ubNeuesAngebotErstellen_Click(object sender, System.EventArgs e)
         {
