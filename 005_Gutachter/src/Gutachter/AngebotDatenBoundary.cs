@@ -268,24 +268,24 @@ namespace Gutachter
 
             if (data != null)
             {
-                // Only An is checked for null here; Titel, Vorname and Zusatz are read through
-                // Length directly, so a null in any of them throws.
+                // An, Titel, Vorname and Zusatz are checked for null before their Length is
+                // read, so an empty field is simply left out.
                 if (data.An != null && data.An.Length > 0)
                     auftraggeber += "" + data.An + "\r";
 
 
-                if (data.Titel.Length > 0)
+                if (data.Titel != null && data.Titel.Length > 0)
                     auftraggeber += "" + data.Titel + "\r";
                 // First name and surname share one line, for example "Max " + "Muster" gives "Max
                 // Muster".
-                if (data.Vorname.Length > 0)
+                if (data.Vorname != null && data.Vorname.Length > 0)
                     auftraggeber += "" + data.Vorname + " ";
 
                 // Name, street and postcode line are always written, even when empty, so the block
                 // keeps its shape.
                 auftraggeber += "" + data.Name + "\r";
 
-                if (data.Zusatz.Length > 0)
+                if (data.Zusatz != null && data.Zusatz.Length > 0)
                     auftraggeber += "" + data.Zusatz + "\r";
                 auftraggeber += "" + data.Strasse + "\r";
                 // The last line gets no trailing "\r", so the block ends without a blank
