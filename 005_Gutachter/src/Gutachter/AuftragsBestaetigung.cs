@@ -458,6 +458,7 @@ namespace Gutachter
             m_strGutachtenID = strGutachtenID;
 
             tbVorschuss.Text = "";
+            m_strKosten = "";
             try
             {
                 GutachtenIDManager cGutachtenIDManager = new GutachtenIDManager();
@@ -474,7 +475,7 @@ namespace Gutachter
 
                 // Private and insurance cases read different columns. Kilometergeld, Stundensatz
                 // and Kosten exist only for private cases, so for insurance cases m_strKosten
-                // stays empty or keeps the last loaded value.
+                // stays empty.
                 if (m_GutTyp == GutachtenTyp.PrivatMuendlich || m_GutTyp == GutachtenTyp.PrivatSchriftlich)
                 {
                     GutachterDBV60.GutachtenPrivatDaten cGutachtenPrivatBusinessObject;
