@@ -160,16 +160,16 @@ namespace Gutachter
                                     }
                                 }
 
-                                object copies = iMaxEmpfängerAktiv;
+                                object copies = iMaxEmpfängerAktiv - 1;
 
                                 // When there is at most one party, no rows are inserted and the
                                 // placeholder row is simply overwritten below.
                                 if (iMaxEmpfänger > 1)
                                 {
-                                    // Inserts as many rows as there are active parties below the
+                                    // Inserts one row fewer than there are active parties below the
                                     // placeholder row. Together with the placeholder, this gives
-                                    // one row more than will be written.
-                                    if (iMaxEmpfängerAktiv > 0) oWordApp.Selection.InsertRowsBelow(copies);
+                                    // exactly as many rows as will be written.
+                                    if (iMaxEmpfängerAktiv > 1) oWordApp.Selection.InsertRowsBelow(copies);
 
                                     int iRow = 0;
                                     for (int i = 0; i < iMaxEmpfänger; i++)
