@@ -168,9 +168,9 @@ namespace Gutachter
                     tbKostenstand.Text = Kostenstand;
 
                     // A stored name that matches no list entry leaves SelectedIndex at -1. The
-                    // bound position is then reset as well.
-                    if (cbSachverstaendiger.SelectedIndex == -1) SachverstaendigerCurrencyManager.Position = -1;
-                    if (cbSachbearbeiter.SelectedIndex == -1) SachbearbeiterCurrencyManager.Position = -1;
+                    // selection is then kept cleared.
+                    if (cbSachverstaendiger.SelectedIndex == -1) cbSachverstaendiger.SelectedIndex = -1;
+                    if (cbSachbearbeiter.SelectedIndex == -1) cbSachbearbeiter.SelectedIndex = -1;
 
                 }
                 catch (Exception ex)
