@@ -94,7 +94,7 @@ namespace Gutachter
                 for (int i = 1; i <= parcount; i++)
                 {
                     wrange = oDoc.Paragraphs[i].Range;
-                    str = string.Format(wrange.Text, new object[] { });
+                    str = wrange.Text;
                     FendaRix.GlobalData.Logger.Logger.Debug(str);
                     if (wrange.Text.IndexOf(Platzhalter) != -1)
                     {
@@ -127,8 +127,11 @@ namespace Gutachter
                 string s = string.Format("Fehler = {0}", ex.Message);
                 FendaRix.GlobalData.Logger.Logger.Error(s);
                 MessageBox.Show(s);
-                oWordApp.Quit();
-                oWordApp.Dispose();
+                if (oWordApp != null)
+                {
+                    oWordApp.Quit();
+                    oWordApp.Dispose();
+                }
             }
 
 
@@ -393,8 +396,11 @@ namespace Gutachter
             }
             catch (Exception ex)
             {
-                oWordApp.Quit();
-                oWordApp.Dispose();
+                if (oWordApp != null)
+                {
+                    oWordApp.Quit();
+                    oWordApp.Dispose();
+                }
                 string s = string.Format("Fehler1 in FeststellungenInsGutachtenEinfuegen Grund = {0}", ex.Message);
                 FendaRix.GlobalData.Logger.Logger.Error(s);
                 MessageBox.Show(s);
