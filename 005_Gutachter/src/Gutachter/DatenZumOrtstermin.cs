@@ -12,7 +12,7 @@ namespace Gutachter
     {
         /// <summary>
         /// Index of the tab whose panel is currently shown. It starts at 0 because the first tab is
-        /// the one shown on entry, and ControlEinblenden shows only ortsterminCtrl1.
+        /// the one shown on entry, and ControlEinblenden shows the panel of this tab.
         /// </summary>
         int oldIndex = 0;
         public DatenZumOrtstermin(Form1 fm)
@@ -31,14 +31,32 @@ namespace Gutachter
             ortsterminCtrl3.OrtsterminNr = 3;
             ortsterminCtrl4.OrtsterminNr = 4;
             ortsterminCtrl5.OrtsterminNr = 5;
-            ortsterminCtrl1.ControlEinblenden();
+            if (oldIndex == 0)
+                ortsterminCtrl1.ControlEinblenden();
+            if (oldIndex == 1)
+                ortsterminCtrl2.ControlEinblenden();
+            if (oldIndex == 2)
+                ortsterminCtrl3.ControlEinblenden();
+            if (oldIndex == 3)
+                ortsterminCtrl4.ControlEinblenden();
+            if (oldIndex == 4)
+                ortsterminCtrl5.ControlEinblenden();
             Console.WriteLine("DatenZumOrtstermin::ControlEinblenden");
             return true;
         }
 
         public override void ControlAusblenden()
         {
-            ortsterminCtrl1.ControlAusblenden();
+            if (oldIndex == 0)
+                ortsterminCtrl1.ControlAusblenden();
+            if (oldIndex == 1)
+                ortsterminCtrl2.ControlAusblenden();
+            if (oldIndex == 2)
+                ortsterminCtrl3.ControlAusblenden();
+            if (oldIndex == 3)
+                ortsterminCtrl4.ControlAusblenden();
+            if (oldIndex == 4)
+                ortsterminCtrl5.ControlAusblenden();
             Console.WriteLine("DatenZumOrtstermin::ControlAusblenden");
         }
 
