@@ -86,9 +86,10 @@ namespace Gutachter
 		            {
 			            string strQuelle = $"{GlobalData.AblagePath}Feststellungen"+GlobalData.WordExtention;
 			            string strZiel = string.Format(@"{0}\{1}\Feststellungen\{2}{3}",DokumentenAblagePathUtility.GetDokumentenPath(), DokumentenAblagePathUtility.GetOrdnerBezeichnung(strGutachtenID),data.BezeichnungReiter,GlobalData.WordExtention);
-			            // File.Copy never overwrites, so an existing target file throws and ends
-			            // the loop; the remaining tabs are skipped.
-			            File.Copy(strQuelle, strZiel);
+			            // File.Copy never overwrites, so an existing target file is kept and
+			            // skipped; the remaining tabs still get their copy.
+			            if (!File.Exists(strZiel))
+			                File.Copy(strQuelle, strZiel);
 						string	strInfo= "OfficeViewer :  Kopiere Datei "+ strQuelle + "  nach  "+ strZiel;
                         FendaRix.GlobalData.Logger.Logger.Debug(strInfo);
 		            }
