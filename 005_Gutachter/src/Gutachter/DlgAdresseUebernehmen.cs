@@ -88,16 +88,20 @@ namespace Gutachter
 			try
 			{
 				// Private Adressen auslesen
-				OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
+				using (OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb))
+				{
 				myConnection.Open();
 				DataSet		  myMeninfo	 = new DataSet();
 				String strSQL = string.Format("Select Vorname,Name,Zusatz,Strasse,Plz,Stadt from GutachtenAdressen Group by Vorname,Name,Zusatz,Strasse,Plz,Stadt Order by Name");
 				
-				OleDbDataAdapter myCommand = new OleDbDataAdapter(strSQL, myConnection);
+				using (OleDbDataAdapter myCommand = new OleDbDataAdapter(strSQL, myConnection))
+				{
 
 				int Count_Accessed = myCommand.Fill (myMeninfo, "Adressen");
 				
 				ultraGrid1.DataSource = myMeninfo;
+				}
+				}
 
 				// Layout der einzelnen Typen wiederherstellen lassen
 				String strParam		= GlobalData.Parameter.GetParameterFromDB(2088);
@@ -400,6 +404,15 @@ namespace Gutachter
 					Infragistics.Win.UltraWinGrid.UltraGridRow	 row		= ultraGrid1.Selected.Rows[0];
 					// Cell 1 is Name; a null value throws here and is caught by the outer handler.
 					string	strValueName		= row.Cells[1].Value.ToString();
+					string	strValueVorname		= "";
+					try
+					{
+						strValueVorname		= row.Cells[0].Value.ToString();
+					}
+					catch
+					{
+						strValueVorname	= "";
+					}
 					string	strValueZusatz		= "";
 					try
 					{
@@ -447,6 +460,9 @@ namespace Gutachter
 						// the given fields is taken when several exist.
 						GroupOperator groupOperator	= new GroupOperator();
 						groupOperator.Operands.Add(new BinaryOperator("Name", strValueName,	 BinaryOperatorType.Equal));
+
+						if (strValueVorname.Length > 0)
+							groupOperator.Operands.Add(new BinaryOperator("Vorname", strValueVorname,	 BinaryOperatorType.Equal));
 
 						if (strValueZusatz.Length > 0)
 							groupOperator.Operands.Add(new BinaryOperator("Zusatz", strValueZusatz,	 BinaryOperatorType.Equal));
