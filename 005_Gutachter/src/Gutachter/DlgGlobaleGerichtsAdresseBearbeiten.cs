@@ -179,9 +179,10 @@ namespace Gutachter
                 MessageBox.Show("Bitte zuerst die Daten eingeben");
                 return;
             }
+            System.Data.OleDb.OleDbConnection myConnection = null;
             try
             {
-                System.Data.OleDb.OleDbConnection myConnection =
+                myConnection =
                     new System.Data.OleDb.OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
                 myConnection.Open();
                 System.Data.OleDb.OleDbCommand myOleCommand = new System.Data.OleDb.OleDbCommand();
@@ -243,6 +244,11 @@ namespace Gutachter
                 string meldung = string.Format("Fehler beim speichern der Globalen Gerichtsadresse. Grund = {0}", ex.Message);
                 FendaRix.GlobalData.Logger.Logger.Debug(meldung);
                 MessageBox.Show(meldung);
+            }
+            finally
+            {
+                if (myConnection != null)
+                    myConnection.Dispose();
             }
             // OK tells the caller the list may have changed.
             DialogResult = DialogResult.OK;
