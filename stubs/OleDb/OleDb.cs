@@ -29,6 +29,18 @@ namespace System.Data.OleDb
         internal OleDbException(string message, Exception inner) : base(message, inner) { }
     }
 
+    public sealed class OleDbTransaction : DbTransaction
+    {
+        readonly OleDbConnection connection;
+        readonly SqliteTransaction inner;
+        internal OleDbTransaction(OleDbConnection connection, SqliteTransaction inner) { this.connection = connection; this.inner = inner; }
+
+        protected override DbConnection DbConnection => connection;
+        public override IsolationLevel IsolationLevel => inner.IsolationLevel;
+        public override void Commit() { inner.Commit(); }
+        public override void Rollback() { inner.Rollback(); }
+    }
+
     public sealed class OleDbConnection : DbConnection
     {
         string connectionString = "";
@@ -84,7 +96,10 @@ namespace System.Data.OleDb
 
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
 
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
+        public new OleDbTransaction BeginTransaction() => (OleDbTransaction)BeginDbTransaction(IsolationLevel.Unspecified);
+
+        /// <summary>A SQLite transaction; the commands of this connection run inside it until it ends.</summary>
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new OleDbTransaction(this, Inner.BeginTransaction());
 
         protected override DbCommand CreateDbCommand() => new OleDbCommand { Connection = this };
 
@@ -120,7 +135,13 @@ namespace System.Data.OleDb
         }
 
         protected override DbParameterCollection DbParameterCollection => parameters;
-        protected override DbTransaction DbTransaction { get; set; }
+        public new OleDbTransaction Transaction { get; set; }
+
+        protected override DbTransaction DbTransaction
+        {
+            get { return Transaction; }
+            set { Transaction = (OleDbTransaction)value; }
+        }
 
         public override void Cancel() { }
         public override void Prepare() { }

@@ -236,10 +236,12 @@ namespace Gutachter
 					OleDbCommand objSQLCommand				= new OleDbCommand();
 					objSQLCommand.Connection				= objConn;
 					objSQLCommand.CommandType				= CommandType.Text;
+					OleDbTransaction objTrans				= objConn.BeginTransaction();
+					objSQLCommand.Transaction				= objTrans;
 
-					// Each table is updated on its own and there is no transaction. A failure in
-					// one table is shown and logged, then the loop goes on, so the tables can end
-					// up holding a mix of old and new numbers.
+					// All tables are updated in one transaction. A failure in one table is shown
+					// and logged, then the transaction is rolled back and the documents are
+					// renamed back.
 					for (int i = 0; i < arrStrDatenbankId.Length;i++)
 					{
 						if (arrStrDatenbankId[i] != null && arrStrDatenbankId[i].Length > 0)
@@ -265,20 +267,25 @@ namespace Gutachter
 																	errmess.Message);
 								MessageBox.Show(strMeldung);
 								FendaRix.GlobalData.Logger.Logger.Debug(strMeldung);
+								objTrans.Rollback();
+								DokumenteUmbenennen(strNewID,strOldID);
+								return;
 							}
 						}// if
 					}// for
+					objTrans.Commit();
 
 				}
 				catch (Exception errmess)
 				{
 					// Reached when opening the connection fails. In that case strSqlData is still
-					// empty, the documents are already renamed, and no success message follows.
+					// empty, the documents are renamed back, and no success message follows.
 					string strMeldung						= String.Format("Fehler beim Umbennen der Gutachtennummer in Tabelle = {0} Grund={1}",
 																strSqlData,
 																errmess.Message);
 					MessageBox.Show(strMeldung);
 					FendaRix.GlobalData.Logger.Logger.Debug(strMeldung);
+					DokumenteUmbenennen(strNewID,strOldID);
 					return;
 				}
 
@@ -305,8 +312,8 @@ namespace Gutachter
 				// the folder name. If the old number also appears in the base document path, the
 				// target lands elsewhere.
 				string				strNewVerzeichnis = strVerzeichnis.Replace(strOldID,strNewID);
-				// The folder is moved before the database is touched. If a later step throws, the
-				// folder already carries the new number while the tables still hold the old one.
+				// The folder is moved before the database is touched. If a later step fails, the
+				// caller renames the folder back to the old number.
 				Directory.Move(strVerzeichnis,strNewVerzeichnis);
 				System.Array arrFiles				= Directory.GetFiles(strNewVerzeichnis);
 
