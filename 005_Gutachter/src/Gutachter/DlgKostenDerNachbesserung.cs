@@ -216,6 +216,11 @@ namespace Gutachter
         /// </summary>
         private void ubUebernehmen_Click(object sender, System.EventArgs e)
         {
+            if (aRow == null)
+            {
+                this.Close();
+                return;
+            }
             aRow[0] = tbPos.Text;
             aRow[1] = tbMenge.Text;
             aRow[2] = cbMengenEinheit.Text;
