@@ -214,6 +214,12 @@ namespace Gutachter
 
         private void ubUebernehmen_Click(object sender, System.EventArgs e)
         {
+            if (aRow == null)
+            {
+                this.Close();
+                return;
+            }
+
             // In Source Row die Werte übernehmen
             aRow[0] = tbPosition.Text;
             // Edits are written straight into the given row, so leaving with Verlassen changes
