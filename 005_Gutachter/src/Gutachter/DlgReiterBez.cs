@@ -25,6 +25,8 @@ namespace Gutachter {
         private void DlgReiterBez_Load(object sender, EventArgs e)
         {
             DatenFeststellungenReiterBezeichnung werte = LoadDatas(TabNummer);
+            if (werte == null)
+                return;
             Int32 IDD = (Int32)werte.IDD;
             tbIDD.Text = IDD.ToString();
             tbTabno.Text = werte.TabNummer;
