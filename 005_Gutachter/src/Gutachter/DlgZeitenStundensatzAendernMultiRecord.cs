@@ -44,9 +44,12 @@ namespace Gutachter
         private void btAendernAlle_Click(object sender, EventArgs e)
         {
             Double stundensatz = 0.0;
-            // If the text does not parse in the current culture, the rate stays 0.0, so every
-            // matched entry gets a rate and total cost of 0.
-            Double.TryParse(tbNeuerStundensatz.Text, out stundensatz);
+            // If the text does not parse in the current culture, no entry is changed.
+            if (!Double.TryParse(tbNeuerStundensatz.Text, out stundensatz))
+            {
+                MessageBox.Show("Ungültiger Stundensatz");
+                return;
+            }
             try
             {
                 //Suchee nach Positionen im GutachtenID mit dem alten Stundensatz
