@@ -29,14 +29,17 @@ namespace Gutachter
         {
             try
             {
-                OleDbConnection conn = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
-                conn.Open();
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.Connection = conn;
-                cmd.CommandType = CommandType.Text;
+                if (FendaRix.GlobalData.DBReadOnlyModus == false)
+                using (OleDbConnection conn = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb))
+                {
+                    conn.Open();
+                    OleDbCommand cmd = new OleDbCommand();
+                    cmd.Connection = conn;
+                    cmd.CommandType = CommandType.Text;
 
-                cmd.CommandText = string.Format("Delete from DokumentenAblagePath");
-                int result = cmd.ExecuteNonQuery();
+                    cmd.CommandText = string.Format("Delete from DokumentenAblagePath");
+                    int result = cmd.ExecuteNonQuery();
+                }
             }
             catch (Exception ex)
             {
@@ -627,7 +630,7 @@ namespace Gutachter
             row["Plz"] = string.IsNullOrEmpty(gutAdd.Plz) ? " " : gutAdd.Plz;
             row["Stadt"] = string.IsNullOrEmpty(gutAdd.Stadt) ? " " : gutAdd.Stadt;
             row["Telefon1"] = string.IsNullOrEmpty(gutAdd.Telefon1) ? " " : gutAdd.Telefon1;
-            row["Telefon2"] = string.IsNullOrEmpty(gutAdd.Telefon1) ? " " : gutAdd.Telefon1;
+            row["Telefon2"] = string.IsNullOrEmpty(gutAdd.Telefon2) ? " " : gutAdd.Telefon2;
             row["Fax"] = string.IsNullOrEmpty(gutAdd.Fax) ? " " : gutAdd.Fax;
             row["EMail"] = string.IsNullOrEmpty(gutAdd.EMail) ? " " : gutAdd.EMail;
             row["Handy"] = string.IsNullOrEmpty(gutAdd.Handy) ? " " : gutAdd.Handy;
