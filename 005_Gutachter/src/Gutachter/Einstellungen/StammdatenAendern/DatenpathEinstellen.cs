@@ -48,8 +48,8 @@ namespace Gutachter.Einstellungen.StammdatenAendern {
         /// <param name="strMsg">Der Text bei der Anzeige im Pfaddialog.</param>
         /// <returns>Den Pfad der ausgewählt wurde.</returns>
         private string GetPath( string strMsg ) {
-            // Stays empty when the dialog is cancelled or throws, so every caller then shows an
-            // empty path in its label.
+            // Stays empty when the dialog is cancelled or throws, so every caller then keeps the
+            // path already shown in its label.
             string strRes = "";
 
             try
@@ -74,30 +74,41 @@ namespace Gutachter.Einstellungen.StammdatenAendern {
         /// Setzt den VORLAGENPATH
         /// </summary>
         private void btVorlagenPath_Click( object sender, EventArgs e ) {
-            // Cancelling the dialog clears this label and replaces the path loaded from the
-            // database.
-            this.lbVorlagenPath.Text = GetPath( "Wo liegen die Vorlagen ?" );
+            // Cancelling the dialog keeps the path loaded from the database in this label.
+            string strPath = GetPath( "Wo liegen die Vorlagen ?" );
+            if ( strPath.Length > 0 ) {
+                this.lbVorlagenPath.Text = strPath;
+            }
         }
         
         /// <summary>
         /// Setzt den Dokumentenpath
         /// </summary>
         private void btDokumentenPath_Click( object sender, EventArgs e ) {
-            this.lbDokumentenAblagePath.Text = GetPath( "Wo werden die erzeugten Dokumente abgelegt ?" );
+            string strPath = GetPath( "Wo werden die erzeugten Dokumente abgelegt ?" );
+            if ( strPath.Length > 0 ) {
+                this.lbDokumentenAblagePath.Text = strPath;
+            }
         }
 
         /// <summary>
         /// Setzt den Angebotspath
         /// </summary>
         private void btAngebotPath_Click( object sender, EventArgs e ) {
-            this.lbAngebotsAblagePath.Text = GetPath( "Wo werden die erzeugten Angebots Dokumente abgelegt ?" );
+            string strPath = GetPath( "Wo werden die erzeugten Angebots Dokumente abgelegt ?" );
+            if ( strPath.Length > 0 ) {
+                this.lbAngebotsAblagePath.Text = strPath;
+            }
         }
 
         /// <summary>
         /// Temporären Path setzen
         /// </summary>
         private void btTempPath_Click( object sender, EventArgs e ) {
-            this.lbTempAblagePath.Text = GetPath( "Wo werden die erzeugten Temporären Dokumente abgelegt ?" );
+            string strPath = GetPath( "Wo werden die erzeugten Temporären Dokumente abgelegt ?" );
+            if ( strPath.Length > 0 ) {
+                this.lbTempAblagePath.Text = strPath;
+            }
         }
 
         /// <summary>
