@@ -132,6 +132,11 @@ namespace Gutachter.Einstellungen.StammdatenAendern
                 {
                     strParameter = prg.ProgrammFunktion;
                 }
+                else
+                {
+                    prg = new GutachterDBV60.ProgrammFunktionen(DevExpress.Xpo.Session.DefaultSession);
+                    prg.TerminalID = Convert.ToInt32(GlobalData.TerminalNo);
+                }
 
                 foreach (Control ctrl in groupBox1.Controls)
                 {
