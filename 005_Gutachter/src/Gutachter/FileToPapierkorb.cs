@@ -6,9 +6,9 @@ namespace Gutachter
 	public class FileToPapierkorb
 	{
 		/// <summary>
-		/// Sequential layout with Pack = 1 is what SHFileOperation expects from this struct.
+		/// Sequential layout with default packing is what SHFileOperation expects from this struct.
 		/// </summary>
-		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
+		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
 
 		public struct SHFILEOPSTRUCT
 		{
