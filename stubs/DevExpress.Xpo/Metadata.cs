@@ -23,7 +23,7 @@ namespace DevExpress.Xpo.Metadata
             }
         }
 
-        XPClassInfo(Type type)
+        internal XPClassInfo(Type type)
         {
             ClassType = type;
             var persistent = type.GetCustomAttribute<PersistentAttribute>();
@@ -58,6 +58,19 @@ namespace DevExpress.Xpo.Metadata
         {
             return Members.FirstOrDefault(m => m.Name == name) ?? Members.FirstOrDefault(m => string.Equals(m.ColumnName, name, StringComparison.OrdinalIgnoreCase))
                 ?? Members.FirstOrDefault(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase));
+        }
+    }
+
+    /// <summary>Class mappings of its own: a change made here does not reach the mappings the sessions share.</summary>
+    public class ReflectionDictionary
+    {
+        readonly Dictionary<Type, XPClassInfo> infos = new Dictionary<Type, XPClassInfo>();
+
+        public XPClassInfo GetClassInfo(Type type)
+        {
+            XPClassInfo info;
+            if (!infos.TryGetValue(type, out info)) infos[type] = info = new XPClassInfo(type);
+            return info;
         }
     }
 

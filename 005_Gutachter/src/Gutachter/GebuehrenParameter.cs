@@ -91,10 +91,9 @@ namespace Gutachter
             {
                 String r = string.Format("Gebuehr");
 
-                // This changes the class metadata of Owners in the default session's dictionary,
-                // which every session using that dictionary shares, and it runs on each
-                // construction.
-                classInfo = Session.DefaultSession.GetClassInfo<Owners>();
+                // This changes the class metadata of Owners in a dictionary owned by this control
+                // alone, so sessions using the default dictionary are not affected.
+                classInfo = new ReflectionDictionary().GetClassInfo(typeof(Owners));
 
                 classInfo.AddAttribute(new PersistentAttribute(r));
             }
