@@ -24,8 +24,8 @@ namespace Gutachter {
                 {
                     GerichtsTyp = li;
                     // Skips the one separator character after the type. Input equal to the bare
-                    // type would throw here, because the start index would pass the string end.
-                    Stadt = str.Substring(GerichtsTyp.Length + 1, str.Length - GerichtsTyp.Length - 1);
+                    // type leaves the city empty.
+                    Stadt = str.Length > GerichtsTyp.Length ? str.Substring(GerichtsTyp.Length + 1, str.Length - GerichtsTyp.Length - 1) : "";
                     break;
                 }
             }
