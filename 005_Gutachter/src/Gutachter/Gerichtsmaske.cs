@@ -1557,9 +1557,11 @@ namespace Gutachter
             }
             catch (Exception ex)
             {
-                // On failure both the court data and the ID entry for this ID are removed (mask 6
-                // = 2 | 4), undoing a half-finished creation.
-                GutachtenLoeschen(strGutachtenID, 6);
+                // On failure while creating a report (ID differs from the loaded one), both the
+                // court data and the ID entry for this ID are removed (mask 6 = 2 | 4), undoing a
+                // half-finished creation. An existing report is left in place.
+                if (strGutachtenID != this.m_strGutachtenID)
+                    GutachtenLoeschen(strGutachtenID, 6);
                 String strErr = String.Format("Fehler beim abspeichern der Gerichtsgutachtendaten Grund = {0}", ex.Message);
                 FendaRix.GlobalData.Logger.Logger.Debug(strErr);
                 MessageBox.Show(strErr);
