@@ -781,7 +781,7 @@ namespace Gutachter
 		/// </summary>
 		public static bool SetDatenbank()
 		{
-			string sDBTyp = System.Configuration.ConfigurationManager.AppSettings[ "DBTyp" ];
+			string sDBTyp = System.Configuration.ConfigurationManager.AppSettings[ "DBTyp" ] ?? "";
 			string sServerName = System.Configuration.ConfigurationManager.AppSettings[ "DBName" ];
 
 			DraroNia.DatabaseOperation.enumDatabaseTyp iDataBaseType;
@@ -857,6 +857,8 @@ namespace Gutachter
 					Application.Exit();
 					return false;
 				}
+				Application.Exit();
+				return false;
 			}
 
 			// v6.5.1
