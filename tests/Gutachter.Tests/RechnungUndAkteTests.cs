@@ -295,6 +295,8 @@ namespace Gutachter.Tests
                 Rechnung("26-080", "RE001", new DateTime(2026, 2, 1), 100, 119);
                 Rechnung("26-081", "RE002", new DateTime(2026, 3, 10), 200, 0);
                 Rechnung("25-090", "RE003", new DateTime(2025, 12, 1), 400, 0);
+                // dated the day after the period
+                Rechnung("26-081", "RE004", new DateTime(2027, 1, 1), 50, 0);
                 var journal = Bereich(new GutachtenUebersichtCtrl(form1));
                 Feld<DateTimePicker>(journal, "dtStart").Value = new DateTime(2026, 1, 1);
                 Feld<DateTimePicker>(journal, "dtEnde").Value = new DateTime(2026, 12, 31);

@@ -111,21 +111,20 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Returns the day after the chosen end date. BETWEEN then also matches timestamps during
-        /// the last day, for example 31.12.2024 becomes 01.01.2025. It can also match rows stamped
-        /// exactly at midnight on that next day.
+        /// Returns the last second of the chosen end date. BETWEEN is inclusive, so rows stamped at
+        /// any time of that day are matched, and rows of the next day are not.
         /// </summary>
         private string GetEndDate()
         {
-            DateTime value = this.dtEnde.Value + TimeSpan.FromDays(1);
+            DateTime value = this.dtEnde.Value;
             string strDate;
             if (GlobalData.DbTyp == "1")
             {
-                strDate = string.Format("'{0:D2}.{1:D2}.{2:D4}'", value.Day, value.Month, value.Year);
+                strDate = string.Format("'{0:D2}.{1:D2}.{2:D4} 23:59:59'", value.Day, value.Month, value.Year);
             }
             else
             {
-                strDate = string.Format("#{0:D4}-{1:D2}-{2:D2}#", value.Year, value.Month, value.Day);
+                strDate = string.Format("#{0:D4}-{1:D2}-{2:D2} 23:59:59#", value.Year, value.Month, value.Day);
             }
             return strDate;
         }
