@@ -190,13 +190,14 @@ namespace Gutachter
 		{
 			try
 			{
-				// If this throws, VS_Daten keeps the record from the previous call, so a getter
-				// may return data of an earlier case.
+				// If this throws, VS_Daten is cleared, so a getter returns "????" rather than
+				// data of an earlier case.
 				VS_Daten = (GutachterDBV60.GutachtenVersicherungDaten) DevExpress.Xpo.Session.DefaultSession.FindObject(typeof(GutachterDBV60.GutachtenVersicherungDaten), new BinaryOperator("GutachtenID", GlobalData.GutachtenID));
 			}
 			catch(Exception ex)
 			{
 				String strEx = String.Format("Fehler beim Laden der Versicherunggutachtendaten Grund={0}", ex.Message);
+				VS_Daten = null;
 				FendaRix.GlobalData.Logger.Logger.Debug(strEx);
 				// The message box blocks the caller until it is closed, once per getter call while
 				// loading keeps failing.
