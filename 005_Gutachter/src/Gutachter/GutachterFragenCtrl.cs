@@ -46,6 +46,7 @@ namespace Gutachter
         /// Snapshot of the stored questions, used only to detect unsaved changes.
         /// </summary>
         List<GutachterFragen> m_ListeSav = new List<GutachterFragen>();
+        bool m_bFragenGeloescht = false;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -92,12 +93,14 @@ namespace Gutachter
 
         public override void ControlAusblenden()
         {
-            // Saves only when at least one question is held; the list is emptied afterwards so the
-            // next ControlEinblenden reloads from the database.
-            if (m_Liste.Count > 0)
+            // Saves when questions are held, were loaded, or a question number has been typed; the
+            // lists and fields are emptied afterwards so the next ControlEinblenden reloads from the database.
+            if (m_Liste.Count > 0 || m_ListeSav.Count > 0 || tbNummerFrage.Text.Length > 0)
                 SaveData();
 
             m_Liste.Clear();
+            m_ListeSav.Clear();
+            ClearTextbox();
         }
 
         private void FillFrageList()
@@ -229,6 +232,7 @@ namespace Gutachter
 
         private void LoescheAlleFragen()
         {
+            m_bFragenGeloescht = false;
             try
             {
                 System.Data.OleDb.OleDbConnection cn = new System.Data.OleDb.OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
@@ -243,6 +247,7 @@ namespace Gutachter
                 cmd.Parameters.AddWithValue("@GutachtenID", GlobalData.GutachtenID);
 
                 int Ret = cmd.ExecuteNonQuery();
+                m_bFragenGeloescht = true;
                 string bug = $"-->> {Ret} Fragen wurden gelöscht";
                 FendaRix.GlobalData.Logger.Logger.Debug(bug);
                 cn.Close();
@@ -336,7 +341,12 @@ namespace Gutachter
             // Every stored row of this report is deleted before the list is written back, so
             // saving twice never duplicates rows; the captured edits of the visible question must
             // already be in the list at this point.
-            LoescheAlleFragen();
+            if (!FendaRix.GlobalData.DBReadOnlyModus)
+            {
+                LoescheAlleFragen();
+                if (!m_bFragenGeloescht)
+                    return;
+            }
 
             string bug = string.Format("-->> {0} Fragen stehen in der Liste", m_Liste.Count);
             FendaRix.GlobalData.Logger.Logger.Debug(bug);
@@ -430,7 +440,10 @@ namespace Gutachter
             {
                 m_FrageNr = db.PosNr;
                 tbNummerFrage.Text = db.FrageNummer;
+                tbFrageEinleitung.Text = db.EinleitungFrage;
                 tbFrage.Text = db.Frage;
+                tbNummerAntwort.Text = db.AntwortNummer;
+                tbAntwortEinleitung.Text = db.EinleitungAntwort;
                 tbAntwort.Text = db.Antwort;
                 btVorherigeFrage.Enabled = true;
                 btNaechsteFrage.Enabled = true;
