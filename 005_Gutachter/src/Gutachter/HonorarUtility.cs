@@ -171,6 +171,10 @@ namespace Gutachter
                 ((GroupOperator)GruppoParam).Operands.Add(
                     new BinaryOperator("Aktivieren", bParam, BinaryOperatorType.Equal));
                 XPCollection Tabelle = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), (CriteriaOperator)GruppoParam, new SortProperty[0]);
+                ((XPBaseCollection)Tabelle).Sorting.AddRange(new SortProperty[]
+                {
+                    new SortProperty("ID", 0)
+                });
                 int index = 0;
 
                 foreach (GutachterDBV60.HonorarTabelle dataRow in (IEnumerable)Tabelle)
@@ -209,9 +213,11 @@ namespace Gutachter
                         }
                     }
 
-                    // Incremented for every active row read, including rows skipped by the mode's
-                    // group range.
-                    ++index;
+                    // Incremented only for active rows inside the mode's group range, matching the
+                    // entries FillComboBox adds.
+                    if (((GlobalData.Parameter.GetParameter(2086) == "0" || GlobalData.Parameter.GetParameter(2086) == "2") && dataRow.HonorarGruppe < 101)
+                        || (GlobalData.Parameter.GetParameter(2086) == "1" && dataRow.HonorarGruppe >= 101))
+                        ++index;
                 }
                 return -1;
             }
