@@ -598,16 +598,18 @@ namespace Gutachter
                                 int intTag = 0;
                                 // The text is read by position as dd.MM.yyyy. For example,
                                 // "03.07.2023" gives day 3, month 7, year 2023. A part that does
-                                // not parse stays 0, and new DateTime then throws. The outer catch
-                                // ends the whole loop, so rows already saved remain and later
-                                // appraisals are not written.
+                                // not parse stays 0. If the parts do not form a valid date,
+                                // Datum is kept.
                                 Int32.TryParse(strGutachtenAuftragVom.Substring(0, 2), out intTag);
                                 int intMonat = 0;
                                 Int32.TryParse(strGutachtenAuftragVom.Substring(3, 2), out intMonat);
                                 int intAuftragJahr = 0;
                                 Int32.TryParse(strGutachtenAuftragVom.Substring(6, 4), out intAuftragJahr);
-                                DateTime dtDate = new DateTime(intAuftragJahr, intMonat, intTag);
-                                dtGutachtenDatum = dtDate;
+                                if (intAuftragJahr >= 1 && intMonat >= 1 && intMonat <= 12 && intTag >= 1 && intTag <= DateTime.DaysInMonth(intAuftragJahr, intMonat))
+                                {
+                                    DateTime dtDate = new DateTime(intAuftragJahr, intMonat, intTag);
+                                    dtGutachtenDatum = dtDate;
+                                }
 
                             }
 
@@ -809,8 +811,11 @@ namespace Gutachter
                     // The order matters. The table is emptied, then refilled, and only then read
                     // by the Word generation. Running the Word step earlier would print the
                     // previous contents.
-                    LoescheBerichtKammerDB();
-                    GeneriereBericht();
+                    if (FendaRix.GlobalData.DBReadOnlyModus == false)
+                    {
+                        LoescheBerichtKammerDB();
+                        GeneriereBericht();
+                    }
                     // The chosen year text is passed to the Word generation, and the file at
                     // directory plus file name serves as the template.
                     CreateWordJahresbericht cwkb = new CreateWordJahresbericht(cbJahr.Text);
