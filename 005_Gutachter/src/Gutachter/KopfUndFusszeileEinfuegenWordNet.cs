@@ -29,12 +29,11 @@ namespace Gutachter
                     WHeadersFooters headerfooters = section.HeadersFooters;
 
                     // The letterhead file is reopened on every section pass, and each pass writes
-                    // into Sections[0] only, so a document with several sections gets the same
-                    // first-section result repeated.
+                    // into the headers and footers of the current section.
                     WordDocument newdoc = new WordDocument(strBriefkopfDatei);
 
                     //FirstPageHeader
-                    WTextBody textBody = document.Sections[0].HeadersFooters.FirstPageHeader;
+                    WTextBody textBody = headerfooters.FirstPageHeader;
                     // Each target part is emptied before copying so the letterhead content
                     // replaces it instead of being appended.
                     textBody.ChildEntities.Clear();
@@ -42,43 +41,43 @@ namespace Gutachter
                     CopyContent(textBody, textBody2);
 
                     //FirstPageFooter
-                    textBody = document.Sections[0].HeadersFooters.FirstPageFooter;
+                    textBody = headerfooters.FirstPageFooter;
                     textBody.ChildEntities.Clear();
                     textBody2 = newdoc.Sections[0].HeadersFooters.FirstPageFooter;
                     CopyContent(textBody, textBody2);
 
                     //OddHeader
-                    textBody = document.Sections[0].HeadersFooters.OddHeader;
+                    textBody = headerfooters.OddHeader;
                     textBody.ChildEntities.Clear();
                     textBody2 = newdoc.Sections[0].HeadersFooters.OddHeader;
                     CopyContent(textBody, textBody2);
 
                     //OddFooter
-                    textBody = document.Sections[0].HeadersFooters.OddFooter;
+                    textBody = headerfooters.OddFooter;
                     textBody.ChildEntities.Clear();
                     textBody2 = newdoc.Sections[0].HeadersFooters.OddFooter;
                     CopyContent(textBody, textBody2);
 
                     //EvenHeader
-                    textBody = document.Sections[0].HeadersFooters.EvenHeader;
+                    textBody = headerfooters.EvenHeader;
                     textBody.ChildEntities.Clear();
                     textBody2 = newdoc.Sections[0].HeadersFooters.EvenHeader;
                     CopyContent(textBody, textBody2);
 
                     //EvenFooter
-                    textBody = document.Sections[0].HeadersFooters.EvenFooter;
+                    textBody = headerfooters.EvenFooter;
                     textBody.ChildEntities.Clear();
                     textBody2 = newdoc.Sections[0].HeadersFooters.EvenFooter;
                     CopyContent(textBody, textBody2);
 
                     //Header
-                    textBody = document.Sections[0].HeadersFooters.Header;
+                    textBody = headerfooters.Header;
                     textBody.ChildEntities.Clear();
                     textBody2 = newdoc.Sections[0].HeadersFooters.Header;
                     CopyContent(textBody, textBody2);
 
                     //Footer
-                    textBody = document.Sections[0].HeadersFooters.Footer;
+                    textBody = headerfooters.Footer;
                     textBody.ChildEntities.Clear();
                     textBody2 = newdoc.Sections[0].HeadersFooters.Footer;
                     CopyContent(textBody, textBody2);
