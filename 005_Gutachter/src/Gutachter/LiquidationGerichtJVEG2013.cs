@@ -359,10 +359,10 @@ namespace Gutachter
             }
             #endregion RechnungsNrAuswahl
             #region dynamische Texte laden
-            SetParaDatas();
-
             GutachtenIDManager gutachtenidManager = new GutachtenIDManager();
             gutachtenTyp = gutachtenidManager.GetGutachtenTyp(GlobalData.GutachtenID);
+            if (m_SaveRechData == null)
+                SetParaDatas();
 
             string AuslagenZurueckRunden = GlobalData.Parameter.GetParameter(2145);
 
@@ -601,9 +601,9 @@ namespace Gutachter
         /// Writes the form as a JVEG2013_RechnungGutachten row plus a RechnungsDaten summary. A
         /// combo box text starting with "Neu" gets a new number from RechnungsNummernManager. Any
         /// other number first has its old rows deleted and then gets new ones, so editing an
-        /// invoice is a delete followed by an insert. This method always returns true once a
-        /// Gutachten is selected, even when the user refuses at the "already paid" prompt or an
-        /// exception is caught below. Callers such as ShowInWord therefore carry on regardless.
+        /// invoice is a delete followed by an insert. This method returns false when no Gutachten
+        /// is selected, when the user refuses at the "already paid" prompt or when an exception is
+        /// caught below. Callers such as ShowInWord then skip their follow-up work.
         /// </summary>
         private bool Speichern()
         {
@@ -620,11 +620,18 @@ namespace Gutachter
             {
                 if (iAnzRech >= 1)
                 {
+                    if (IsRechnungAlsBezeahlteintragen(GlobalData.GutachtenID, GlobalData.GutachtenID))
+                    {
+                        DialogResult dlgBezahlt = System.Windows.Forms.MessageBox.Show("Die RechnungsNr ist bereits als bezahlt eingetragen, Trotzdem erstellen ?", "GM", MessageBoxButtons.YesNo);
+                        if (dlgBezahlt == DialogResult.No)
+                            return false;
+                    }
                     this.RechnungsLoeschen(GlobalData.GutachtenID, GlobalData.GutachtenID);
                 }
             }
 
             GlobalData.RechnungsNr = cbRechnungsNr.Text;
+            bool bGespeichert = true;
             try
             {
                 string strRechnungsNr = "";
@@ -798,13 +805,14 @@ namespace Gutachter
                 FendaRix.GlobalData.Logger.Logger.Debug(str);
 
                 System.Windows.Forms.MessageBox.Show(str);
+                bGespeichert = false;
             }
             // The pause comes before the combo box is reloaded from the database, which likely
             // gives the writes above time to show up in the new query.
             System.Threading.Thread.Sleep(800);
             FillComboBoxRechnungsNr();
             CalculatedRechnungsDaten();
-            return true;
+            return bGespeichert;
         }
 
         /// <summary>
@@ -3643,6 +3651,9 @@ namespace Gutachter
             else
             {
                 GlobalData.RechnungsNr = cbRechnungsNr.Text;
+                m_DataSpesen = null;
+                m_DataDialogFarbe = null;
+                m_DataDialogKopienAusdrucke = null;
                 this.LoadFormData();
             }
             System.Windows.Forms.Application.DoEvents();
