@@ -391,6 +391,8 @@ namespace Gutachter
             for (int i = iQuelle + 1; i < iZiel; i++)
             {
                 PictureCtrl pic = FindPictureCtrlFromBildnummer(i);
+                if (pic == null)
+                    continue;
                 int num = Convert.ToInt32(pic.Bildnummer.Text);
                 num--;
                 pic.Bildnummer.Text = num.ToString();
@@ -432,7 +434,7 @@ namespace Gutachter
             // A negative Y for picture 1 means panel1 is scrolled. Control locations are relative
             // to the visible area, so that offset is added to each slot. A positive or zero value
             // means no offset.
-            iKorrektur = picCtrlKorrektur.Location.Y;
+            iKorrektur = picCtrlKorrektur != null ? picCtrlKorrektur.Location.Y : panel1.AutoScrollPosition.Y;
             Console.WriteLine("Korrektur = {0}", iKorrektur);
             if (iKorrektur >= 0)
                 iKorrektur = 0;
