@@ -322,6 +322,7 @@ namespace Gutachter
 					// report, accept it as a file.
 					DataObject d = new DataObject(DataFormats.FileDrop, Filenames);
 					((Control)sender).DoDragDrop(d,DragDropEffects.Copy);
+					m_Form.Quelle = "0";
 					this.dragging = false;
 				}
 			}
