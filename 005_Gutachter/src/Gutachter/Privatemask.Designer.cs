@@ -876,6 +876,8 @@ namespace Gutachter
             GlobalData.GutachtenID = stID;
             // Privat Daten speichern
             GutachtenPrivatDaten gutachtenprivatdaten = SavePrivatGutachtenDaten(stID);
+            if (gutachtenprivatdaten == null)
+                return false;
 
             // Outlook Termin eintragen
             if (cbTerminInOutlookEintragen.Checked && GlobalData.OutlookVorhanden > 0)
@@ -957,6 +959,8 @@ namespace Gutachter
             }
 
             GutachtenPrivatDaten gutachtenprivatdaten = SavePrivatGutachtenDaten(m_strGutachtenID);
+            if (gutachtenprivatdaten == null)
+                return;
             // Outlook Termin eintragen
             if (cbTerminInOutlookEintragen.Checked && GlobalData.OutlookVorhanden > 0)
             {
@@ -1069,10 +1073,11 @@ namespace Gutachter
                 }
                 catch (Exception ex)
                 {
-                    GutachtenLoeschen(strGutachtenID, 6);
+                    GutachtenLoeschen(strGutachtenID, 2);
                     String m = String.Format("Fehler beim abspeichern der Privat Gutachtendaten Grund = {0}", ex.Message);
                     FendaRix.GlobalData.Logger.Logger.Debug(m);
                     MessageBox.Show(m);
+                    return null;
                 }
             }
             return gutpriv;
