@@ -26,18 +26,20 @@ namespace Gutachter
         {
             try
             {
-                // The connection is opened but never closed or disposed in this method.
-                OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
-                myConnection.Open();
-                OleDbCommand command = new OleDbCommand();
-                command.Connection = myConnection;
-                command.CommandType = CommandType.Text;
-                command.CommandText = "Delete from RechnungsDaten where GutachtenID = ? AND RechnungsNr = ?";
-                // A null argument is sent as "", so it matches only rows with an empty key rather
-                // than rows with NULL.
-                command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
-                command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
-                command.ExecuteNonQuery();
+                // The connection and command are closed and disposed when the using block ends.
+                using (OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb))
+                using (OleDbCommand command = new OleDbCommand())
+                {
+                    myConnection.Open();
+                    command.Connection = myConnection;
+                    command.CommandType = CommandType.Text;
+                    command.CommandText = "Delete from RechnungsDaten where GutachtenID = ? AND RechnungsNr = ?";
+                    // A null argument is sent as "", so it matches only rows with an empty key rather
+                    // than rows with NULL.
+                    command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
+                    command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
+                    command.ExecuteNonQuery();
+                }
 
             }
             catch (Exception ex)
@@ -55,15 +57,17 @@ namespace Gutachter
         {
             try
             {
-                OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
-                myConnection.Open();
-                OleDbCommand command = new OleDbCommand();
-                command.Connection = myConnection;
-                command.CommandType = CommandType.Text;
-                command.CommandText = "Delete from JVEG2013_RechnungGutachten where GutachtenID = ? AND RechnungsNr = ?";
-                command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
-                command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
-                command.ExecuteNonQuery();
+                using (OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb))
+                using (OleDbCommand command = new OleDbCommand())
+                {
+                    myConnection.Open();
+                    command.Connection = myConnection;
+                    command.CommandType = CommandType.Text;
+                    command.CommandText = "Delete from JVEG2013_RechnungGutachten where GutachtenID = ? AND RechnungsNr = ?";
+                    command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
+                    command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
+                    command.ExecuteNonQuery();
+                }
 
             }
             catch (Exception ex)
@@ -83,15 +87,17 @@ namespace Gutachter
         {
             try
             {
-                OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
-                myConnection.Open();
-                OleDbCommand command = new OleDbCommand();
-                command.Connection = myConnection;
-                command.CommandType = CommandType.Text;
-                command.CommandText = "Delete from RechnungsDaten where GutachtenID = ? AND RechnungsNr = ?";
-                command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
-                command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
-                command.ExecuteNonQuery();
+                using (OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb))
+                using (OleDbCommand command = new OleDbCommand())
+                {
+                    myConnection.Open();
+                    command.Connection = myConnection;
+                    command.CommandType = CommandType.Text;
+                    command.CommandText = "Delete from RechnungsDaten where GutachtenID = ? AND RechnungsNr = ?";
+                    command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
+                    command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
+                    command.ExecuteNonQuery();
+                }
 
             }
             catch (Exception ex)
@@ -103,15 +109,17 @@ namespace Gutachter
 
             try
             {
-                OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb);
-                myConnection.Open();
-                OleDbCommand command = new OleDbCommand();
-                command.Connection = myConnection;
-                command.CommandType = CommandType.Text;
-                command.CommandText = "Delete from RechnungNachPositionen where GutachtenID = ? AND RechnungsNr = ? ";
-                command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
-                command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
-                command.ExecuteNonQuery();
+                using (OleDbConnection myConnection = new OleDbConnection(GlobalData.ConnectionStringDBv2OleDb))
+                using (OleDbCommand command = new OleDbCommand())
+                {
+                    myConnection.Open();
+                    command.Connection = myConnection;
+                    command.CommandType = CommandType.Text;
+                    command.CommandText = "Delete from RechnungNachPositionen where GutachtenID = ? AND RechnungsNr = ? ";
+                    command.Parameters.AddWithValue("@GutachtenID", GutachtenID ?? "");
+                    command.Parameters.AddWithValue("@RechnungsNr", strRechnungsNr ?? "");
+                    command.ExecuteNonQuery();
+                }
 
             }
             catch (Exception ex)
