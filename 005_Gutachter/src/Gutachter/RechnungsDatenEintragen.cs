@@ -20,12 +20,19 @@ namespace Gutachter
 
           try
           {
-              // An unparsable advance leaves dVorschuss at 0 and rech.Vorschuss unchanged; the
-              // remainder below still subtracts the stored value.
+              // An empty advance counts as none; any other unparsable advance is reported and
+              // nothing is stored.
               dVorschuss = Convert.ToDouble(strVorschuss);
               rech.Vorschuss = strVorschuss;
           }
-          catch { }               
+          catch
+          {
+              if (strVorschuss.Trim().Length > 0)
+              {
+                  MessageBox.Show("Der Vorschuss ist keine gültige Zahl");
+                  return;
+              }
+          }
           
           string strParam = GlobalData.Parameter.GetParameter(2214);
 
@@ -64,7 +71,7 @@ namespace Gutachter
 
           try
           {
-              // Any conversion failure here leaves all three remaining amounts at 0.
+              // Any conversion failure here is reported and the invoice is not saved.
               dRestBetragNetto = Convert.ToDouble(rech.Nettobetrag) - Convert.ToDouble(rech.Vorschuss);              
               
               // The invoice's own VAT only decides whether VAT applies; the rate comes from
@@ -80,7 +87,11 @@ namespace Gutachter
                   dRestBetragBrutto = dRestBetragNetto;
               }
           }
-          catch { }
+          catch
+          {
+              MessageBox.Show("Netto, Vorschuss oder MwSt der Rechnung ist keine gültige Zahl");
+              return;
+          }
 
           rech.RestbetragNetto = dRestBetragNetto.ToString("F");
           rech.RestbetragMwst = dRestBetragMWSt.ToString("F");
