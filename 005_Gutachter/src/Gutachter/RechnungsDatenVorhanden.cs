@@ -132,11 +132,10 @@ namespace Gutachter
             try
             {
                 GroupOperator groupOperator = new GroupOperator();
-                // The filter uses GlobalData.GutachtenID and GlobalData.RechnungsNr, not the
-                // parameters. The RechnungsNr parameter only decides whether the second condition
-                // is added, and it throws if null.
-                groupOperator.Operands.Add(new BinaryOperator("GutachtenID", GlobalData.GutachtenID));
-                if (RechnungsNr.Length > 0) groupOperator.Operands.Add(new BinaryOperator("RechnungsNr", GlobalData.RechnungsNr));
+                // The filter uses the GutachtenID and RechnungsNr parameters. The RechnungsNr
+                // condition is added only if it is non-empty, and it throws if null.
+                groupOperator.Operands.Add(new BinaryOperator("GutachtenID", GutachtenID));
+                if (RechnungsNr.Length > 0) groupOperator.Operands.Add(new BinaryOperator("RechnungsNr", RechnungsNr));
                 RechnungsDaten RD = (RechnungsDaten)Session.DefaultSession.FindObject(typeof(RechnungsDaten),
                                    groupOperator);
                 if (!ReferenceEquals(RD, null))
