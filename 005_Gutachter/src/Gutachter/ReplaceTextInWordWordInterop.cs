@@ -232,7 +232,7 @@ namespace Gutachter
                                 FindText,
                                 true, // MatchCase,
                                 true, //MatchWholeWord,
-                                true, //wdMatchWildcards,
+                                false, //wdMatchWildcards,
                                 false,//MatchSoundsLike,
                                 false, //MatchAllWordForms,
                                 true,
