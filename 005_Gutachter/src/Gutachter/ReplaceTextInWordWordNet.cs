@@ -56,9 +56,9 @@ namespace Gutachter
 
 
                 GMWordDocument _GMDoc = new GMWordDocument(_doc);
-                Regex _Reg = new Regex(@"\$\w+\b");
-                // Every "$word" token in the document is collected here, which also includes any
-                // "$Ex." placeholders.
+                Regex _Reg = new Regex(@"\$(?!Ex\.)\w+\b");
+                // Every "$word" token in the document is collected here, except the "$Ex." prefix
+                // of the Excel placeholders.
                 _GefundederPlatzhalter = _GMDoc.FindAllPattern(_Reg);
 
                 string _message = string.Format("");
