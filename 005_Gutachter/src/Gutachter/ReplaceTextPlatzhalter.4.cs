@@ -306,9 +306,10 @@ namespace Gutachter
             string strEingabeVerteilerFormat = GlobalData.Parameter.GetParameter(2154);
             // The format string holds one "1"/"0" flag per field. Characters 0 to 5 control An,
             // Titel, Zusatz, street, postcode and city, and fax; character 6 controls the status
-            // column. The check only guarantees length 6, so a 6-character value makes the
-            // Substring(6, 1) read throw, and the outer catch only logs it.
+            // column. A value shorter than 6 falls back to all flags set; a 6-character value
+            // gets the status flag appended as "1".
             if (strEingabeVerteilerFormat.Length < 6) strEingabeVerteilerFormat = "11111111";
+            if (strEingabeVerteilerFormat.Length < 7) strEingabeVerteilerFormat += "1";
 
 
 
