@@ -503,7 +503,7 @@ namespace Gutachter
                 } while (!vk_my_doc.Saved);
 
 
-                // Quitting here ends the Word instance, but oWordApp still refers to it.
+                // Quitting here ends the Word instance, and the references to it are cleared.
                 if (bDokSchliessen == true)
                 {
                     strBufStatus = "12. Dokument wird geschlossen !";
@@ -512,6 +512,8 @@ namespace Gutachter
                     //7 Dokument schliessen
                     oWordApp.Quit();
                     oWordApp.Dispose();
+                    oWordApp = null;
+                    vk_my_doc = null;
                 }
 
                 if (bOpenDokument == true)
