@@ -75,8 +75,8 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Nested content is only searched one level deep. Paragraphs inside deeper structures, for
-        /// example paragraphs in a table cell under a row, are not reached.
+        /// GetContentElements returns the nested content at every depth, so paragraphs inside deeper
+        /// structures, for example paragraphs in a table cell under a row, are reached.
         /// </summary>
         private static void AlleElementeDurchlaufen(IBlockElement element, string strReplaceText, Run runNew)
         {
@@ -126,16 +126,17 @@ namespace Gutachter
             {
                 if (foundRun != null)
                 {
-                    // The placeholder is matched only as a whole space-separated word. A
-                    // placeholder with a following comma or period is found by IndexOf but not
-                    // replaced, and its text is still rebuilt.
-                    string[] strArray = sRunParagraphCheck.Split(' ');
+                    // The text is split at every occurrence of the placeholder, also where it
+                    // is followed by punctuation or embedded in a word.
+                    string[] strArray = sRunParagraphCheck.Split(new string[] { strReplaceText }, StringSplitOptions.None);
                     foreach (Run r in lRuns)
-                        r.Content.Clear();
+                        for (int k = r.Content.Count - 1; k >= 0; k--)
+                            if (r.Content[k] is Text)
+                                r.Content.RemoveAt(k);
 
-                    foreach (string str in strArray)
+                    for (int i = 0; i < strArray.Length; i++)
                     {
-                        if (str == strReplaceText)
+                        if (i > 0)
                         {
                             foreach (IRunContent item in runNew.Content)
                             {
@@ -145,13 +146,7 @@ namespace Gutachter
                             }
 
                         }
-                        else
-                        {
-                            foundRun.AddText(str);
-                        }
-                        // A space is appended after every word, so the rebuilt paragraph ends with
-                        // an extra trailing space.
-                        foundRun.AddText(" ");
+                        foundRun.AddText(strArray[i]);
                     }
                 }
             }
