@@ -66,6 +66,7 @@ namespace Gutachter
 
             // Image.FromStream needs its stream open while the image is used, so the stream is
             // closed only after the copy exists.
+            img.Dispose();
             fs.Close();
             return;
         }
