@@ -1929,6 +1929,7 @@ namespace Gutachter
                 {
                     MessageBox.Show("Das ausgewählte Verzeichniss enthält keine gültigen Unterverzeichnisse");
                     this.NewPath = "";
+                    this.ubVerzeichnissSpeichern.Visible = false;
                     return;
                 }
                 this.NewPath = selectedPath.Substring(0, selectedPath.Length - iLen);
