@@ -109,10 +109,10 @@ namespace Gutachter
                             {
                                 Appointment zeile = ultraCalendarInfo1.Appointments[i];
                                 // Subjects shorter than the ID throw here and are skipped by the
-                                // empty catch. The match is a prefix test, so ID 12 also removes
-                                // entries whose subject starts with 123.
+                                // empty catch. The ID must end the subject or be followed by ':',
+                                // so ID 12 leaves entries whose subject starts with 123.
                                 string PruefZeile = zeile.Subject.Substring(0, cAktID.Length);
-                                if (PruefZeile == cAktID) ultraCalendarInfo1.Appointments.Remove(zeile);
+                                if (PruefZeile == cAktID && (zeile.Subject.Length == cAktID.Length || zeile.Subject[cAktID.Length] == ':')) ultraCalendarInfo1.Appointments.Remove(zeile);
 
                             }
                             catch
