@@ -212,13 +212,12 @@ namespace Gutachter
             try
             {
                 DevExpress.Data.Filtering.GroupOperator go = new DevExpress.Data.Filtering.GroupOperator();
-                // Same matching as GetText: empty arguments are wildcards, so a save with an empty
-                // part overwrites the first snippet matching the other parts and then sets that
-                // part to empty on it.
-                if (strHauptgruppe.Length > 0) go.Operands.Add(new BinaryOperator("Hauptgruppe", strHauptgruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
-                if (strGruppe.Length > 0) go.Operands.Add(new BinaryOperator("Gruppe", strGruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
-                if (strUntergruppe.Length > 0) go.Operands.Add(new BinaryOperator("Untergruppe", strUntergruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
-                if (strTextbaustein.Length > 0) go.Operands.Add(new BinaryOperator("Textbaustein", strTextbaustein, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                // Unlike GetText, every key part must match exactly, empty parts included, so only
+                // the snippet with exactly this key is overwritten.
+                go.Operands.Add(new BinaryOperator("Hauptgruppe", strHauptgruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                go.Operands.Add(new BinaryOperator("Gruppe", strGruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                go.Operands.Add(new BinaryOperator("Untergruppe", strUntergruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                go.Operands.Add(new BinaryOperator("Textbaustein", strTextbaustein, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
 
                 TextbausteinV2 tbsuche = (TextbausteinV2)Session.DefaultSession.FindObject(typeof(TextbausteinV2), go);
 
@@ -285,12 +284,12 @@ namespace Gutachter
             try
             {
                 DevExpress.Data.Filtering.GroupOperator go = new DevExpress.Data.Filtering.GroupOperator();
-                // Empty arguments are wildcards here too, so a partial key deletes the first
-                // matching snippet, not all of them; only one object is ever removed per call.
-                if (strHauptgruppe.Length > 0) go.Operands.Add(new BinaryOperator("Hauptgruppe", strHauptgruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
-                if (strGruppe.Length > 0) go.Operands.Add(new BinaryOperator("Gruppe", strGruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
-                if (strUntergruppe.Length > 0) go.Operands.Add(new BinaryOperator("Untergruppe", strUntergruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
-                if (strTextbaustein.Length > 0) go.Operands.Add(new BinaryOperator("Textbaustein", strTextbaustein, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                // Every key part must match exactly, empty parts included; only one object is
+                // ever removed per call.
+                go.Operands.Add(new BinaryOperator("Hauptgruppe", strHauptgruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                go.Operands.Add(new BinaryOperator("Gruppe", strGruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                go.Operands.Add(new BinaryOperator("Untergruppe", strUntergruppe, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
+                go.Operands.Add(new BinaryOperator("Textbaustein", strTextbaustein, DevExpress.Data.Filtering.BinaryOperatorType.Equal));
 
                 TextbausteinV2 tbsuche = (TextbausteinV2)Session.DefaultSession.FindObject(typeof(TextbausteinV2), go);
 
