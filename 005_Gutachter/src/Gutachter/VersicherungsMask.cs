@@ -964,9 +964,6 @@ namespace Gutachter
             m_Form1.DatenInTerminKalenderEintragen(this.dtBesichtigungstermin, this.ultraMaskedUhrzeit,
                this.tbSchadensNr.Text, this.tbSchadensObjekt.Text, this.tbAdresseSchadensObjekt.Text);
 
-            m_Form1.DatenInTerminKalenderEintragen(this.dtBesichtigungstermin, this.ultraMaskedUhrzeit,
-               this.tbSchadensNr.Text, this.tbSchadensObjekt.Text, this.tbAdresseSchadensObjekt.Text);
-
 
             // Updates the existing ID record in place rather than calling SaveID, so no new case
             // number is drawn.
@@ -1062,9 +1059,9 @@ namespace Gutachter
             }
             catch (Exception e)
             {
-                // Any save error removes both rows for this ID, so in edit mode the ID record of
-                // an existing case is deleted as well.
-                GutachtenLoeschen(strGutachtenID, 2 + 4);
+                // A save error removes the Versicherung row for this ID; the ID record is removed
+                // only in create mode, so an existing case keeps its ID record.
+                GutachtenLoeschen(strGutachtenID, m_bNeuAnlegenModus ? 2 + 4 : 2);
                 string strExText = String.Format("Fehler beim abspeichern der Versicherungs Gutachtendaten Grund = {0}", e.Message);
                 FendaRix.GlobalData.Logger.Logger.Debug(strExText);
                 MessageBox.Show(strExText);
