@@ -75,6 +75,8 @@ namespace Gutachter
                     ctrl.Visible = false;
 
                 }
+                m_LastView = null;
+                m_LastKey = "";
                 UserControlBase view = null;
                 System.Collections.IDictionaryEnumerator myEnumerator = m_Liste.GetEnumerator();
                 bool bFound = false;
