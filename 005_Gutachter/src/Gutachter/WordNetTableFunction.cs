@@ -131,13 +131,13 @@ namespace Gutachter
                                             if (paragraphContent is Run)
                                                 bHaveRun = true;
                                         }
-                                        if (!bHaveRun && m_LastRunInCell != null)
+                                        if (!bHaveRun)
                                         {
                                             paragraph.Content.Clear();
                                             // The same stored run object is added here, and it is
                                             // then replaced at the end of this call. That way two
                                             // cells never share one instance after this call.
-                                            paragraph.Content.Add(m_LastRunInCell);
+                                            paragraph.Content.Add(m_LastRunInCell ?? new Run());
                                         }
                                         bool bIsFirst = false;
                                         foreach (IParagraphContent paragraphContent in paragraph.Content)
@@ -536,6 +536,7 @@ namespace Gutachter
                                                     {
 
                                                         paragraph.Content.Clear();
+                                                        strBefore = "";
                                                         // eigentliches Einfügen
                                                         // Open existing document
                                                         Independentsoft.Office.Word.WordDocument source = new Independentsoft.Office.Word.WordDocument(strQuelleDatei);
