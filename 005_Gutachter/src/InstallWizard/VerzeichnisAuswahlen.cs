@@ -102,7 +102,7 @@ namespace InstallWizard
             // minute without padding, so 9:05 gives "_9_5". A second run in the same minute yields
             // the same name, Move throws and the application exits.
             string DestinationPath = tbVerzeichnisPath.Text + @"\" + String.Format("{0}", GlobalData.GM_ArbeitsOrdner)
-                + System.DateTime.Now.ToShortDateString() + "_" + System.DateTime.Now.Hour.ToString() + "_" + System.DateTime.Now.Minute.ToString();
+                + System.DateTime.Now.ToShortDateString().Replace('/', '.') + "_" + System.DateTime.Now.Hour.ToString() + "_" + System.DateTime.Now.Minute.ToString();
 
             try
             {
