@@ -75,7 +75,10 @@ namespace InstallWizard
 						lbErgebniss.Text = string.Format("Word ist vorhanden und kann benutzt werden. Version = {0}", str);
 					}
 				}
-				lbErgebniss.Text = string.Format("Word ist vorhanden und kann benutzt werden. Version = {0}", str);
+				else
+				{
+					lbErgebniss.Text = string.Format("Word ist vorhanden und kann benutzt werden. Version = {0}", str);
+				}
 				WordAPP.Quit();
 				WordAPP.Dispose();
 			}
