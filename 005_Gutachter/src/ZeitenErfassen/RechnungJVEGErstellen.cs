@@ -239,11 +239,10 @@ namespace ZeitenErfassen
                 {
                     if (item.Kurzbezeichnung == "Hilfskräfte")
                     {
-                        // Quantities and unit prices are both summed over the entries. Two entries
-                        // at a rate of 0.50 give a rate field of 1.00, so rate fields are sums,
-                        // not averages.
+                        // Quantities are summed over the entries. Rate fields hold the
+                        // quantity-weighted average rate, so quantity times rate gives the total.
+                        _JvegDataHolder.HilfskraefteStundenSatz = GewichteterSatz(_JvegDataHolder.HilfskraefteStunden, _JvegDataHolder.HilfskraefteStundenSatz, GetDouble(item.Menge), GetDouble(item.PreisME));
                         _JvegDataHolder.HilfskraefteStunden += GetDouble(item.Menge);
-                        _JvegDataHolder.HilfskraefteStundenSatz += GetDouble(item.PreisME);
                     }
 
                     if (item.Kurzbezeichnung == "Sonstige Hilfaufwendungen")
@@ -255,8 +254,8 @@ namespace ZeitenErfassen
 
                     if (item.Kurzbezeichnung == "Fahrt Ortstermin")
                     {
+                        _JvegDataHolder.FahrtOrtsterminKostenProKm = GewichteterSatz(_JvegDataHolder.FahrtOrtsterminKm, _JvegDataHolder.FahrtOrtsterminKostenProKm, GetDouble(item.Menge), GetDouble(item.PreisME));
                         _JvegDataHolder.FahrtOrtsterminKm += GetDouble(item.Menge);
-                        _JvegDataHolder.FahrtOrtsterminKostenProKm += GetDouble(item.PreisME);
                     }
 
                     // JVEG 2013 (§ 6) pays per diem at two rates, 8 to 24 hours and 24 hours:
@@ -286,8 +285,8 @@ namespace ZeitenErfassen
 
                     if (item.Kurzbezeichnung == "Digitalaufnahmen Original")
                     {
+                        _JvegDataHolder.DigitalaufnahmenOriginal_2 = GewichteterSatz(_JvegDataHolder.DigitalaufnahmenOriginal_1, _JvegDataHolder.DigitalaufnahmenOriginal_2, GetDouble(item.Menge), GetDouble(item.PreisME));
                         _JvegDataHolder.DigitalaufnahmenOriginal_1 += GetDouble(item.Menge);
-                        _JvegDataHolder.DigitalaufnahmenOriginal_2 += GetDouble(item.PreisME);
                         _JvegDataHolder.FotoOriginal += GetDouble(item.Menge);
                         _JvegDataHolder.FotoOriginalKosten = GetDouble(item.PreisME);
                         _JvegDataHolder.FotoAbzugGesamt += GetDouble(item.Kosten);
@@ -295,8 +294,8 @@ namespace ZeitenErfassen
 
                     if (item.Kurzbezeichnung == "Digitalaufnahmen Abzüge")
                     {
+                        _JvegDataHolder.DigitalaufnahmenAbzuege_2 = GewichteterSatz(_JvegDataHolder.DigitalaufnahmenAbzuege_1, _JvegDataHolder.DigitalaufnahmenAbzuege_2, GetDouble(item.Menge), GetDouble(item.PreisME));
                         _JvegDataHolder.DigitalaufnahmenAbzuege_1 += GetDouble(item.Menge);
-                        _JvegDataHolder.DigitalaufnahmenAbzuege_2 += GetDouble(item.PreisME);
                         _JvegDataHolder.FotoAbzug += GetDouble(item.Menge);
                         _JvegDataHolder.FotoAbzugKosten = GetDouble(item.PreisME);
                         _JvegDataHolder.FotoAbzugGesamt += GetDouble(item.Kosten);
@@ -304,8 +303,8 @@ namespace ZeitenErfassen
 
                     if (item.Kurzbezeichnung == "Fotokopien bis 50 Stück")
                     {
+                        _JvegDataHolder.FotokopienBis50_2 = GewichteterSatz(_JvegDataHolder.FotokopienBis50_1, _JvegDataHolder.FotokopienBis50_2, GetDouble(item.Menge), GetDouble(item.PreisME));
                         _JvegDataHolder.FotokopienBis50_1 += GetDouble(item.Menge);
-                        _JvegDataHolder.FotokopienBis50_2 += GetDouble(item.PreisME);
                         _JvegDataHolder.KopienBisDIN3Bis50SW += (int)GetDouble(item.Menge);
                         _JvegDataHolder.KostenBisDIN3bis50SW += GetDouble(item.Kosten);
                         _JvegDataHolder.GesamtKostenKopien += GetDouble(item.Kosten);
@@ -313,8 +312,8 @@ namespace ZeitenErfassen
 
                     if (item.Kurzbezeichnung == "Fotokopien ab 50 Stück")
                     {
+                        _JvegDataHolder.FotokopienAb50_2 = GewichteterSatz(_JvegDataHolder.FotokopienAb50_1, _JvegDataHolder.FotokopienAb50_2, GetDouble(item.Menge), GetDouble(item.PreisME));
                         _JvegDataHolder.FotokopienAb50_1 += GetDouble(item.Menge);
-                        _JvegDataHolder.FotokopienAb50_2 += GetDouble(item.PreisME);
                         _JvegDataHolder.KopienBisDIN3Ab51SW += (int)GetDouble(item.Menge);
                         _JvegDataHolder.KostenBisDIN3Ab51SW += GetDouble(item.Kosten);
                         _JvegDataHolder.GesamtKostenKopien += GetDouble(item.Kosten);
@@ -322,8 +321,8 @@ namespace ZeitenErfassen
 
                     if (item.Kurzbezeichnung == "Farb Fotokopien")
                     {
+                        _JvegDataHolder.FarbFotokopie_2 = GewichteterSatz(_JvegDataHolder.FarbFotokopie_1, _JvegDataHolder.FarbFotokopie_2, GetDouble(item.Menge), GetDouble(item.PreisME));
                         _JvegDataHolder.FarbFotokopie_1 += GetDouble(item.Menge);
-                        _JvegDataHolder.FarbFotokopie_2 += GetDouble(item.PreisME);
                         _JvegDataHolder.KopienBisDIN3Bis50Farbe += (int)GetDouble(item.Menge);
                         _JvegDataHolder.KostenBisDIN3bis50Farbe += GetDouble(item.Kosten);
                         _JvegDataHolder.GesamtKostenKopien += GetDouble(item.Kosten);
@@ -390,10 +389,19 @@ namespace ZeitenErfassen
             double.TryParse(str, out d);
             return d;
         }
+
+        private double GewichteterSatz(double mengeBisher, double satzBisher, double menge, double satz)
+        {
+            double summe = mengeBisher + menge;
+            if (summe == 0)
+                return satz;
+            return (mengeBisher * satzBisher + menge * satz) / summe;
+        }
     }
 
     /// <summary>
-    /// Plain totals container. The _1 fields sum quantities and the _2 fields sum unit prices.
+    /// Plain totals container. The _1 fields sum quantities and the _2 fields hold the
+    /// quantity-weighted average unit price.
     /// </summary>
     public class JvegDataHolder
     {
