@@ -25,6 +25,11 @@ namespace ZeitenErfassen
         /// </summary>
         private List<int> AuslagenIDListe = new List<int>();
 
+        /// <summary>
+        /// Set when building a line failed during the current Create.
+        /// </summary>
+        private bool _bPositionFehler = false;
+
         public double GesamtNetto = 00.0;
         public double GesamtMwst = 00.0;
         public double GesamtBrutto = 00.0;
@@ -136,6 +141,7 @@ namespace ZeitenErfassen
 
             RechnungPositionsListe = new List<RechnungNachPositionenDaten>();
             AuslagenIDListe.Clear();
+            _bPositionFehler = false;
 
             // A parameter value of exactly "1" selects one line per billing group. Any other
             // value, including empty, gives one line per activity and hourly rate.
@@ -149,6 +155,7 @@ namespace ZeitenErfassen
 
             // Expenses are added after the hours, so they follow them in the list.
             BerechneAuslagen();
+            if (_bPositionFehler) return false;
 
 
             //Gesamten Netto ermitteln
@@ -235,6 +242,7 @@ namespace ZeitenErfassen
             }
             catch (Exception ex)
             {
+                _bPositionFehler = true;
                 MessageBox.Show(ex.Message);
                 string str = string.Format("Fehler in BuildAufwendung Grund = {0}", ex.Message);
                 Logger.Logger.Error(str);
@@ -373,6 +381,7 @@ namespace ZeitenErfassen
             }
             catch (Exception ex)
             {
+                _bPositionFehler = true;
                 MessageBox.Show(ex.Message);
                 string str = string.Format("Fehler in BuildAufwendung Grund = {0}", ex.Message);
                 Logger.Logger.Error(str);
@@ -458,6 +467,7 @@ namespace ZeitenErfassen
             }
             catch (Exception ex)
             {
+                _bPositionFehler = true;
                 MessageBox.Show(ex.Message);
                 string str = string.Format("Fehler in BuildAufwendung Grund = {0}", ex.Message);
                 Logger.Logger.Error(str);
