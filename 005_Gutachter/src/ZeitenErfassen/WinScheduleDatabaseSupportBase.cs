@@ -305,16 +305,18 @@ namespace ZeitenErfassen
             if (e.StatementType == StatementType.Insert)
             {
                 OleDbCommand strSql = null;
-                // DbTyp "1" reads the table's current identity through IDENT_CURRENT, which
-                // returns decimal; otherwise @@IDENTITY is read as int. Only the else branch
-                // writes the ID back into the row.
+                // DbTyp "1" reads the session's last identity through @@IDENTITY, which
+                // returns decimal; otherwise @@IDENTITY is read as int. Both branches
+                // write the ID back into the row.
                 if (Gutachter.GlobalData.DbTyp == "1")
                 {
-                    strSql = new OleDbCommand("SELECT IDENT_CURRENT('dbo.ZeitenAppointments')", Connection);
+                    strSql = new OleDbCommand("SELECT @@IDENTITY", Connection);
                     decimal iident1 = (decimal)strSql.ExecuteScalar();
                     int iident = 0;
                     int.TryParse(iident1.ToString(), out iident);
                     LastInsertAppointmentID = iident;
+
+                    SetNewAppointmentID(e.Row, iident);
 
                     // SkipCurrentRow keeps the adapter from accepting this row itself, which
                     // leaves the merge in UpdateAppointmentsTable to finish the row.
@@ -326,7 +328,7 @@ namespace ZeitenErfassen
                     int iident = (int)strSql.ExecuteScalar();
                     LastInsertAppointmentID = iident;
 
-                    e.Row["AppointmentID"] = iident;
+                    SetNewAppointmentID(e.Row, iident);
 
                     e.Status = UpdateStatus.SkipCurrentRow;
                 }
@@ -356,6 +358,20 @@ namespace ZeitenErfassen
                     MessageBox.Show(strMessage);
                 }
             }
+        }
+
+        private void SetNewAppointmentID(DataRow row, int iident)
+        {
+            object oldId = row["AppointmentID"];
+            foreach (DataRow target in Appointments.Rows)
+            {
+                if (target.RowState == DataRowState.Added && target["AppointmentID"].Equals(oldId))
+                {
+                    target["AppointmentID"] = iident;
+                    break;
+                }
+            }
+            row["AppointmentID"] = iident;
         }
 
         private string GetMitarbeiterFromOwners(string OwnerKey)
