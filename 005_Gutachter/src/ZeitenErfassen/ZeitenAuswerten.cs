@@ -268,7 +268,7 @@ namespace ZeitenErfassen
             // lbDateiname.
             if (strVorlage.Length > 0)
             {
-                lbDateiname.Text = Path.GetDirectoryName(strVorlage);
+                lbVerzeichniss.Text = GlobalFunction.GetPath(strVorlage);
                 lbDateiname.Text = Path.GetFileName(strVorlage);
             }
         }
@@ -320,22 +320,28 @@ namespace ZeitenErfassen
                 FendaRix.GlobalData.Logger.Logger.Error(strR);
             }
 
-            // Runs even after a failed load. With culture "de" and format "F", 1.5 shows as 1,50.
-            Infragistics.Win.UltraWinGrid.UltraGridColumn  col = this.ultraGrid1.DisplayLayout.Bands[0].Columns["Anzahl"];
-            col.Format    = "F";
-            col.FormatInfo = System.Globalization.CultureInfo.CreateSpecificCulture("de");
-            col.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Right;
+            // Runs whenever the grid holds these columns. With culture "de" and format "F", 1.5 shows as 1,50.
+            if (this.ultraGrid1.DisplayLayout.Bands.Count > 0
+                && this.ultraGrid1.DisplayLayout.Bands[0].Columns.Exists("Anzahl")
+                && this.ultraGrid1.DisplayLayout.Bands[0].Columns.Exists("Kosten")
+                && this.ultraGrid1.DisplayLayout.Bands[0].Columns.Exists("Gesamt"))
+            {
+                Infragistics.Win.UltraWinGrid.UltraGridColumn  col = this.ultraGrid1.DisplayLayout.Bands[0].Columns["Anzahl"];
+                col.Format    = "F";
+                col.FormatInfo = System.Globalization.CultureInfo.CreateSpecificCulture("de");
+                col.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Right;
 
-            col = this.ultraGrid1.DisplayLayout.Bands[0].Columns["Kosten"];
-            col.Format    = "F";
-            col.FormatInfo = System.Globalization.CultureInfo.CreateSpecificCulture("de");
-            col.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Right;
+                col = this.ultraGrid1.DisplayLayout.Bands[0].Columns["Kosten"];
+                col.Format    = "F";
+                col.FormatInfo = System.Globalization.CultureInfo.CreateSpecificCulture("de");
+                col.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Right;
 
 
-            col = this.ultraGrid1.DisplayLayout.Bands[0].Columns["Gesamt"];
-            col.Format    = "F";
-            col.FormatInfo = System.Globalization.CultureInfo.CreateSpecificCulture("de");
-            col.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Right;
+                col = this.ultraGrid1.DisplayLayout.Bands[0].Columns["Gesamt"];
+                col.Format    = "F";
+                col.FormatInfo = System.Globalization.CultureInfo.CreateSpecificCulture("de");
+                col.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Right;
+            }
 
             BuildStatistik();
 
