@@ -88,7 +88,15 @@ namespace ZeitenErfassen
                     System.Windows.Forms.DialogResult result = MessageBox.Show("Zeiten wurden geändert, Speichern ?", "GM", System.Windows.Forms.MessageBoxButtons.YesNo);
                     if (result == System.Windows.Forms.DialogResult.Yes)
                     {
-                        _databaseSupport.UpdateAppointmentsTable();
+                        try
+                        {
+                            _databaseSupport.UpdateAppointmentsTable();
+                        }
+                        catch (System.Exception saveEx)
+                        {
+                            MessageBox.Show(String.Format("Speichern fehlerhaft, Grund = {0}", saveEx.Message));
+                            throw;
+                        }
                     }
                 }
             }
