@@ -22,12 +22,7 @@ namespace DataModels {
 		/// </summary>
 		[Column,     Nullable] public string GutachtenID { get; set; } // nvarchar(9)
 		[Column,     Nullable] public string Rolle       { get; set; } // nvarchar(max)
-		/// <summary>
-		/// This property has only the Identity attribute, so linq2db treats it as
-		/// database-generated. Generated inserts and updates leave it out, and a value set in code
-		/// is not written.
-		/// </summary>
-		[Identity]             public bool   Empfaenger  { get; set; } // bit
+		[Column,     NotNull ] public bool   Empfaenger  { get; set; } // bit
 	}
 
 	[Table("ExcelwerteEinfuegenParameter")]
@@ -174,11 +169,7 @@ namespace DataModels {
 		[Column,     Nullable] public string IhrZeichen                  { get; set; } // nvarchar(200)
 		[Column,     Nullable] public string Bemerkung                   { get; set; } // nvarchar(50)
 		[Column,     Nullable] public string Web                         { get; set; } // nvarchar(50)
-		/// <summary>
-		/// As with EmpfaengerListe.Empfaenger, the Identity attribute makes linq2db skip this bit
-		/// in generated inserts and updates, so the stored value comes from the database side.
-		/// </summary>
-		[Identity]             public bool   OrtsterminEinladungErstellen { get; set; } // bit
+		[Column,     NotNull ] public bool   OrtsterminEinladungErstellen { get; set; } // bit
 	}
 
 	[Table("GutachtenGerichtsDaten")]
@@ -263,11 +254,7 @@ namespace DataModels {
 		[Column,             Nullable] public string    KostenVorschuss              { get; set; } // nvarchar(20)
 		[Column,             Nullable] public string    KostenStand                  { get; set; } // nvarchar(20)
 		[Column,             Nullable] public string    Kategorie                    { get; set; } // nvarchar(100)
-		/// <summary>
-		/// Identity on a bool means linq2db omits this column when it writes rows. Setting the
-		/// property before an insert or update has no effect on the stored row.
-		/// </summary>
-		[Column,             Identity] public bool      NichtAnzeigen                { get; set; } // bit
+		[Column,             NotNull ] public bool      NichtAnzeigen                { get; set; } // bit
 		/// <summary>
 		/// The member name contains a non-ASCII letter, and the column name is taken from it
 		/// unchanged. Renaming the property renames the mapped column.
@@ -287,11 +274,7 @@ namespace DataModels {
 		[Column,             Nullable] public string    StringKunde3                 { get; set; } // nvarchar(80)
 		[Column,             Nullable] public DateTime? KammerStartAuftrag           { get; set; } // datetime
 		[Column,             Nullable] public DateTime? KammerEndeAuftrag            { get; set; } // datetime
-		/// <summary>
-		/// This uses the same Identity marking as NichtAnzeigen, so the flag is read by queries but
-		/// is not part of generated writes.
-		/// </summary>
-		[Column,             Identity] public bool      KammerBerichtAusschliessen   { get; set; } // bit
+		[Column,             NotNull ] public bool      KammerBerichtAusschliessen   { get; set; } // bit
 		[Column,             Nullable] public string    DokumentenOrdnerBezeichnung  { get; set; } // nvarchar(255)
 	}
 
