@@ -57,7 +57,7 @@ namespace Gutachter.Tests
         public void Dispose() => timer.Dispose();
     }
 
-    /// <summary>Case files and addresses (M15, M22–M33, M68–M71) through the main program's forms.</summary>
+    /// <summary>Case files and addresses through the main program's forms.</summary>
     public class AktenUndAdressenTests
     {
         static readonly string Nr1 = string.Format("{0:D2}-001", DateTime.Now.Year - 2000);
@@ -118,9 +118,9 @@ namespace Gutachter.Tests
         [Fact]
         public void NewCourtCaseFromTheOverviewGetsNumberFolderAddressAndAppointmentsAndIsFoundBySearch()
         {
-            // M22, M23: "Neue Akte" in the case overview asks the case type, the court dialog saves the case under the
+            // "Neue Akte" in the case overview asks the case type, the court dialog saves the case under the
             // next number with the court address taken from the pool, makes its folder and enters the site
-            // inspection in the program's calendar and in Outlook. M15: the search finds it and makes it current.
+            // inspection in the program's calendar and in Outlook. the search finds it and makes it current.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -176,7 +176,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CourtCaseWithoutFileNumberIsNotCreated()
         {
-            // M23 error path: the mandatory fields are checked before a number is drawn; the dialog stays open.
+            // Error path: the mandatory fields are checked before a number is drawn; the dialog stays open.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -195,7 +195,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PrivateCaseIsCreatedAndChangedFromTheOverview()
         {
-            // M24: a private case through "Neue Akte" with the data of an offer, then "Akte ändern" opens it
+            // A private case through "Neue Akte" with the data of an offer, then "Akte ändern" opens it
             // again and saves the change.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
@@ -243,7 +243,7 @@ namespace Gutachter.Tests
         [Fact]
         public void InsuranceCaseIsCreatedFromTheOverview()
         {
-            // M25: an insurance case with claim number and insured object.
+            // An insurance case with claim number and insured object.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -267,7 +267,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CustomerPanelOfParameter2121GivesTheCaseItsNumber()
         {
-            // M26: with parameter 2121 = 2 the court mask shows the expert/clerk panel, whose number the case gets.
+            // With parameter 2121 = 2 the court mask shows the expert/clerk panel, whose number the case gets.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -304,7 +304,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CustomerPanelOfParameter2121Is1NumbersTheCaseFromTheSeedLists()
         {
-            // M26: with parameter 2121 = 1 the court mask's panel builds the number from the seed's project type, clerk and branch.
+            // With parameter 2121 = 1 the court mask's panel builds the number from the seed's project type, clerk and branch.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -347,7 +347,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CaseNumberIsChangedInEveryTableAndInTheFolderName()
         {
-            // M27: Option -> "Gutachtennummer ändern".
+            // Option -> "Gutachtennummer ändern".
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -371,7 +371,7 @@ namespace Gutachter.Tests
         [Fact]
         public void DeletedCaseIsGoneFromEveryTable()
         {
-            // M28: "Akte löschen" in the case overview, confirmed.
+            // "Akte löschen" in the case overview, confirmed.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -393,7 +393,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CopiedCaseGetsANewNumberThatIsNotTakenYet()
         {
-            // M29: "Akte kopieren" asks the new number (an existing one is refused) and copies the court data and addresses.
+            // "Akte kopieren" asks the new number (an existing one is refused) and copies the court data and addresses.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -422,7 +422,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExtraCaseDataAreSavedAsWorkbookInTheCaseFolder()
         {
-            // M30: the workbook chosen from the templates is saved as Feststellungen\ZusatzAktendaten.xlsx and loaded again.
+            // The workbook chosen from the templates is saved as Feststellungen\ZusatzAktendaten.xlsx and loaded again.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -447,7 +447,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CaseNoteIsSavedAndLoadedAgain()
         {
-            // M31: the note of the current case is stored on "Speichern" and shown again.
+            // The note of the current case is stored on "Speichern" and shown again.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -466,7 +466,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PersonsAddressesAreEnteredFromTheAddressView()
         {
-            // M69, M32: "Adressdaten anzeigen" lists the involved persons of all cases; its button opens
+            // "Adressdaten anzeigen" lists the involved persons of all cases; its button opens
             // DlgAdressenAnlegen for the current case, where a new row gets the next role number.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
@@ -494,7 +494,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ClientEnteredWithTheAddressesOfAPrivateCaseBecomesItsClient()
         {
-            // M24, M38: the client ("Auftraggeber") entered with the addresses of a private case is the case's
+            // The client ("Auftraggeber") entered with the addresses of a private case is the case's
             // client in GutachtenIDs, which the overview and $PrAufVon show.
             using (var u = WordVorlagenTests.Umgebung())
             using (var fenster = new ModaleFenster())
@@ -511,7 +511,7 @@ namespace Gutachter.Tests
         [Fact]
         public void GlobalAddressIsStoredChangedAndDeleted()
         {
-            // M68: the global address book (AdressenGlobal) with the salutations of the seed database.
+            // The global address book (AdressenGlobal) with the salutations of the seed database.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))
@@ -537,7 +537,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CourtAddressPoolIsMaintained()
         {
-            // M70: "Gerichtsadressen bearbeiten" adds a court address, edits it (the dialog reads the row by
+            // "Gerichtsadressen bearbeiten" adds a court address, edits it (the dialog reads the row by
             // column position) and deletes it.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
@@ -572,7 +572,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExistingAddressIsTakenOver()
         {
-            // M71: DlgAdresseUebernehmen lists each address of the cases once and hands on the chosen one.
+            // DlgAdresseUebernehmen lists each address of the cases once and hands on the chosen one.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster())
             using (var form1 = Hauptfenster(u))

@@ -14,7 +14,7 @@ using static Gutachter.Tests.WordVorlagenTests;
 namespace Gutachter.Tests
 {
     /// <summary>
-    /// The report's content and the photo documentation (M39–M48): questions, site inspections, findings and
+    /// The report's content and the photo documentation: questions, site inspections, findings and
     /// answers in the embedded Word, the photo workspace, the case's document browser and the picture tools.
     /// </summary>
     public class BerichtTests
@@ -45,7 +45,7 @@ namespace Gutachter.Tests
         [Fact]
         public void QuestionsAreWrittenIntoTheQuestionsDocument()
         {
-            // M39: the intro of each question, numbered, goes into the case's questions document.
+            // The intro of each question, numbered, goes into the case's questions document.
             using (Umgebung())
             {
                 GerichtsAkte("26-101");
@@ -64,7 +64,7 @@ namespace Gutachter.Tests
         [Fact]
         public void InspectionTextWithTheParticipantsGoesIntoTheReport()
         {
-            // M40: the inspection's data and its participants (the case's addresses) fill the inspection
+            // The inspection's data and its participants (the case's addresses) fill the inspection
             // text, which is kept with the data, shown again and put into the report's base document.
             using (Umgebung())
             {
@@ -112,7 +112,7 @@ namespace Gutachter.Tests
         [Fact]
         public void FindingsTabIsWrittenToItsDocument()
         {
-            // M41: the tabs carry the labels of the findings tabs; each tab's text is kept in its own document.
+            // The tabs carry the labels of the findings tabs; each tab's text is kept in its own document.
             using (Umgebung())
             {
                 GerichtsAkte("26-103");
@@ -134,7 +134,7 @@ namespace Gutachter.Tests
         [Fact]
         public void AnswersDocumentStartsFromTheQuestions()
         {
-            // M42: once all questions are in, the answers document is made from them and takes the answers' intros.
+            // Once all questions are in, the answers document is made from them and takes the answers' intros.
             using (Umgebung())
             {
                 GerichtsAkte("26-104");
@@ -162,7 +162,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PicturesOfTheCaseFolderGoIntoThePhotoDocumentation()
         {
-            // M44: the pictures read in, with their descriptions, the active ones into the Word photo documentation.
+            // The pictures read in, with their descriptions, the active ones into the Word photo documentation.
             using (var u = Umgebung())
             {
                 GerichtsAkte("26-105");
@@ -197,7 +197,7 @@ namespace Gutachter.Tests
         [Fact]
         public void DocumentOfTheCaseIsMailedFromTheContextMenu()
         {
-            // M45: the chosen document of the case goes as attachment into the mail, which the mail
+            // The chosen document of the case goes as attachment into the mail, which the mail
             // window sends to the mail server of the settings.
             using (var u = Umgebung())
             using (var server = new SmtpSink.SmtpSinkServer(2526, Path.Combine(u.Ordner, "Mails")))
@@ -238,7 +238,7 @@ namespace Gutachter.Tests
         [Fact]
         public void DocumentOfTheCaseIsConvertedToPdf()
         {
-            // M45: "Nach PDF konvertieren" writes the chosen document as PDF beside it (Word's export).
+            // "Nach PDF konvertieren" writes the chosen document as PDF beside it (Word's export).
             using (Umgebung())
             {
                 GerichtsAkte("26-108");
@@ -259,7 +259,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PhotoOrderIsSavedAndReadBack()
         {
-            // M46: a picture moved in the picture overview keeps its new place in the case's list.
+            // A picture moved in the picture overview keeps its new place in the case's list.
             using (Umgebung())
             {
                 GerichtsAkte("26-107");
@@ -278,7 +278,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PictureMovedBackSwapsFileAndDataWithItsNeighbourInTheCase()
         {
-            // M46 in the photo workspace: "Nach hinten" swaps the picture with the next one by name, file and
+            // In the photo workspace: "Nach hinten" swaps the picture with the next one by name, file and
             // data; another case's picture of the same name keeps its data.
             using (Umgebung())
             {
@@ -302,7 +302,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PicturesAreCompressedToTheEdgeLength()
         {
-            // M47: 5 cm long edge at 100 dpi give 196 pixels.
+            // 5 cm long edge at 100 dpi give 196 pixels.
             using (Umgebung())
             {
                 GerichtsAkte("26-108");
@@ -320,7 +320,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PictureDescriptionsAreRemoved()
         {
-            // M48: the descriptions that cameras write into the pictures are emptied.
+            // The descriptions that cameras write into the pictures are emptied.
             using (Umgebung())
             {
                 GerichtsAkte("26-109");

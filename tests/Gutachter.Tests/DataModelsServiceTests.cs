@@ -16,7 +16,7 @@ namespace Gutachter.Tests
         [Fact]
         public void AddInParameterIsWrittenAndReadBack()
         {
-            // The add-in opens its own SQLite database GutachterDBV28.db3 (jobs W4, W16).
+            // The add-in opens its own SQLite database GutachterDBV28.db3.
             using (var t = new TestDatabase(enumDatabaseTyp.SQLite).With<WordAddinParameter>())
             {
                 using (var db = t.Open()) db.Insert(new WordAddinParameter { ParameterWert = "alt", Kommentar = "FixFoto" });
@@ -59,7 +59,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CaseFolderNameIsWrittenAndReadForTheCase()
         {
-            // The main program opens GutachterDBV60.mdb through the Access branch (job M96).
+            // The main program opens GutachterDBV60.mdb through the Access branch.
             using (var t = new TestDatabase(enumDatabaseTyp.MSAccess).With<GutachtenID>())
             {
                 using (var db = t.Open())

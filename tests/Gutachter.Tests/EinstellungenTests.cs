@@ -10,7 +10,7 @@ namespace Gutachter.Tests
 {
     /// <summary>
     /// The global tools of the Option and Extras menus, text blocks and templates, and the settings
-    /// of the explorer group "Einstellungen" (M16–M20, M72–M74, M76–M94).
+    /// of the explorer group "Einstellungen".
     /// </summary>
     public class EinstellungenTests
     {
@@ -24,7 +24,7 @@ namespace Gutachter.Tests
         [Fact]
         public void WordTestOpensTheInvitationTemplate()
         {
-            // M16: Option -> "Word testen" opens the court invitation template in Word.
+            // Option -> "Word testen" opens the court invitation template in Word.
             using (var u = Umgebung())
             using (var dialog = new DlgWordVorhandenTesten())
             {
@@ -36,7 +36,7 @@ namespace Gutachter.Tests
         [Fact]
         public void OutlookTestReadsTheCalendar()
         {
-            // M17: Option -> "Outlook testen" logs on to MAPI and counts the calendar's appointments.
+            // Option -> "Outlook testen" logs on to MAPI and counts the calendar's appointments.
             using (var dialog = new DlgOutlookVorhandenTesten())
             {
                 Klick(dialog, "btTestStarten_Click");
@@ -47,7 +47,7 @@ namespace Gutachter.Tests
         [Fact]
         public void VatOptionIsReadAtTheNextStart()
         {
-            // M18: the rate and "no VAT" are saved; the next start reads the rate, the invoices the switch.
+            // The rate and "no VAT" are saved; the next start reads the rate, the invoices the switch.
             using (var u = Umgebung())
             using (var dialog = new DlgMehrwertsteuerOption())
             {
@@ -70,7 +70,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PlaceholderDialogListsThePlaceholdersOfTheTemplates()
         {
-            // M19: Extras -> "Platzhalter Dialog" lists the placeholders with their remarks; the filter narrows the list.
+            // Extras -> "Platzhalter Dialog" lists the placeholders with their remarks; the filter narrows the list.
             using (var u = Umgebung())
             using (var dialog = new DlgPlatzhalter())
             {
@@ -84,7 +84,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TextBlockToolOpensTheDefaultDialogWhichSavesAndListsABlock()
         {
-            // M72: with the default text block version "3", Extras -> "Textbausteine" opens
+            // With the default text block version "3", Extras -> "Textbausteine" opens
             // DlgTextbausteinV3; a block saved there is listed again.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -116,7 +116,7 @@ namespace Gutachter.Tests
         [Fact]
         public void AppointmentReminderShowsWhenItIsDue()
         {
-            // M20: with the reminder switched on, an inspection date entered for a case reminds its
+            // With the reminder switched on, an inspection date entered for a case reminds its
             // display interval (parameter 3, hours) before the start, and not earlier.
             using (var u = Umgebung())
             using (var kalender = new Infragistics.Win.UltraWinSchedule.UltraCalendarInfo(null))
@@ -143,7 +143,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TemplateViewsListTheWordAndExcelTemplates()
         {
-            // M73, M74: explorer "Alle Wordvorlagen" and "Alle Excelvorlagen" show the folders and
+            // Explorer "Alle Wordvorlagen" and "Alle Excelvorlagen" show the folders and
             // files of the Word and the Excel templates.
             using (var u = Umgebung())
             {
@@ -173,7 +173,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ParameterAndPerDiemChangedInTheirDialogsAreRead()
         {
-            // M76: "Parameter ändern" stores the value that the next start reads; the per-diem dialog its amount.
+            // "Parameter ändern" stores the value that the next start reads; the per-diem dialog its amount.
             using (var u = Umgebung())
             {
                 using (var dialog = new Einstellungen.EinstellungenMenue.DlgParameter { Parameter = "2080", Wert = "1" })
@@ -194,7 +194,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PerDiemRowChosenOpensThePerDiemDialogAfterOpeningAndAfterSaving()
         {
-            // M76: "Stammdaten ändern" from the main window, tab "TageGeld ändern": a row chosen and "Ändern"
+            // "Stammdaten ändern" from the main window, tab "TageGeld ändern": a row chosen and "Ändern"
             // open the per-diem dialog of that row, as long as the user selected no parameter row, also after a save.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var form1 = AktenUndAdressenTests.Hauptfenster(u))
@@ -220,7 +220,7 @@ namespace Gutachter.Tests
         [Fact]
         public void FeeGroupSavedIsOfferedForTheCourtCase()
         {
-            // M77: a fee group changed in its dialog and one switched off in the list reach the fee
+            // A fee group changed in its dialog and one switched off in the list reach the fee
             // selection of the court case.
             using (var u = Umgebung())
             {
@@ -252,7 +252,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ChamberAddressIsSavedAndFoundAgain()
         {
-            // M78: the chamber address, which the annual report is addressed to.
+            // The chamber address, which the annual report is addressed to.
             using (var u = Umgebung())
             {
                 using (var ansicht = Stammdaten())
@@ -271,7 +271,7 @@ namespace Gutachter.Tests
         [Fact]
         public void StorageFoldersSavedAreCreatedForTheNextCase()
         {
-            // M79: a subfolder added to "Ablage Verzeichnis" is made for each new case.
+            // A subfolder added to "Ablage Verzeichnis" is made for each new case.
             using (var u = Umgebung())
             {
                 using (var ansicht = Stammdaten())
@@ -289,7 +289,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PhotoOptionsAreSavedAndShownAgain()
         {
-            // M80: height of the photos, caption position, embedding and blank lines.
+            // Height of the photos, caption position, embedding and blank lines.
             using (var u = Umgebung())
             {
                 using (var ansicht = Stammdaten())
@@ -313,7 +313,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ChosenBankBecomesTheActiveBankOfTheLetters()
         {
-            // M81: "Bank 2" makes the second account the active one that $NameBank and $IBAN print.
+            // "Bank 2" makes the second account the active one that $NameBank and $IBAN print.
             using (var u = Umgebung())
             using (var ansicht = Stammdaten())
             {
@@ -332,7 +332,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ResettingTheDataDirectoryClearsTheServerPath()
         {
-            // M82: "Orginalzustand setzen" forgets the data directory of a server; the start then
+            // "Orginalzustand setzen" forgets the data directory of a server; the start then
             // uses the working folder beside the program again.
             using (var u = Umgebung())
             using (var ansicht = Stammdaten())
@@ -346,7 +346,7 @@ namespace Gutachter.Tests
         [Fact]
         public void FindingsTabLabelIsSavedForTheFindings()
         {
-            // M83: the label of a findings tab, which the findings view shows.
+            // The label of a findings tab, which the findings view shows.
             using (var u = Umgebung())
             {
                 new GutachterDBV60.DatenFeststellungenReiterBezeichnung { TabNummer = "1", BezeichnungReiter = "T1", Platzhalter = "$T1" }.Save();
@@ -364,7 +364,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CaseStatusNamedIsInTheStatusListOfTheCases()
         {
-            // M84: a status given a text and colour joins the list the case overview uses.
+            // A status given a text and colour joins the list the case overview uses.
             using (var u = Umgebung())
             {
                 using (var status = new Einstellungen.StammdatenAendern.AktenStatusCtrl())
@@ -386,7 +386,7 @@ namespace Gutachter.Tests
         [Fact]
         public void DataPathsSavedAreUsedForTheTemplates()
         {
-            // M85: with separate data paths the template folder comes from the saved path.
+            // With separate data paths the template folder comes from the saved path.
             using (var u = Umgebung())
             using (var pfade = new Einstellungen.StammdatenAendern.DatenpathEinstellen())
             {
@@ -409,7 +409,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ProgramFunctionSwitchedOffIsHiddenInTheExplorerBar()
         {
-            // M86: with the password of parameter 2221, "Kalkulation" is switched off for this
+            // With the password of parameter 2221, "Kalkulation" is switched off for this
             // terminal; the next start hides its explorer item.
             using (var u = Umgebung())
             {
@@ -456,7 +456,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExpertAddedIsFoundForTheCase()
         {
-            // M87: an expert with his abbreviation, which the case takes for its numbers.
+            // An expert with his abbreviation, which the case takes for its numbers.
             using (var u = Umgebung())
             {
                 using (var tab = new Einstellungen.StammdatenAendern.StammdatenTabs.Sachverstaendige())
@@ -474,7 +474,7 @@ namespace Gutachter.Tests
         [Fact]
         public void BillingGroupsActivitiesAndFeesAreOfferedToTheTimeRecording()
         {
-            // M91, M90, M88: a billing group and a fee are offered in "Tätigkeitsdaten bearbeiten";
+            // A billing group and a fee are offered in "Tätigkeitsdaten bearbeiten";
             // the activity saved there is offered when times are recorded.
             using (var u = Umgebung())
             {
@@ -524,7 +524,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExpenseItemIsSavedWithItsBillingGroup()
         {
-            // M89, M91: an expense group and an expense item of that group with unit and price.
+            // An expense group and an expense item of that group with unit and price.
             using (var u = Umgebung())
             {
                 using (var gruppen = new RechnungsGruppenParameter())
@@ -559,7 +559,7 @@ namespace Gutachter.Tests
         [Fact]
         public void EmployeeAddedIsAnOwnerOfTheCalendar()
         {
-            // M92: a new employee of this terminal (table Owners1) is listed where the time
+            // A new employee of this terminal (table Owners1) is listed where the time
             // evaluation reads the employees; a name is required.
             using (var u = Umgebung())
             using (var mitarbeiter = new MitarbeiterParameter())
@@ -582,7 +582,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CategoryAddedIsOfferedForTheCases()
         {
-            // M93: the category list of the cases.
+            // The category list of the cases.
             using (var u = Umgebung())
             using (var kategorien = new KategorieBearbeiten())
             {
@@ -600,7 +600,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ServiceArticleIsOfferedForInvoicesByLineItems()
         {
-            // M94: a service saved, then changed, is offered by the invoice by line items.
+            // A service saved, then changed, is offered by the invoice by line items.
             using (var u = Umgebung())
             using (var leistungen = new LeistungenRechnungNachPositionen())
             {

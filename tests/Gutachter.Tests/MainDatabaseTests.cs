@@ -28,7 +28,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ActivitiesAreSavedFoundByCriteriaAndDeleted()
         {
-            // Jobs M51/M61: the activities of the time recording, kept in the settings (TaetigkeitenParameter).
+            // Jobs the activities of the time recording, kept in the settings (TaetigkeitenParameter).
             using (var t = new TestDatabase(enumDatabaseTyp.MSAccess))
             {
                 ConnectXpo(t.Folder);
@@ -79,7 +79,7 @@ namespace Gutachter.Tests
         [Fact]
         public void SeedDatabaseHoldsEveryParameterTheProgramReadsAndDoesNotSaveItself()
         {
-            // M76 changes only parameters that have a row. The IDs are the constants that the main program's IL passes
+            // The parameter dialog changes only parameters that have a row. The IDs are the constants that the main program's IL passes
             // first to ParameterBoundary.GetParameter/GetParameterFromDB (read) or SaveParameter (saved by the program).
             var opCodes = typeof(OpCodes).GetFields().Select(f => (OpCode)f.GetValue(null)).ToDictionary(o => o.Value);
             var gelesen = new HashSet<int>();

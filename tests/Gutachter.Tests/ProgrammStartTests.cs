@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Gutachter.Tests
 {
-    /// <summary>The start of the main program (005) and its jobs M1–M14, M21 and M95–M98.</summary>
+    /// <summary>The start of the main program (005) and its jobs.</summary>
     public class ProgrammStartTests
     {
         internal static object Privat(object ziel, string name, params object[] argumente)
@@ -40,7 +40,7 @@ namespace Gutachter.Tests
         [Fact]
         public void WizardBuildsTheWorkingFolderFromTheArchives()
         {
-            // M1: the wizard unpacks Datenbank.zip, Dokumente.zip and VorlagenDocx.zip into <folder>/Daten,
+            // The wizard unpacks Datenbank.zip, Dokumente.zip and VorlagenDocx.zip into <folder>/Daten,
             // writes GMParameter.xml and the first parameters, and names the first employee.
             using (var u = new ProgrammUmgebung())
             {
@@ -84,7 +84,7 @@ namespace Gutachter.Tests
         [Fact]
         public void InitConnectsTheWorkingFolderAndReconnectsAMovedOne()
         {
-            // S3 and M2: GlobalData.Init opens the database of the working folder named in GMParameter.xml.
+            // GlobalData.Init opens the database of the working folder named in GMParameter.xml.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Assert.True(u.Init());
@@ -102,7 +102,7 @@ namespace Gutachter.Tests
         [Fact]
         public void LicenceMailThreadDisconnectingTheSessionLeavesTheStartsReadWhole()
         {
-            // M1: the licence check's mail thread reads Bestellinfo through the default session and disconnects
+            // The licence check's mail thread reads Bestellinfo through the default session and disconnects
             // it after use, while the start reads ProgrammFunktionen through the same session.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
@@ -126,7 +126,7 @@ namespace Gutachter.Tests
         [Fact]
         public void MainWindowOpensWithTheCaseOverviewAndTheExplorerBarSwitchesViews()
         {
-            // S6–S15, M14, M21, M95–M97: Form1 as AppLoader starts it, on a demo whose test time runs.
+            // Form1 as AppLoader starts it, on a demo whose test time runs.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Lizenz(u, "", "", DateTime.Today.AddDays(10));
@@ -144,16 +144,16 @@ namespace Gutachter.Tests
                     form1.Show();
                     Application.DoEvents();
                     Assert.NotNull(form1.m_MainWindow);
-                    // S13, M33: the last case of this terminal is current again, its data in the title.
+                    // The last case of this terminal is current again, its data in the title.
                     Assert.Equal("26-007", GlobalData.GutachtenID);
                     Assert.Contains("Gutachtennr:26-007", form1.Text);
-                    // M95, M98 (Form1_Load): the one-time migrations ran to their last step, and the
+                    // Form1_Load: the one-time migrations ran to their last step, and the
                     // court address of a case that was never created is gone.
                     Assert.Equal("3", GlobalData.Parameter.GetParameterFromDB(2027));
                     Assert.Empty(new XPCollection<GutachterDBV60.GerichtsAdressDaten>(Session.DefaultSession));
                     Assert.True(GlobalData.m_bDemoVersion);
 
-                    // M21: the case overview lists the case; choosing it makes it the current case.
+                    // The case overview lists the case; choosing it makes it the current case.
                     var uebersicht = form1.m_GutachtenUebersicht;
                     Assert.True(uebersicht.Visible);
                     Assert.Equal("26-007", uebersicht.dgAkten.Rows[0].Cells[0].Value);
@@ -162,18 +162,18 @@ namespace Gutachter.Tests
                     Assert.Equal("26-007", DBLetzeAkteBoundary.ReadLastGutachtenID(GlobalData.TerminalNo));
                     Assert.Contains("Gutachtennr:26-007", form1.Text);
 
-                    // M96: the case got its folder with the subfolders of AblagePath.txt.
+                    // The case got its folder with the subfolders of AblagePath.txt.
                     Privat(form1, "CheckDokumentPath");
                     Assert.True(Directory.Exists(Path.Combine(u.Ordner, "Daten", "Dokumente", "26-007", "Feststellungen")));
 
-                    // M14: a press on "Aktennotiz" in the explorer bar shows that view.
+                    // A press on "Aktennotiz" in the explorer bar shows that view.
                     var leiste = Feld<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(form1, "ultraExplorerBar1");
                     var knopf = leiste.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "Aktennotiz");
                     knopf.GetType().GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(knopf, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
                     Assert.True(form1.MainPanel.Controls.OfType<NotizenCtrl>().Single().Visible);
                     Assert.False(uebersicht.Visible);
 
-                    // M97: the timer shares the current case with the Word add-in through the map file.
+                    // The timer shares the current case with the Word add-in through the map file.
                     Privat(form1, "timer1_Tick_1", form1, EventArgs.Empty);
                     var map = new LormeTia.Mapfiles.MemoryMapfileInterface();
                     map.Open("GutachtenManagerGlobalInfo", 2048, 5000);
@@ -181,7 +181,7 @@ namespace Gutachter.Tests
                     map.ReadMapfile(ref geteilt, 2048);
                     Assert.StartsWith("26-007#", geteilt);
 
-                    // M13: on quit the views that were never opened close without a question or an error.
+                    // On quit the views that were never opened close without a question or an error.
                     bool gefragt = false;
                     var wache = new System.Windows.Forms.Timer { Interval = 100 };
                     ProgrammUmgebung.Antworten.Add(wache);
@@ -201,7 +201,7 @@ namespace Gutachter.Tests
         [Fact]
         public void QuitCopiesTheDatabaseToTheBackupFolder()
         {
-            // M13: on quit the database goes to the backup folder of parameter 2194.
+            // On quit the database goes to the backup folder of parameter 2194.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 string sicherung = Path.Combine(u.Ordner, "Sicherung");
@@ -217,7 +217,7 @@ namespace Gutachter.Tests
         [Fact]
         public void LicenceChecksRefuseKeysThatWereNotIssued()
         {
-            // M6–M8: a key that the vendor did not compute is refused, and nothing is written.
+            // A key that the vendor did not compute is refused, and nothing is written.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Lizenz(u, "Erika Muster", "4F2A9C1B", DateTime.Today.AddDays(10));
@@ -246,7 +246,7 @@ namespace Gutachter.Tests
         [Fact]
         public void LicenceKeyRequestIsMailedToTheVendor()
         {
-            // M9: the request goes by mail, with the expert's data, to the mail server of the settings.
+            // The request goes by mail, with the expert's data, to the mail server of the settings.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var server = new SmtpSink.SmtpSinkServer(2526, Path.Combine(u.Ordner, "Mails")))
             {
@@ -271,7 +271,6 @@ namespace Gutachter.Tests
         [Fact]
         public void LoginSetsTheClerkAndTheTerminalNumberIsStored()
         {
-            // M3 and M12.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Assert.True(u.Init());
@@ -302,7 +301,7 @@ namespace Gutachter.Tests
         [Fact]
         public void FirstStartOfTheDemoAsksTheMasterDataOnce()
         {
-            // M4: on the demo's first start (parameter 2000 = "0") the main window asks the master data and
+            // On the demo's first start (parameter 2000 = "0") the main window asks the master data and
             // ends; the program is then marked as started, so the next start does not ask again.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             using (var fenster = new ModaleFenster().Bei<LizenzkeyAnfordern>(d => d.Close()))

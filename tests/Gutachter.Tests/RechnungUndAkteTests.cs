@@ -14,7 +14,7 @@ using static Gutachter.Tests.ZeitenTests;
 
 namespace Gutachter.Tests
 {
-    /// <summary>Invoices (M57–M64), the journal and the annual report (M66, M67), case numbers of the main program (005).</summary>
+    /// <summary>Invoices, the journal and the annual report, case numbers of the main program (005).</summary>
     public class RechnungUndAkteTests
     {
         /// <summary>Invoicing as the main window sets it up (Form1_Load, InitCtrls): German number format (2086 = 0), own invoice numbers (2030 = 1).</summary>
@@ -61,7 +61,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CourtInvoiceComesOutAsTheFeeTableAndParametersGive()
         {
-            // M57: hours per row, travel by km and per diem of a court case; saving stores the invoice
+            // Hours per row, travel by km and per diem of a court case; saving stores the invoice
             // under the next number with the fee of the case's group (hours rounded up to the started
             // half hour), the km rate of the parameters and the VAT.
             using (var u = Umgebung())
@@ -90,7 +90,7 @@ namespace Gutachter.Tests
         [InlineData(2, 1, "0,00", "0")]
         public void JvegTotalFollowsVatAdvanceAndPerDiem(int tage8bis24, int tage24, string vorschuss, string ohneMwst)
         {
-            // M57, the rules of the sum: VAT on the rest after the advance, none when parameter 2077
+            // The rules of the sum: VAT on the rest after the advance, none when parameter 2077
             // is set; per diem by days of 8 to 24 hours and of 24 hours.
             using (var u = Umgebung())
             using (new Abrechnung())
@@ -112,7 +112,7 @@ namespace Gutachter.Tests
         [Fact]
         public void HoursAndExpensesOfTheRecordingGoIntoTheJvegInvoiceAndAreBilled()
         {
-            // M58: the entries to bill go into the rows by invoice group with the group's text, the
+            // The entries to bill go into the rows by invoice group with the group's text, the
             // expenses into their positions; once saved, entries and expenses are billed under the number.
             using (var u = Umgebung())
             using (new Abrechnung())
@@ -144,7 +144,7 @@ namespace Gutachter.Tests
         [Fact]
         public void JvegInvoiceIsWrittenToWordWithItsAmounts()
         {
-            // M59: "Erstellen" saves the invoice and writes it from the court template into the case's
+            // "Erstellen" saves the invoice and writes it from the court template into the case's
             // folder: the time rows, the travel, and fee, net, VAT and total in the summary.
             using (var u = Umgebung())
             using (new Abrechnung())
@@ -169,7 +169,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CharactersOfTheChosenReportGiveTheTypingFee()
         {
-            // M60: "Automatik #" counts the characters of the report document chosen among the case's
+            // "Automatik #" counts the characters of the report document chosen among the case's
             // reports through Word's statistics; each started thousand costs the rate of parameter 2207.
             using (var u = Umgebung())
             using (new Abrechnung())
@@ -193,7 +193,7 @@ namespace Gutachter.Tests
         [Fact]
         public void LineItemInvoiceTotalsItsPositionsAndIsWritten()
         {
-            // M61: positions from the time recording (one per activity and rate) and one entered in
+            // Positions from the time recording (one per activity and rate) and one entered in
             // its dialog; saving stores them under a new number with net, VAT and gross, sets the
             // entries to billed, and the Word invoice lists them with the total.
             using (var u = Umgebung())
@@ -240,7 +240,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PaymentsAreRecordedUntilTheInvoiceIsPaid()
         {
-            // M62: the overview lists the open invoices; a payment received adds to the earlier ones,
+            // The overview lists the open invoices; a payment received adds to the earlier ones,
             // split into net and VAT as the invoice is; with nothing left open the invoice is paid.
             using (var u = Umgebung())
             using (new Abrechnung())
@@ -283,7 +283,7 @@ namespace Gutachter.Tests
         [Fact]
         public void JournalTotalsTheInvoicesOfThePeriod()
         {
-            // M66: the journal of the invoices written in the period lists each with its amounts and
+            // The journal of the invoices written in the period lists each with its amounts and
             // totals net, VAT and gross, what was received and what is outstanding, counting the cases by kind.
             using (var u = Umgebung())
             using (new Abrechnung())
@@ -320,7 +320,7 @@ namespace Gutachter.Tests
         [Fact]
         public void AnnualReportListsTheCasesOfTheYear()
         {
-            // M67: the annual report to the chamber lists the cases of the year and of the kinds
+            // The annual report to the chamber lists the cases of the year and of the kinds
             // chosen, with order date, the date of the invoice, client, subject and file number,
             // addressed to the chamber of the settings.
             using (var u = Umgebung())
@@ -354,7 +354,7 @@ namespace Gutachter.Tests
         [Fact]
         public void NextInvoiceNumberFollowsTheOneSetByHand()
         {
-            // M64: an invoice takes the stored next number, whose last three digits count on with its
+            // An invoice takes the stored next number, whose last three digits count on with its
             // prefix kept; the first of a year shows it for a change first. A number set by hand in
             // "Rechnungs Nummern verwalten" is the next one given; one with a slash is refused.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
@@ -386,7 +386,7 @@ namespace Gutachter.Tests
         [Fact]
         public void NewCaseNumberFollowsTheHighestOfTheYear()
         {
-            // M23–M25: automatic numbering "yy-nnn" continues after the highest number of this year.
+            // Automatic numbering "yy-nnn" continues after the highest number of this year.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {
                 Assert.True(u.Init());
@@ -412,7 +412,7 @@ namespace Gutachter.Tests
         [Fact]
         public void InvoiceIsDeletedFromEveryTable()
         {
-            // M63: "Rechnung löschen" of the Option menu deletes the invoice of the case and number
+            // "Rechnung löschen" of the Option menu deletes the invoice of the case and number
             // typed, JVEG or by line items, from the invoice data, its detail rows and the numbers.
             using (var u = new ProgrammUmgebung().MitArbeitsordner())
             {

@@ -178,7 +178,7 @@ namespace Gutachter.Tests
         }
     }
 
-    /// <summary>The jobs W1–W19 of the Word add-in, each through AddinModule and its panes as the host example joins them.</summary>
+    /// <summary>The jobs of the Word add-in, each through AddinModule and its panes as the host example joins them.</summary>
     public class WordAddinTests
     {
 
@@ -201,7 +201,7 @@ namespace Gutachter.Tests
         [Fact]
         public void HelperPaneShowsAtStartAndIsHiddenAndShownByTheRibbon()
         {
-            // W1: parameter 1292 shows the helper pane at start; the ribbon hides and shows it.
+            // Parameter 1292 shows the helper pane at start; the ribbon hides and shows it.
             using (var w = new WordAddin("Text").Starten())
             {
                 var leiste = w.Leiste("GutachtenTaskPanel");
@@ -217,7 +217,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TextModulePaneListsTheFilesAndInsertsOne()
         {
-            // W2, W12: the text-module pane starts hidden; shown, it lists <1200>\HilfsLeiste\NNNNNNGruppe-Name.docx
+            // The text-module pane starts hidden; shown, it lists <1200>\HilfsLeiste\NNNNNNGruppe-Name.docx
             // by group, and a click inserts the file at the cursor (without the licence gate).
             using (var w = new WordAddin("Befund:").Starten())
             {
@@ -257,7 +257,7 @@ namespace Gutachter.Tests
         [Fact]
         public void StylesApplyToTheSelection()
         {
-            // W3, W4: fixed styles, and the configurable styles of parameters 1100 and 1140 shown as items 105 and 109.
+            // Fixed styles, and the configurable styles of parameters 1100 and 1140 shown as items 105 and 109.
             using (var w = new WordAddin("Überschrift"))
             {
                 w.Parameter(1100, "Listenabsatz");
@@ -275,7 +275,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TableOfContentsIsUpdated()
         {
-            // W5: every table of contents of the document is updated.
+            // Every table of contents of the document is updated.
             using (var w = new WordAddin("Inhalt"))
             {
                 string datei = w.Dokument.FullName;
@@ -292,7 +292,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PdfIsWrittenNextToTheDocument()
         {
-            // W7: the document as PDF beside it (the Word stand-in hands on to LibreOffice).
+            // The document as PDF beside it (the Word stand-in hands on to LibreOffice).
             using (var w = new WordAddin("Gutachten als PDF").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -304,7 +304,6 @@ namespace Gutachter.Tests
         [Fact]
         public void PageBreakIsInsertedAtTheCursor()
         {
-            // W6
             using (var w = new WordAddin("Seite eins").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -318,7 +317,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PhotoDialogInsertsThePicturesWithCaptions()
         {
-            // W8: the photo dialog inserts the chosen pictures one below the other, each with its caption.
+            // The photo dialog inserts the chosen pictures one below the other, each with its caption.
             using (var w = new WordAddin("Fotos:").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -337,7 +336,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PhotoDocumentationFillsTheSchemaTablesAndIsInserted()
         {
-            // W8: the photo documentation of the workflow (one table per picture) goes in at the cursor.
+            // The photo documentation of the workflow (one table per picture) goes in at the cursor.
             using (var w = new WordAddin("Anlage").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -353,7 +352,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PhotoDialogWaitsForASavedDocumentWhenTheSettingAsks()
         {
-            // W8: parameter 1010 = 1 refuses the dialog for an unsaved document.
+            // Parameter 1010 = 1 refuses the dialog for an unsaved document.
             using (var w = new WordAddin("Text"))
             {
                 w.Parameter(1010, "1");
@@ -370,7 +369,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CaptionNumbersAreRenumbered()
         {
-            // W9: the fields of the whole text (the caption numbers) are updated.
+            // The fields of the whole text (the caption numbers) are updated.
             using (var w = new WordAddin("Bild 1").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -382,7 +381,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ShapesAreAddedInTheChosenColour()
         {
-            // W10: arrow (36) and ellipse (9) in the colour (red, passed in Word's BGR order), a text box.
+            // Arrow (36) and ellipse (9) in the colour (red, passed in Word's BGR order), a text box.
             using (var w = new WordAddin("Text").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -398,7 +397,7 @@ namespace Gutachter.Tests
         [Fact]
         public void WordFileFromTheLibraryIsInserted()
         {
-            // W11: the dialog lists <1200>\DateiEinfuegen; the chosen .docx goes in at the cursor, the
+            // The dialog lists <1200>\DateiEinfuegen; the chosen .docx goes in at the cursor, the
             // folder and the dialog's size are kept (parameters 1210, 1220).
             using (var w = new WordAddin("Anschreiben").Starten())
             {
@@ -421,7 +420,7 @@ namespace Gutachter.Tests
         [Fact]
         public void QuickTextBlockReplacesItsCodeOnDoubleClick()
         {
-            // W13: a double-click on "SB0001" offers the blocks SB0001-*.docx; the chosen one replaces the code.
+            // A double-click on "SB0001" offers the blocks SB0001-*.docx; the chosen one replaces the code.
             using (var w = new WordAddin("Befund SB0001 Ende").Starten())
             {
                 WordAddin.Docx(Path.Combine(w.Bausteine, "Schnellbausteine", "SB0001-Feucht.docx"), "Die Wand ist feucht.");
@@ -441,7 +440,7 @@ namespace Gutachter.Tests
         [Fact]
         public void DoubleClickOnOtherTextIsLeftToWord()
         {
-            // W13: a word that is no code is not handled by the add-in.
+            // A word that is no code is not handled by the add-in.
             using (var w = new WordAddin("Befund Ende").Starten())
             {
                 Assert.False(w.Fenster.Modul.OnWindowBeforeDoubleClick(w.Fenster.Word.Selection));
@@ -452,7 +451,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExcelNamedRangeValueGoesInWithItsBookmark()
         {
-            // W14: the named ranges of the chosen workbook are offered; a value goes in at the cursor with
+            // The named ranges of the chosen workbook are offered; a value goes in at the cursor with
             // a bookmark PL_<name>_<n>, and the dialog's options are saved for the workstation.
             using (var w = new WordAddin("Summe: ").Starten())
             {
@@ -482,7 +481,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExcelFileWithoutChoiceAsksForOne()
         {
-            // W15: "Exceldatei öffnen" opens the chosen workbook with its program; without a choice it asks for one.
+            // "Exceldatei öffnen" opens the chosen workbook with its program; without a choice it asks for one.
             using (var w = new WordAddin("Text").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -497,7 +496,7 @@ namespace Gutachter.Tests
         [Fact]
         public void SettingsAreSavedToTheAddinDatabase()
         {
-            // W16: "Stammdaten bearbeiten" shows the settings and saves them.
+            // "Stammdaten bearbeiten" shows the settings and saves them.
             using (var w = new WordAddin("Text").Starten())
             {
                 WordAddin.Bei<GutachtenManagerWordAddIn.Parameter.DialogParameterInput>(f => true, f =>
@@ -517,7 +516,7 @@ namespace Gutachter.Tests
         [Fact]
         public void StandardDatabaseReplacesTheUsersAfterABackup()
         {
-            // W16: "Standard DB kopieren" puts the shipped database back and keeps the user's as a backup.
+            // "Standard DB kopieren" puts the shipped database back and keeps the user's as a backup.
             using (var w = new WordAddin("Text").Starten())
             {
                 w.Parameter(1100, "Zitat");
@@ -536,7 +535,7 @@ namespace Gutachter.Tests
         [Fact]
         public void DatabaseChoiceIsWrittenForTheNextStart()
         {
-            // W17: "Datenbank einstellen" writes WordAddinConfigData.xml, prefilled from the main program's map file.
+            // "Datenbank einstellen" writes WordAddinConfigData.xml, prefilled from the main program's map file.
             using (var w = new WordAddin("Text").Starten())
             {
                 w.HauptprogrammLaeuft();
@@ -557,7 +556,6 @@ namespace Gutachter.Tests
         [Fact]
         public void InfoShowsVersionAndDemo()
         {
-            // W18
             using (var w = new WordAddin("Text").Starten())
             {
                 string info = null;
@@ -571,7 +569,7 @@ namespace Gutachter.Tests
         [Fact]
         public void WrongLicenceKeyIsRefused()
         {
-            // W19: a key that was not issued for the name is refused and not written.
+            // A key that was not issued for the name is refused and not written.
             using (var w = new WordAddin("Text").Starten())
             {
                 string vorher = File.ReadAllText(Path.Combine(w.AppData, "Licence.xml"));

@@ -10,7 +10,7 @@ namespace Gutachter.Tests
 {
     /// <summary>
     /// The Word documents of the main program (005) from the shipped templates: offer, order
-    /// confirmations, base report document, info sheet and case note (M31, M34–M38, M65, M75).
+    /// confirmations, base report document, info sheet and case note.
     /// </summary>
     public class WordVorlagenTests
     {
@@ -105,7 +105,7 @@ namespace Gutachter.Tests
         [Fact]
         public void OfferIsWrittenFromTheOfferTemplate()
         {
-            // M34: the offer's fields go into the offer template; the document is stored with the offer.
+            // The offer's fields go into the offer template; the document is stored with the offer.
             using (var u = Umgebung())
             {
                 GlobalData.GutachtenID = "";
@@ -148,7 +148,7 @@ namespace Gutachter.Tests
         [Fact]
         public void OffersAreListedDeletedAndTakenOver()
         {
-            // M35: the list of all offers; one is deleted, another taken over into the offer form.
+            // The list of all offers; one is deleted, another taken over into the offer form.
             using (var u = Umgebung())
             {
                 new GutachterDBV60.AngebotDaten { AngebotNr = "a1", Name = "Alt", Objekt = "Scheune" }.Save();
@@ -181,7 +181,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TemplateAndLetterheadAreChosenPerDocument()
         {
-            // M75: the chosen template and letterhead are kept for the offer; "no letterhead" leaves it out.
+            // The chosen template and letterhead are kept for the offer; "no letterhead" leaves it out.
             using (var u = Umgebung())
             {
                 GlobalData.GutachtenID = "";
@@ -214,7 +214,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TemplateChosenFromAnotherFolderMakesTheOfferAtOnce()
         {
-            // M75: "Vorlage auswählen" takes a template from another folder (Mono's file dialog gives a
+            // "Vorlage auswählen" takes a template from another folder (Mono's file dialog gives a
             // path with '/'), and "Dokument erstellen" writes the offer from it.
             using (var u = Umgebung())
             using (var fenster = new ModaleFenster())
@@ -240,7 +240,7 @@ namespace Gutachter.Tests
         [Fact]
         public void PrivateOrderConfirmationBooksTheInspectionAndWritesTheLetter()
         {
-            // M36, private case: advance and inspection date are saved, the invitation and the
+            // Private case: advance and inspection date are saved, the invitation and the
             // appointment are booked, and the letter goes to the client's address.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -277,7 +277,7 @@ namespace Gutachter.Tests
         [Fact]
         public void InsuranceOrderConfirmationTakesTheInsuranceData()
         {
-            // M36 for an insurance case: its own template and the claim data.
+            // For an insurance case: its own template and the claim data.
             using (var u = Umgebung())
             using (var form1 = new Form1())
             {
@@ -306,7 +306,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CourtOrderConfirmationGoesToTheCourtWithTheDistributionList()
         {
-            // M37: the letter to the court, with the court's data and the distribution table.
+            // The letter to the court, with the court's data and the distribution table.
             using (var u = Umgebung())
             {
                 GerichtsAkte("26-013");
@@ -335,7 +335,7 @@ namespace Gutachter.Tests
         [Fact]
         public void BaseReportDocumentIsMadeFromTheWordOrTheExcelTemplate()
         {
-            // M38: the report's base document of the case type; an Excel template gives a workbook.
+            // The report's base document of the case type; an Excel template gives a workbook.
             using (var u = Umgebung())
             {
                 PrivatAkte("26-014");
@@ -371,7 +371,7 @@ namespace Gutachter.Tests
         [Fact]
         public void InfoSheetListsTheCaseData()
         {
-            // M65: the info sheet of a court case.
+            // The info sheet of a court case.
             using (var u = Umgebung())
             {
                 GerichtsAkte("26-015");
@@ -391,7 +391,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CaseNoteIsPrintedAsWord()
         {
-            // M31: the note is saved and printed into the note template.
+            // The note is saved and printed into the note template.
             using (var u = Umgebung())
             {
                 PrivatAkte("26-016");

@@ -12,7 +12,7 @@ using static Gutachter.Tests.WordVorlagenTests;
 namespace Gutachter.Tests
 {
     /// <summary>
-    /// Calendar, time recording and expenses (M49–M56): the appointment calendar, appointments from
+    /// Calendar, time recording and expenses: the appointment calendar, appointments from
     /// the case masks, time entries and their evaluation, the import of service records, expenses
     /// and the repair-cost calculation, with their Word documents.
     /// </summary>
@@ -95,7 +95,7 @@ namespace Gutachter.Tests
         [Fact]
         public void CalendarAppointmentIsStoredWithItsOwnerAndDeleted()
         {
-            // M49: an appointment of the calendar is written to ZeitenAppointments with its owner when
+            // An appointment of the calendar is written to ZeitenAppointments with its owner when
             // the calendar is left, shown again in the next calendar, and deleted from there.
             using (var u = Umgebung())
             {
@@ -133,7 +133,7 @@ namespace Gutachter.Tests
         [Fact]
         public void InspectionDateOfTheCaseGoesIntoTheCalendarAndOutlook()
         {
-            // M50: the case masks enter the inspection into the internal calendar and into Outlook;
+            // The case masks enter the inspection into the internal calendar and into Outlook;
             // a new date replaces the case's older one, a date without a time enters nothing.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -164,7 +164,7 @@ namespace Gutachter.Tests
         [Fact]
         public void WorkingTimeOfTheCaseGoesIntoItsCostTotal()
         {
-            // M51: time entries of a case, with the case's hourly rate; leaving the time recording
+            // Time entries of a case, with the case's hourly rate; leaving the time recording
             // writes the sum of their costs into the case's cost total.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -188,7 +188,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TimeEntryIsEditedInTheTimeCalendar()
         {
-            // M52, edit an entry: opened again in the time calendar, an entry keeps its case while
+            // Editing an entry: opened again in the time calendar, an entry keeps its case while
             // another case is current; its new end is shown at once and stored with hours, cost and comment.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -222,7 +222,7 @@ namespace Gutachter.Tests
         [Fact]
         public void TimeEntryNeedsAnEndAfterItsStartAnActivityAndACase()
         {
-            // M51, the checks of the entry dialog: each refuses the entry with a message.
+            // The checks of the entry dialog: each refuses the entry with a message.
             using (var u = Umgebung())
             using (var form1 = new Form1())
             {
@@ -242,7 +242,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ProofOfHoursListsTheEntriesToBillWithTheirGroups()
         {
-            // M52: the proof of hours of the case in Word: the entries to bill with date, activity
+            // The proof of hours of the case in Word: the entries to bill with date, activity
             // and hours, and the hours per invoice group; billed entries are left out.
             using (var u = Umgebung())
             {
@@ -273,7 +273,7 @@ namespace Gutachter.Tests
         [Fact]
         public void EvaluationFiltersByPeriodEmployeeAndCase()
         {
-            // M52: the list of times by period and employee, of the case or of all cases (filter
+            // The list of times by period and employee, of the case or of all cases (filter
             // setting), and by the filter row; the totals follow the rows shown.
             using (var u = Umgebung())
             {
@@ -308,7 +308,7 @@ namespace Gutachter.Tests
         [Fact]
         public void SelectedEntriesAreMarkedBilledWithTheInvoiceNumberAndBack()
         {
-            // M52: the selected entries become billed under the invoice number asked for; cancelling
+            // The selected entries become billed under the invoice number asked for; cancelling
             // that question changes nothing; an entry can be set back to be billed.
             using (var u = Umgebung())
             {
@@ -342,7 +342,7 @@ namespace Gutachter.Tests
         [Fact]
         public void HourlyRateChangesOnTheSelectedEntryOrOnAllEntriesOfItsRate()
         {
-            // M52: the new rate goes into the selected entry, or into all entries of the case with
+            // The new rate goes into the selected entry, or into all entries of the case with
             // the selected entry's rate; the costs and the case's cost total follow.
             using (var u = Umgebung())
             {
@@ -377,7 +377,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ServiceRecordsAreTakenOverIntoTheTimeCalendar()
         {
-            // M53: the service records become entries of the time calendar with the case's hourly
+            // The service records become entries of the time calendar with the case's hourly
             // rate and the terminal's first employee; billed records stay billed.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -422,7 +422,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExpensesAreEnteredEditedAndDeletedWithTheCaseCostTotal()
         {
-            // M54: an expense of the master data with its quantity; edited in its dialog, billed and
+            // An expense of the master data with its quantity; edited in its dialog, billed and
             // deleted; the case's cost total holds the expenses not yet billed.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -460,7 +460,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExpenseNeedsACaseAnExpenseOfTheMasterDataAndAQuantity()
         {
-            // M54, the checks before an expense is taken: each refuses it with a message.
+            // The checks before an expense is taken: each refuses it with a message.
             using (var u = Umgebung())
             using (var form1 = new Form1())
             {
@@ -483,7 +483,7 @@ namespace Gutachter.Tests
         [Fact]
         public void ExpenseStatementListsTheExpensesToBillWithTheirSum()
         {
-            // M55: the expense statement in Word from the expense view: the expenses not yet billed
+            // The expense statement in Word from the expense view: the expenses not yet billed
             // with date, quantity, unit, text, price and cost, and their sum.
             using (var u = Umgebung())
             using (var form1 = new Form1())
@@ -530,7 +530,7 @@ namespace Gutachter.Tests
         [Fact]
         public void RepairCostsAreCalculatedAndWrittenAsAnAnnex()
         {
-            // M56: positions of the repair costs with quantity and unit price, their totals, and the
+            // Positions of the repair costs with quantity and unit price, their totals, and the
             // annex in Word with the sum, the VAT and the gross amount; a quantity that is no number
             // leaves the position without a total.
             using (var u = Umgebung())

@@ -10,7 +10,7 @@ namespace Gutachter
 {
     /// <summary>
     /// Eingabe der Adressen der beteiligten Personen der aktuellen Akte (GutachtenAdressen), eine Zeile
-    /// je Rolle (StatusNr, ohne Eingabe die Zeilennummer); DlgAdressenAnlegen zeigt sie (M32).
+    /// je Rolle (StatusNr, ohne Eingabe die Zeilennummer); DlgAdressenAnlegen zeigt sie.
     /// </summary>
     public class AdressEingabe : UserControlBase
     {

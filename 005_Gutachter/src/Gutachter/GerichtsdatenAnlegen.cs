@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Gutachter
 {
 	/// <summary>
-	/// Arbeitsbereich "Gerichtsadressen bearbeiten" (M70): listet den Adresspool der Gerichte
+	/// Arbeitsbereich "Gerichtsadressen bearbeiten": listet den Adresspool der Gerichte
 	/// (GerichtsAdressDatenPool), aus dem DlgGerichtAdresse beim Anlegen einer Akte die Anschrift
 	/// übernimmt. Neu und Bearbeiten öffnen DlgGlobaleGerichtsAdresseBearbeiten, Löschen entfernt die
 	/// gewählte Adresse.

@@ -6,7 +6,7 @@ using DraroNia.DatabaseOperation.AdressenGlobal;
 namespace Gutachter
 {
 	/// <summary>
-	/// Arbeitsbereich "Globale Adressdatenbank" (M68): das Adressbuch aller Akten (Tabelle AdressenGlobal,
+	/// Arbeitsbereich "Globale Adressdatenbank": das Adressbuch aller Akten (Tabelle AdressenGlobal,
 	/// über AdressenGlobalOP). Links die Adressen nach Firma und "Speichern unter", rechts die Felder der
 	/// gewählten; Neu leert die Felder, Speichern fügt ein oder ändert, Löschen entfernt die Adresse.
 	/// </summary>

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 namespace Gutachter
 {
 	/// <summary>
-	/// Arbeitsbereich "Adressdaten anzeigen" (M69): die Adressen der beteiligten Personen aller Akten
+	/// Arbeitsbereich "Adressdaten anzeigen": die Adressen der beteiligten Personen aller Akten
 	/// (GutachtenAdressen) nach Akte und Rolle. "Adressen der Akte eingeben" öffnet für die aktuelle Akte
-	/// DlgAdressenAnlegen (M32) und zeigt danach den neuen Stand.
+	/// DlgAdressenAnlegen und zeigt danach den neuen Stand.
 	/// </summary>
 	public class MandantenAdressDatenVerwaltung : UserControlBase
 	{
