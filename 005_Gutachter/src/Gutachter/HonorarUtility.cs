@@ -31,17 +31,17 @@ namespace Gutachter
             {
                 GroupOperator GruppoParam = new GroupOperator();
                 bool bParam = true;
-                ((GroupOperator)GruppoParam).Operands.Add(
+                GruppoParam.Operands.Add(
                     new BinaryOperator("Aktivieren", bParam, BinaryOperatorType.Equal));
                 // The criteria only filter on Aktivieren. The HonorarGruppe split by mode happens
                 // row by row in the loop below.
-                XPCollection list = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), (CriteriaOperator)GruppoParam, new SortProperty[0]);
-                ((XPBaseCollection)list).Sorting.AddRange(new SortProperty[]
+                XPCollection list = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), GruppoParam, new SortProperty[0]);
+                list.Sorting.AddRange(new SortProperty[]
                 {
-                    new SortProperty("ID", 0)
+                    new SortProperty("ID", DevExpress.Xpo.DB.SortingDirection.Ascending)
                 });
 
-                foreach (GutachterDBV60.HonorarTabelle dataRow in (IEnumerable)list)
+                foreach (GutachterDBV60.HonorarTabelle dataRow in list)
                 {
                     // Parameter 2086 is read again for every row and every mode check, so the
                     // value in force during the loop decides each row.
@@ -52,32 +52,32 @@ namespace Gutachter
                             // Mode "0" text, e.g. Nr 12 and Sachgebiet "Kfz" gives "SachgebietsNr
                             // 12   Sachgebiet Kfz" with three spaces. FindHonorar compares against
                             // exactly this text, so both formats must stay identical.
-                            string dataToInsert = string.Format("SachgebietsNr {0}   Sachgebiet {1}", (object)dataRow.SachgebietsNr, (object)dataRow.Sachgebiet);
-                            cb.Items.Add((object)dataToInsert);
+                            string dataToInsert = string.Format("SachgebietsNr {0}   Sachgebiet {1}", dataRow.SachgebietsNr, dataRow.Sachgebiet);
+                            cb.Items.Add(dataToInsert);
                         }
                     }
                     if (GlobalData.Parameter.GetParameter(2086) == "1")
                     {
                         if (dataRow.HonorarGruppe >= 101)
                         {
-                            string dataToInsert = string.Format("{0}", (object)dataRow.Sachgebiet);
-                            cb.Items.Add((object)dataToInsert);
+                            string dataToInsert = string.Format("{0}", dataRow.Sachgebiet);
+                            cb.Items.Add(dataToInsert);
                         }
                     }
                     if (GlobalData.Parameter.GetParameter(2086) == "2")
                     {
                         if (dataRow.HonorarGruppe < 101)
                         {
-                            string dataToInsert = string.Format("{0}", (object)dataRow.Sachgebiet);
-                            cb.Items.Add((object)dataToInsert);
+                            string dataToInsert = string.Format("{0}", dataRow.Sachgebiet);
+                            cb.Items.Add(dataToInsert);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                string fehler = string.Format("Fehler beim laden der Honorarliste Grund = {0}", (object)ex.Message);
-                Logger.Debug((object)fehler);
+                string fehler = string.Format("Fehler beim laden der Honorarliste Grund = {0}", ex.Message);
+                Logger.Debug(fehler);
                 MessageBox.Show(fehler);
             }
             finally
@@ -100,12 +100,12 @@ namespace Gutachter
             {
                 GroupOperator GruppoParam = new GroupOperator();
                 bool bParam = true;
-                ((GroupOperator)GruppoParam).Operands.Add(
+                GruppoParam.Operands.Add(
                     new BinaryOperator("Aktivieren", bParam, BinaryOperatorType.Equal));
                 // Unlike FillComboBox, no sort order is set here, so rows come back in whatever
                 // order the database returns them.
-                XPCollection collection = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), (CriteriaOperator)GruppoParam, new SortProperty[0]);
-                foreach (GutachterDBV60.HonorarTabelle dataRow in (IEnumerable)collection)
+                XPCollection collection = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), GruppoParam, new SortProperty[0]);
+                foreach (GutachterDBV60.HonorarTabelle dataRow in collection)
                 {
                     if (GlobalData.Parameter.GetParameter(2086) == "0")
                     {
@@ -113,7 +113,7 @@ namespace Gutachter
                         {
                             if (dataRow.Sachgebiet == Sachgebiet)
                             {
-                                string dataToInsert = string.Format("SachgebietsNr {0}   Sachgebiet {1}", (object)dataRow.SachgebietsNr, (object)dataRow.Sachgebiet);
+                                string dataToInsert = string.Format("SachgebietsNr {0}   Sachgebiet {1}", dataRow.SachgebietsNr, dataRow.Sachgebiet);
                                 return dataToInsert;
                             }
                         }
@@ -124,7 +124,7 @@ namespace Gutachter
                         {
                             if (dataRow.Sachgebiet == Sachgebiet)
                             {
-                                string dataToInsert = string.Format("{0}", (object)dataRow.Sachgebiet);
+                                string dataToInsert = string.Format("{0}", dataRow.Sachgebiet);
                                 return dataToInsert;
                             }
                         }
@@ -135,7 +135,7 @@ namespace Gutachter
                         {
                             if (dataRow.Sachgebiet == Sachgebiet)
                             {
-                                string dataToInsert = string.Format("{0}", (object)dataRow.Sachgebiet);
+                                string dataToInsert = string.Format("{0}", dataRow.Sachgebiet);
                                 return dataToInsert;
                             }
                         }
@@ -146,8 +146,8 @@ namespace Gutachter
             }
             catch (Exception ex)
             {
-                string fehler = string.Format("Fehler in FindComboBoxText Grund={0}", (object)ex.Message);
-                Logger.Debug((object)fehler);
+                string fehler = string.Format("Fehler in FindComboBoxText Grund={0}", ex.Message);
+                Logger.Debug(fehler);
                 MessageBox.Show(fehler);
             }
             finally
@@ -168,16 +168,16 @@ namespace Gutachter
             {
                 GroupOperator GruppoParam = new GroupOperator();
                 bool bParam = true;
-                ((GroupOperator)GruppoParam).Operands.Add(
+                GruppoParam.Operands.Add(
                     new BinaryOperator("Aktivieren", bParam, BinaryOperatorType.Equal));
-                XPCollection Tabelle = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), (CriteriaOperator)GruppoParam, new SortProperty[0]);
-                ((XPBaseCollection)Tabelle).Sorting.AddRange(new SortProperty[]
+                XPCollection Tabelle = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), GruppoParam, new SortProperty[0]);
+                Tabelle.Sorting.AddRange(new SortProperty[]
                 {
-                    new SortProperty("ID", 0)
+                    new SortProperty("ID", DevExpress.Xpo.DB.SortingDirection.Ascending)
                 });
                 int index = 0;
 
-                foreach (GutachterDBV60.HonorarTabelle dataRow in (IEnumerable)Tabelle)
+                foreach (GutachterDBV60.HonorarTabelle dataRow in Tabelle)
                 {
                     if (GlobalData.Parameter.GetParameter(2086) == "0")
                     {
@@ -185,7 +185,7 @@ namespace Gutachter
                         {
                             if (dataRow.Sachgebiet == Sachgebiet)
                             {
-                                string str = string.Format("SachgebietsNr {0}   Sachgebiet {1}", (object)dataRow.SachgebietsNr, (object)dataRow.Sachgebiet);
+                                string str = string.Format("SachgebietsNr {0}   Sachgebiet {1}", dataRow.SachgebietsNr, dataRow.Sachgebiet);
                                 return index;
                             }
                         }
@@ -196,7 +196,7 @@ namespace Gutachter
                         {
                             if (dataRow.Sachgebiet == Sachgebiet)
                             {
-                                string str = string.Format("{0}", (object)dataRow.Sachgebiet);
+                                string str = string.Format("{0}", dataRow.Sachgebiet);
                                 return index;
                             }
                         }
@@ -207,7 +207,7 @@ namespace Gutachter
                         {
                             if (dataRow.Sachgebiet == Sachgebiet)
                             {
-                                string str = string.Format("{0}", (object)dataRow.Sachgebiet);
+                                string str = string.Format("{0}", dataRow.Sachgebiet);
                                 return index;
                             }
                         }
@@ -224,8 +224,8 @@ namespace Gutachter
             catch (Exception ex)
             {
                 // The message text names FindComboBoxText although this is the index lookup.
-                string fehler = string.Format("Fehler in FindComboBoxText Grund={0}", (object)ex.Message);
-                Logger.Debug((object)fehler);
+                string fehler = string.Format("Fehler in FindComboBoxText Grund={0}", ex.Message);
+                Logger.Debug(fehler);
                 MessageBox.Show(fehler);
             }
             finally
@@ -247,10 +247,10 @@ namespace Gutachter
             {
                 GroupOperator GruppoParam = new GroupOperator();
                 bool bParam = true;
-                ((GroupOperator)GruppoParam).Operands.Add(
+                GruppoParam.Operands.Add(
                     new BinaryOperator("Aktivieren", bParam, BinaryOperatorType.Equal));
-                XPCollection list = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), (CriteriaOperator)GruppoParam, new SortProperty[0]);
-                foreach (GutachterDBV60.HonorarTabelle dataRow in (IEnumerable)list)
+                XPCollection list = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), GruppoParam, new SortProperty[0]);
+                foreach (GutachterDBV60.HonorarTabelle dataRow in list)
                 {
                     if (GlobalData.Parameter.GetParameter(2086) == "0")
                     {
@@ -288,8 +288,8 @@ namespace Gutachter
             }
             catch (Exception ex)
             {
-                string fehler = string.Format("Fehler in FindHonorar Grund = {0}", (object)ex.Message);
-                Logger.Debug((object)fehler);
+                string fehler = string.Format("Fehler in FindHonorar Grund = {0}", ex.Message);
+                Logger.Debug(fehler);
                 MessageBox.Show(fehler);
             }
             finally
@@ -310,10 +310,10 @@ namespace Gutachter
             {
                 GroupOperator GruppoParam = new GroupOperator();
                 bool bParam = true;
-                ((GroupOperator)GruppoParam).Operands.Add(
+                GruppoParam.Operands.Add(
                     new BinaryOperator("Aktivieren", bParam, BinaryOperatorType.Equal));
-                XPCollection list = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), (CriteriaOperator)GruppoParam, new SortProperty[0]);
-                foreach (GutachterDBV60.HonorarTabelle dataRow in (IEnumerable)list)
+                XPCollection list = new XPCollection(Session.DefaultSession, typeof(GutachterDBV60.HonorarTabelle), GruppoParam, new SortProperty[0]);
+                foreach (GutachterDBV60.HonorarTabelle dataRow in list)
                 {
                     string strTemp = string.Format("{0}", dataRow.Sachgebiet);
                     if (strTemp.CompareTo(strValue) == 0)
@@ -322,8 +322,8 @@ namespace Gutachter
             }
             catch (Exception ex)
             {
-                string fehler = string.Format("Fehler in FindHonorarFromSachgebiet Grund = {0}", (object)ex.Message);
-                Logger.Debug((object)fehler);
+                string fehler = string.Format("Fehler in FindHonorarFromSachgebiet Grund = {0}", ex.Message);
+                Logger.Debug(fehler);
                 MessageBox.Show(fehler);
             }
             finally
