@@ -124,13 +124,13 @@ namespace Gutachter
         }
         else
         {
-          int num2 = (int) MessageBox.Show("Rechnungsdaten zu diesem Gutachten nicht gefunden");
+          MessageBox.Show("Rechnungsdaten zu diesem Gutachten nicht gefunden");
         }
       }
       catch (Exception ex)
       {
         // Any failure during lookup or deletion is reported to the user and the dialog stays open.
-        int num = (int) MessageBox.Show(string.Format(ex.Message));
+        MessageBox.Show(string.Format(ex.Message));
       }
     }
   }

@@ -85,7 +85,7 @@ namespace Gutachter
         int year = DateTime.Now.Year;
         // Only IDs of the current year are loaded; the year sort has no effect beyond that filter.
         XPCollection xpCollection = new XPCollection(Session.DefaultSession, typeof (GutachtenIDs), new GroupOperator(
-          (CriteriaOperator) new BinaryOperator("Jahr", (object) year, BinaryOperatorType.Equal)
+          new BinaryOperator("Jahr", year, BinaryOperatorType.Equal)
         ), new SortProperty[0]);
         xpCollection.Sorting.AddRange(new SortProperty[1]
         {
@@ -112,9 +112,9 @@ namespace Gutachter
       }
       catch (Exception ex)
       {
-        string msg = string.Format("Fehler beim laden der Daten (GutachtenIDs)  Grund = {0}", (object) ex.Message);
+        string msg = string.Format("Fehler beim laden der Daten (GutachtenIDs)  Grund = {0}", ex.Message);
         FendaRix.GlobalData.Logger.Logger.Debug(msg);
-        int num = (int) MessageBox.Show(msg);
+        MessageBox.Show(msg);
       }
       finally
       {
@@ -132,21 +132,21 @@ namespace Gutachter
       // stays open.
       if (this.tbRechnungsNr.Text.Contains("/") || this.tbRechnungsNr.Text.Contains("\\"))
       {
-        int num3 = (int) MessageBox.Show("Bitte keine /  oder  \\  Zeichen in der Rechnungsnummer verwenden !!!");
+        MessageBox.Show("Bitte keine /  oder  \\  Zeichen in der Rechnungsnummer verwenden !!!");
       }
       else
       {
         if (this.tbRechnungsNr.Text.Length == 0)
         {
           flag1 = false;
-          int num4 = (int) MessageBox.Show("Bitte eine Rechnungsnr eingeben");
+          MessageBox.Show("Bitte eine Rechnungsnr eingeben");
         }
         if (this.tbRechnungsNr.Text.Length > 0)
         {
           flag2 = RechnungLoeschen.IsRechnungsNrBereitsVorhanden(this.tbRechnungsNr.Text);
           if (flag2)
           {
-            int num5 = (int) MessageBox.Show("RechnungsNr bereits vorhanden");
+            MessageBox.Show("RechnungsNr bereits vorhanden");
           }
         }
         // The dialog only closes when the input is non-empty and not yet in use.
