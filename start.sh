@@ -11,8 +11,8 @@ dotnet build Gutachter.slnx -nologo -v quiet >/dev/null
 
 appdata="${XDG_CONFIG_HOME:-$HOME/.config}/GutachtenManager65"
 mkdir -p "$appdata/zip" "$appdata/licence" "$appdata/Mails"
-[ -f "$appdata/licence/Licence.xml" ] || cp 005_Gutachter/Setup/Licence.xml "$appdata/licence/Licence.xml"
-python3 - "$appdata/zip" 005_Gutachter/bin/Debug/GutachterDBV60.mdb 005_Gutachter/Setup <<'PY'
+[ -f "$appdata/licence/Licence.xml" ] || cp Gutachter/Setup/Licence.xml "$appdata/licence/Licence.xml"
+python3 - "$appdata/zip" Gutachter/bin/Debug/GutachterDBV60.mdb Gutachter/Setup <<'PY'
 import os, sys, zipfile
 ziel, datenbank, setup = sys.argv[1], sys.argv[2], sys.argv[3]
 def archiv(name, ordner, dateien={}):
@@ -38,4 +38,4 @@ fi
 
 run=()
 [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a)
-"${run[@]}" mono 005_Gutachter/bin/Debug/Gutachter.exe "$@"
+"${run[@]}" mono Gutachter/bin/Debug/Gutachter.exe "$@"

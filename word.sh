@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the Word add-in (004) in its host example: WINWORD.exe plays Word's part (stubs/AddinExpress/Host),
+# Starts the Word add-in in its host example: WINWORD.exe plays Word's part (stubs/AddinExpress/Host),
 # opens the given .docx (or a new empty document) in the Word stand-in, loads the add-in and raises Startup.
 # The add-in's pane commands run while the main program (./start.sh) is running, or with a valid licence.
 set -euo pipefail

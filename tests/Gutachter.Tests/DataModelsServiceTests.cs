@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Gutachter.Tests
 {
-    /// <summary>The 001 services as the add-in (004) and the main program (005) call them.</summary>
+    /// <summary>The DataModels services as the add-in and the main program call them.</summary>
     public class DataModelsServiceTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Gutachter.Tests
 {
-    /// <summary>The picture, mapfile and Word services of 002 LormeTia, as the jobs call them.</summary>
+    /// <summary>The picture, mapfile and Word services of LormeTia, as the jobs call them.</summary>
     public class DokumenteBilderTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "gmdoc-" + Guid.NewGuid().ToString("N"));

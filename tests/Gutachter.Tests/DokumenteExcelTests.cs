@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Gutachter.Tests
 {
-    /// <summary>Named ranges read from an .xlsx through 002 ExcelFunktionen, as the Word add-in inserts them.</summary>
+    /// <summary>Named ranges read from an .xlsx through LormeTia's ExcelFunktionen, as the Word add-in inserts them.</summary>
     public class DokumenteExcelTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "gmxlsx-" + Guid.NewGuid().ToString("N"));

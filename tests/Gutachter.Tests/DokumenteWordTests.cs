@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Gutachter.Tests
 {
-    /// <summary>The Word services of 002 LormeTia through GMWordNet, as the main program calls them.</summary>
+    /// <summary>The Word services of LormeTia through GMWordNet, as the main program calls them.</summary>
     public class DokumenteWordTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "gmword-" + Guid.NewGuid().ToString("N"));

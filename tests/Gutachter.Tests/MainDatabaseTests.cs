@@ -16,7 +16,7 @@ using ZeitenErfassen;
 
 namespace Gutachter.Tests
 {
-    /// <summary>The main program's database (005): persistent classes through XPO, and the seed database.</summary>
+    /// <summary>The main program's database: persistent classes through XPO, and the seed database.</summary>
     public class MainDatabaseTests
     {
         /// <summary>Points XPO's default session at the folder's GutachterDBV60.mdb as GlobalData.SetDatenbank does.</summary>

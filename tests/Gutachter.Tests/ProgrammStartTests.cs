@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Gutachter.Tests
 {
-    /// <summary>The start of the main program (005) and its jobs.</summary>
+    /// <summary>The start of the main program and its jobs.</summary>
     public class ProgrammStartTests
     {
         internal static object Privat(object ziel, string name, params object[] argumente)

@@ -14,7 +14,7 @@ using static Gutachter.Tests.ZeitenTests;
 
 namespace Gutachter.Tests
 {
-    /// <summary>Invoices, the journal and the annual report, case numbers of the main program (005).</summary>
+    /// <summary>Invoices, the journal and the annual report, case numbers of the main program.</summary>
     public class RechnungUndAkteTests
     {
         /// <summary>Invoicing as the main window sets it up (Form1_Load, InitCtrls): German number format (2086 = 0), own invoice numbers (2030 = 1).</summary>

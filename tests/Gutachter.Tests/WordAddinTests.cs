@@ -17,7 +17,7 @@ using static Gutachter.Tests.ProgrammStartTests;
 namespace Gutachter.Tests
 {
     /// <summary>
-    /// The Word add-in (004) in its host example: a new user's data folder, a document in the Word
+    /// The Word add-in in its host example: a new user's data folder, a document in the Word
     /// stand-in, the host window WINWORD with the add-in loaded as the loader does it, and what Word's
     /// start does in the add-in (the constructor's setup and Startup run only in a process named
     /// WINWORD, so they are called here). The pane commands pass the gate through the map file that

@@ -9,7 +9,7 @@ using static Gutachter.Tests.ProgrammStartTests;
 namespace Gutachter.Tests
 {
     /// <summary>
-    /// The Word documents of the main program (005) from the shipped templates: offer, order
+    /// The Word documents of the main program from the shipped templates: offer, order
     /// confirmations, base report document, info sheet and case note.
     /// </summary>
     public class WordVorlagenTests

@@ -1,4 +1,4 @@
--- Tables of GutachterDBV60.mdb that the OleDb SQL or the linq2db models (001_DataModels) use and
+-- Tables of GutachterDBV60.mdb that the OleDb SQL or the linq2db models (DataModels) use and
 -- that no persistent (XPO) class creates. The seed database is built from the persistent classes plus
 -- this file (SeedDatabase).
 
