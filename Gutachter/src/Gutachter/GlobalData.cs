@@ -595,27 +595,27 @@ namespace Gutachter
 			{
 				// Path 1 is the template root. It is expected to end with a backslash, because the
 				// subfolders are appended without a separator.
-				string vv;
-				vv = DBDatenPfadeBoundary.ReadPath( 1 );
+				string strVorlagenPath;
+				strVorlagenPath = DBDatenPfadeBoundary.ReadPath( 1 );
 				DokumentePath = DBDatenPfadeBoundary.ReadPath( 2 );
 				AngebotsPath = DBDatenPfadeBoundary.ReadPath( 3 );
 				AblagePath = DBDatenPfadeBoundary.ReadPath( 4 );
 
-				AngebotWord = vv + @"Word\VorlagenGM\Angebot\";
-				AuftragBestaetigungWord = vv + @"Word\VorlagenGM\AuftragBestaetigung_Vertrag\";
-				BerichteWord = vv + @"Word\VorlagenGM\Berichte\";
-				BilddokumentationWord = vv + @"Word\VorlagenGM\Bilddokumentation\";
-				EinladungPathWord = vv + @"Word\VorlagenGM\Einladung\";
-				GutachtenDokument = vv + @"Word\VorlagenGM\GutachtenDokument\";
-				KalkulationWord = vv + @"Word\VorlagenGM\Kalkulation\";
-				KostenRahmenErhoehenWord = vv + @"Word\VorlagenGM\KostenRahmenErhoehen\";
-				KostenVorschussBeantragenWord = vv + @"Word\VorlagenGM\KostenVorschussBeantragen\";
-				LiquidationWord = vv + @"Word\VorlagenGM\Rechnung\";
-				MahnungWord = vv + @"Word\VorlagenGM\Mahnung\";
-				FeststellungenWord = vv + @"Word\VorlagenGM\Feststellungen\";
-				BriefkopfVorlagePath = vv + @"Word\Briefkopf\";
-				VorlagenRoot = vv + @"Word\";
-				VorlagenRootExcel = vv + @"Excel\";
+				AngebotWord = strVorlagenPath + @"Word\VorlagenGM\Angebot\";
+				AuftragBestaetigungWord = strVorlagenPath + @"Word\VorlagenGM\AuftragBestaetigung_Vertrag\";
+				BerichteWord = strVorlagenPath + @"Word\VorlagenGM\Berichte\";
+				BilddokumentationWord = strVorlagenPath + @"Word\VorlagenGM\Bilddokumentation\";
+				EinladungPathWord = strVorlagenPath + @"Word\VorlagenGM\Einladung\";
+				GutachtenDokument = strVorlagenPath + @"Word\VorlagenGM\GutachtenDokument\";
+				KalkulationWord = strVorlagenPath + @"Word\VorlagenGM\Kalkulation\";
+				KostenRahmenErhoehenWord = strVorlagenPath + @"Word\VorlagenGM\KostenRahmenErhoehen\";
+				KostenVorschussBeantragenWord = strVorlagenPath + @"Word\VorlagenGM\KostenVorschussBeantragen\";
+				LiquidationWord = strVorlagenPath + @"Word\VorlagenGM\Rechnung\";
+				MahnungWord = strVorlagenPath + @"Word\VorlagenGM\Mahnung\";
+				FeststellungenWord = strVorlagenPath + @"Word\VorlagenGM\Feststellungen\";
+				BriefkopfVorlagePath = strVorlagenPath + @"Word\Briefkopf\";
+				VorlagenRoot = strVorlagenPath + @"Word\";
+				VorlagenRootExcel = strVorlagenPath + @"Excel\";
 			}
 		}
 
@@ -804,41 +804,40 @@ namespace Gutachter
 
 			// This line adds a separator of its own, so a path that already ends with a backslash
 			// gets a doubled one, which Directory.Exists accepts.
-			string vv = sn + "\\" + GM_ArbeitsOrdner;
-			if( !Directory.Exists( vv ) )
+			string strArbeitsordnerPfad = sn + "\\" + GM_ArbeitsOrdner;
+			if( !Directory.Exists( strArbeitsordnerPfad ) )
 			{
-				MessageBox.Show("Der Arbeitsordner " + vv + " ist nicht vorhanden");
+				MessageBox.Show("Der Arbeitsordner " + strArbeitsordnerPfad + " ist nicht vorhanden");
 				System.Windows.Forms.FolderBrowserDialog dialog1 = new System.Windows.Forms.FolderBrowserDialog();
 				dialog1.Description = "Wo liegt das Datenverzeichnis ?";
 				System.Windows.Forms.DialogResult result;
 				result = dialog1.ShowDialog();
 				if (result == DialogResult.OK)
 				{
-					ProgrammParameter xx = new ProgrammParameter( );
-					string ggg = xx.GetGM_Arbeitsordner();
+					ProgrammParameter arbeitsordnerParameter = new ProgrammParameter( );
+					string strArbeitsordner = arbeitsordnerParameter.GetGM_Arbeitsordner();
 
 					// Überprüfen, ob der ausgewählte Pfad auf den Arbeitsordner endet
 					// Der Arbeitsordner ist meistens "Daten"
 					string selectPath = dialog1.SelectedPath;
-					string testValue = ggg;
-					int iLength = testValue.Length;
+					int iLength = strArbeitsordner.Length;
 					// Compares the ending of the chosen path with the working folder name,
 					// ignoring case: "D:\GM\Daten" ends with "Daten". A path shorter than the name
 					// gives "" and so fails.
-					string testValue1 = selectPath.Length >= iLength ? selectPath.Substring( selectPath.Length - iLength, iLength ) : "";
+					string strPfadEnde = selectPath.Length >= iLength ? selectPath.Substring( selectPath.Length - iLength, iLength ) : "";
 
-					if( testValue1.ToLower() != ggg.ToLower() )
+					if( strPfadEnde.ToLower() != strArbeitsordner.ToLower() )
 					{
 						MessageBox.Show("Das Verzeichniss ist kein Daten - Verzeichnis");
 						Application.Exit();
 						return false;
 					}
 
-					string ooo = "";
+					string strDatenbankPath = "";
 					if( !CheckValues( selectPath ) )
 					{
 						MessageBox.Show( "Das ausgewählte Verzeichniss enthält keine gültigen Unterverzeichnisse" );
-						ooo = "";
+						strDatenbankPath = "";
 						Application.Exit();
 						return false;
 					}
@@ -846,10 +845,10 @@ namespace Gutachter
 					// Cuts off the working folder name and keeps its parent with the trailing
 					// backslash, for example "D:\GM\". This keeps the stored path consistent with
 					// the sn + folder rule.
-					ooo = selectPath.Substring(0, selectPath.Length - iLength);
+					strDatenbankPath = selectPath.Substring(0, selectPath.Length - iLength);
 
-					ProgrammParameter sss = new ProgrammParameter();
-					sss.SetDatenbankPath( ooo );
+					ProgrammParameter datenbankPathParameter = new ProgrammParameter();
+					datenbankPathParameter.SetDatenbankPath( strDatenbankPath );
 
 					// The new path is only written here. The program always exits, and the path
 					// takes effect on the next start.

@@ -210,15 +210,15 @@ namespace Gutachter
 
                     if (bFound == true)
                     {
-                        string strBlaBlaSearch = rnd.Text;
+                        string strGefundenerPlatzhalter = rnd.Text;
 
                         //auf Platzhalterauswertung soll geprüft werden
-                        string replaceTestDaten = _RepaceTextPlatzhalter.AuswertenTag(strBlaBlaSearch, null);
-                        string strBla = string.Format(" ReplaceTextInWord::SearchAndReplaceData  Wert = {0} wird durch {1} ersetzt", strBlaBlaSearch, replaceTestDaten);
-                        FendaRix.GlobalData.Logger.Logger.Error(strBla);
+                        string replaceTestDaten = _RepaceTextPlatzhalter.AuswertenTag(strGefundenerPlatzhalter, null);
+                        string strLog = string.Format(" ReplaceTextInWord::SearchAndReplaceData  Wert = {0} wird durch {1} ersetzt", strGefundenerPlatzhalter, replaceTestDaten);
+                        FendaRix.GlobalData.Logger.Logger.Error(strLog);
 
                         //Platzhaltertext  ersetzen durch Daten
-                        FindText = strBlaBlaSearch;
+                        FindText = strGefundenerPlatzhalter;
                         // Each match found by the first search is searched again literally before
                         // its text is overwritten.
                         ReplaceText = replaceTestDaten;
