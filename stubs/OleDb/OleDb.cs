@@ -135,13 +135,7 @@ namespace System.Data.OleDb
         }
 
         protected override DbParameterCollection DbParameterCollection => parameters;
-        public new OleDbTransaction Transaction { get; set; }
-
-        protected override DbTransaction DbTransaction
-        {
-            get { return Transaction; }
-            set { Transaction = (OleDbTransaction)value; }
-        }
+        protected override DbTransaction DbTransaction { get; set; }
 
         public override void Cancel() { }
         public override void Prepare() { }
