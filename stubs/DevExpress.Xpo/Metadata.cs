@@ -64,14 +64,7 @@ namespace DevExpress.Xpo.Metadata
     /// <summary>Class mappings of its own: a change made here does not reach the mappings the sessions share.</summary>
     public class ReflectionDictionary
     {
-        readonly Dictionary<Type, XPClassInfo> infos = new Dictionary<Type, XPClassInfo>();
-
-        public XPClassInfo GetClassInfo(Type type)
-        {
-            XPClassInfo info;
-            if (!infos.TryGetValue(type, out info)) infos[type] = info = new XPClassInfo(type);
-            return info;
-        }
+        public XPClassInfo GetClassInfo(Type type) => new XPClassInfo(type);
     }
 
     /// <summary>One persistent property and its column.</summary>
