@@ -56,7 +56,8 @@ namespace Gutachter.Tests
         [Fact]
         public void SuchenErsetzen_ReplacesPlaceholdersInTheDocx()
         {
-            string src = Docx("vorlage.docx", new[] { P("Sehr geehrter Herr $Na", "me,"), P("Akte $GutachtenNr vom $Datum"), P("An $Anschrift"), P("Ort: $Anschrift.") });
+            string src = Docx("vorlage.docx", new[] { P("Sehr geehrter Herr $Na", "me,"), P("Akte $GutachtenNr vom $Datum"),
+                new Paragraph(new Run(new TabChar(), new Text("An $Anschrift") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve })), P("Ort: $Anschrift.") });
             string dst = Path.Combine(folder, "brief.docx");
             var bou = new ReplaceDataBoundary();
             bou.Add("$Name", "Müller");
@@ -70,6 +71,8 @@ namespace Gutachter.Tests
             {
                 Assert.Equal("Sehr geehrter Herr Müller,Akte 13-001 vom $DatumAn LandgerichtHauptstraße 1 Ort: LandgerichtHauptstraße 1. ", Text(d.MainDocumentPart.Document));
                 Assert.Equal(2, d.MainDocumentPart.Document.Descendants<Break>().Count());
+                // the tab before the placeholder stays
+                Assert.Single(d.MainDocumentPart.Document.Descendants<TabChar>());
             }
         }
 

@@ -211,9 +211,11 @@ namespace LormeTia.WordNet.WordNetBasic
                     // as "$Name:", is matched and the punctuation is kept after the new content.
                     string[] array = strDoc.Split(new char[1] { ' ' });
 
-                    // alle Run-Objekt löschen
+                    // die Texte aller Run-Objekte löschen; Tabs, Umbrüche und Bilder bleiben
                     foreach (Independentsoft.Office.Word.Run rr in ListRun)
-                        rr.Content.Clear();
+                        for (int k = rr.Content.Count - 1; k >= 0; k--)
+                            if (rr.Content[k] is Independentsoft.Office.Word.Text)
+                                rr.Content.RemoveAt(k);
 
 
                     // die neuen Run-Texte setzen
