@@ -212,13 +212,11 @@ namespace Gutachter
 
         private void cbText_TextChanged(object sender, EventArgs e)
         {
-            // Subscribers run before RechnungsText is updated, so they still read the previous
-            // text.
+            RechnungsText= cbText.Text;
             if (EV_ValueChanged != null)
             {
                 EV_ValueChanged();
             }
-            RechnungsText= cbText.Text;
         }
 
        
