@@ -190,6 +190,13 @@ namespace Gutachter.Tests
                         Assert.Contains("Riss an der Nordwand", body.InnerText);
                         Assert.DoesNotContain("#Bilder", body.InnerText);
                     }
+
+                    // in read-only mode "remove all" keeps the list
+                    FendaRix.GlobalData.DBReadOnlyModus = true;
+                    using (var fenster = new ModaleFenster())
+                        try { Klick(view, "ubAlleEntfernen_Click"); }
+                        finally { FendaRix.GlobalData.DBReadOnlyModus = false; }
+                    Assert.Equal(3, liste.Items.Count);
                 }
             }
         }

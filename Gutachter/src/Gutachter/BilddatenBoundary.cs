@@ -313,8 +313,8 @@ namespace Gutachter {
 				}
 			}
 		/// <summary>
-		/// This delete does not renumber anything, and it ignores DBReadOnlyModus. The connection
-		/// stays open if the command throws.
+		/// This delete does not renumber anything; in read-only mode nothing is deleted. The
+		/// connection stays open if the command throws.
 		/// </summary>
 		public void DeleteBilderInDB(string ObjectName) {
 			try {
@@ -333,7 +333,10 @@ namespace Gutachter {
 					cmd.CommandText = "Delete from Bilddaten where GutachtenID = ?";
 					cmd.Parameters.AddWithValue("@GutachtenID", GlobalData.GutachtenID ?? string.Empty);
 					}
-				iRet = cmd.ExecuteNonQuery();
+				if (!FendaRix.GlobalData.DBReadOnlyModus)
+					iRet = cmd.ExecuteNonQuery();
+				else
+					MessageBox.Show("Datenbank ist im Nur-Lesemode");
 				conn.Close();
 				}
 			catch (Exception ex) {
@@ -361,7 +364,10 @@ namespace Gutachter {
 		      cmd.Parameters.AddWithValue("@GutachtenID", GlobalData.GutachtenID ?? string.Empty);
 		      cmd.Parameters.AddWithValue("@Bildname", strBild ?? string.Empty);
 		      }
-		    iRet = cmd.ExecuteNonQuery();
+		    if (!FendaRix.GlobalData.DBReadOnlyModus)
+		      iRet = cmd.ExecuteNonQuery();
+		    else
+		      MessageBox.Show("Datenbank ist im Nur-Lesemode");
 		    conn.Close();
 		    // Renumbering runs only if a row was actually removed, which keeps BildNummer
 		    // contiguous from 1. If GutachtenID is null, reading Length throws here, after the
