@@ -244,6 +244,8 @@ namespace Gutachter
                 string meldung = string.Format("Fehler beim speichern der Globalen Gerichtsadresse. Grund = {0}", ex.Message);
                 FendaRix.GlobalData.Logger.Logger.Debug(meldung);
                 MessageBox.Show(meldung);
+                // The old rows may already be deleted; the dialog stays open with the entry to save again.
+                return;
             }
             finally
             {
