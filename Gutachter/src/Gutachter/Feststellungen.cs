@@ -144,8 +144,8 @@ namespace Gutachter
         }
 
         /// <summary>
-        /// Loads the findings of GlobalData.GutachtenID. Without a report ID the group box and save
-        /// button are hidden instead, no data is loaded and the boxes stay empty.
+        /// Loads the findings of GlobalData.GutachtenID and shows the group box and save button.
+        /// Without a report ID they are hidden instead, no data is loaded and the boxes stay empty.
         /// </summary>
         public override bool ControlEinblenden()
         {
@@ -155,6 +155,8 @@ namespace Gutachter
                 ClearCtrls();
                 LoadData();
                 m_strGutachtenID = GlobalData.GutachtenID;
+                gbFestellungen.Visible = true;
+                ubSpeichern.Visible = true;
             }
             else
             {
@@ -233,9 +235,11 @@ namespace Gutachter
                 string strT = string.Format("Fehler beim abspeichern der Feststellungen Grund = {0}", exc.Message);
                 FendaRix.GlobalData.Logger.Logger.Debug(strT);
                 MessageBox.Show(strT);
+                // The old record is already deleted; the boxes keep the findings to save again.
+                return;
             }
             // Reloading afterwards makes the boxes and pSaveData match what the database holds,
-            // also after a failed or skipped save.
+            // also after a skipped save.
             LoadData();
         }
 
