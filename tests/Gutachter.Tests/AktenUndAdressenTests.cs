@@ -378,11 +378,16 @@ namespace Gutachter.Tests
             {
                 Gerichtsakte(u);
                 new GutachtenIDs { GutachtenID = "26-008", Nummer = 8, Jahr = 2026 }.Save();
+                new ZeitenAppointments { GutachtenID = "26-007", AppointmentID = 1 }.Save();
+                new GutachterDBV60.Auslagen { GutachtenID = "26-007", Text = "Kopien" }.Save();
                 var uebersicht = form1.m_GutachtenUebersicht;
                 uebersicht.RefreshShowData();
                 uebersicht.dgAkten.CurrentCell = uebersicht.dgAkten.Rows[1].Cells[0];
                 Knopf(uebersicht, "Akte löschen").PerformClick();
                 Assert.Contains("Akte 26-007 wirklich löschen ?", fenster.Meldungen);
+                // times and expenses only after their own question
+                Assert.Contains("Es sind Zeiten und Auslagen zum Auftrag abgelegt. Sollen die Zeiten und Auslagen gelöscht werden ?", fenster.Meldungen);
+                Assert.Equal(0, Zeilen(typeof(ZeitenAppointments), "26-007") + Zeilen(typeof(GutachterDBV60.Auslagen), "26-007"));
                 foreach (Type tabelle in AktenTabellen)
                     Assert.Equal(0, Zeilen(tabelle, "26-007"));
                 Assert.Equal("", GlobalData.GutachtenID);

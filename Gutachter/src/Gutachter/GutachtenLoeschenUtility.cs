@@ -32,7 +32,6 @@ namespace Gutachter
             int ii = 0;
             //Loeschen
             GutachtenIDTable[ii++] = "AuftragsbestaetigungDaten";
-            GutachtenIDTable[ii++] = "Auslagen";
             GutachtenIDTable[ii++] = "BildDaten";
             GutachtenIDTable[ii++] = "DatenFeststellungen";
             GutachtenIDTable[ii++] = "DatenOrtstermin";
@@ -54,7 +53,6 @@ namespace Gutachter
             GutachtenIDTable[ii++] = "RechnungNachPositionen";
             GutachtenIDTable[ii++] = "RechnungsDaten";
             GutachtenIDTable[ii++] = "RechnungsNr";
-            GutachtenIDTable[ii++] = "ZeitenAppointments";
             
             try
             {
@@ -90,8 +88,8 @@ namespace Gutachter
                 return false;
             }
 
-            // Runs after the bulk delete; ZeitenAppointments is already in that list, so the check
-            // below sees rows only if that delete did not remove them.
+            // Times and expenses are not in the list above: they are deleted only if the user
+            // confirms.
             ZeitenLoeschen(strGutachtenID);
             return true;
         }
