@@ -134,6 +134,8 @@ namespace Gutachter
                 string strError = string.Format("Fehler beim abspeichern der Ortstermindaten Grund = {0}", e.Message);
                 FendaRix.GlobalData.Logger.Logger.Debug(strError);
                 MessageBox.Show(strError);
+                // The old row is already deleted; the controls keep the data to save again.
+                return blSave;
             }
 
             // Reloading refreshes pSaveData and the controls from what the database now holds.
@@ -211,7 +213,8 @@ namespace Gutachter
                 // A null key is sent as an empty string rather than as a null value.
                 DelCmd.Parameters.AddWithValue("@GutachtenID", (object)GlobalData.GutachtenID ?? "");
                 DelCmd.Parameters.AddWithValue("@Ortstermin", (object)OrtsterminNr ?? "");
-                int rowsEffected = DelCmd.ExecuteNonQuery();
+                // In read-only mode nothing is deleted, as SaveData then writes nothing.
+                int rowsEffected = FendaRix.GlobalData.DBReadOnlyModus ? 0 : DelCmd.ExecuteNonQuery();
                 myAccessConn.Close();
             }
             catch (System.Exception e)
