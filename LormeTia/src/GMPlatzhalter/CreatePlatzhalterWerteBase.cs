@@ -336,6 +336,18 @@ namespace LormeTia.GMPlatzhalter
         protected virtual string GetFaxAdresse() { return ""; }
 
         /// <summary>
+        /// Gibt die Telefonadresse der Person die unter GutachtenID.FirmaZeile1 gespeichert ist
+        /// </summary>
+        /// <returns>Telefonadresse</returns>
+        protected virtual string GetTelAdresse() { return ""; }
+
+        /// <summary>
+        /// Gibt die Anrede der Person die unter GutachtenID.FirmaZeile1 gespeichert ist
+        /// </summary>
+        /// <returns>Anrede</returns>
+        protected virtual string GetAnrede() { return ""; }
+
+        /// <summary>
         /// Gibt das Zeichen der Person die unter GutachtenID.FirmaZeile1 gespeichert ist
         /// </summary>
         /// <returns>Zeichen</returns>
@@ -888,10 +900,10 @@ namespace LormeTia.GMPlatzhalter
                         Wert =  GetFaxAdresse();
                         break;
                     case "$TelAdresse":
-                        Wert = GetFaxAdresse();
+                        Wert = GetTelAdresse();
                         break;
                     case "$Anrede":
-                        Wert =  GetFaxAdresse();
+                        Wert =  GetAnrede();
                         break;
                     case "$IhrZeichen":
                         Wert =   GetIhrZeichen();
