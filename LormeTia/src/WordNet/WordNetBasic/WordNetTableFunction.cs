@@ -723,7 +723,7 @@ namespace LormeTia.WordNet.WordNetBasic
         /// <summary>
         /// Exact, case-sensitive title match first. Otherwise it falls back to alternativIndex,
         /// which is zero-based into GetTables(); the default 1 is the second table. An index out of
-        /// range throws instead of returning null.
+        /// range gives null.
         /// </summary>
         static public Table FindTableFromTitle(WordDocument doc, string tableTitle, int alternativIndex = 1)
         {
@@ -739,7 +739,7 @@ namespace LormeTia.WordNet.WordNetBasic
 
             // Falls tableTitle leer ist oder andere Formatierungen am Header die Suche unmöglich macht,
             // wird über den alternativIndex auf die Tabelle zugegriffen.
-            Table tbl = lstTable[alternativIndex];
+            Table tbl = alternativIndex < lstTable.Count ? lstTable[alternativIndex] : null;
 
             if (tbl != null)
                 return tbl;
