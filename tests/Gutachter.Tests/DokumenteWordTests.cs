@@ -57,7 +57,7 @@ namespace Gutachter.Tests
         public void SuchenErsetzen_ReplacesPlaceholdersInTheDocx()
         {
             string src = Docx("vorlage.docx", new[] { P("Sehr geehrter Herr $Na", "me,"), P("Akte $GutachtenNr vom $Datum"),
-                new Paragraph(new Run(new TabChar(), new Text("An $Anschrift") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve })), P("Ort: $Anschrift.") });
+                new Paragraph(new Run(new TabChar(), new Text("An $Anschrift"))), P("Ort: $Anschrift.") });
             string dst = Path.Combine(folder, "brief.docx");
             var bou = new ReplaceDataBoundary();
             bou.Add("$Name", "Müller");
